@@ -1,0 +1,12 @@
+using System;
+
+namespace Mars
+{
+    static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+        }
+    }
+}
