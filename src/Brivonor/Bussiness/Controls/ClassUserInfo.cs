@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing.Printing;
+using System.Net;
+
+namespace Brivonor.Bussiness.Controls
+{
+    /// <summary>
+    /// The logged-in session: the clerk, the taxpayer, the server's settings, and what the login chain fetched.
+    /// </summary>
+    public class ClassUserInfo
+    {
+        public static IPAddress ServerIP;
+        public static string ServerIPs;
+        public static int ServerPort;
+        public static IPAddress ServerIP_user;
+        public static int ServerPort_user;
+        public static string Sys_Version;
+
+        /// <summary>1 normal, 2 CA online, 3 CA offline.</summary>
+        public int status;
+        public string ID;
+        public string UserName;
+        public string UserPwd;
+        public string NickName;
+        public string NewUser;
+        public string memberGrade;
+        public string bstsvr_login;
+        public bool is_brivonor;
+        public string[] is_localinfo;
+        public string[][] is_pmxx;
+
+        public string Kpy_ccode;
+        public string Kpy_cname;
+        public string Kpy_pwd;
+        public string Nsr_sxh;
+        public string Nsrbm;
+        public string Nsr_nsrmc;
+        public string Nsr_swjgdm;
+        public string Nsr_swjgmc;
+        public string Nsr_sbh;
+        public string Nsr_lxdh;
+        public string Nsr_dz;
+        public string Hy_dm;
+        public string Hy_mc;
+        public string Yhzh;
+        public string Yhmc;
+        public string Gsdjzh;
+        public string Sdhbz;
+        public string Swdjlx;
+
+        public string update_statu;
+        public string VersionDetails;
+        public string PayKey;
+        public string PublicKey;
+        public string PayHttp;
+        public string WjdcHttp;
+        public string fun_tree;
+
+        public Dictionary<string, string> fpdm = new Dictionary<string, string>();
+        public Dictionary<string, string> fpzl = new Dictionary<string, string>();
+        public Dictionary<string, string> zmdm = new Dictionary<string, string>();
+        public Dictionary<string, string> sysVar = new Dictionary<string, string>();
+        public Dictionary<string, string> sys_brivonor_Var = new Dictionary<string, string>();
+
+        public PrintDocument printDocument1 = new PrintDocument();
+    }
+}
