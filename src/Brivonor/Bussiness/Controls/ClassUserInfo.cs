@@ -56,6 +56,9 @@ namespace Brivonor.Bussiness.Controls
         public string PayHttp;
         public string WjdcHttp;
         public string fun_tree;
+        /// <summary>The wait form of the login chain.</summary>
+        public fm_waiting iw_waiting;
+        public Brivonor.Bussiness.BussPackage.BussReceive busrecv;
 
         public Dictionary<string, string> fpdm = new Dictionary<string, string>();
         public Dictionary<string, string> fpzl = new Dictionary<string, string>();
