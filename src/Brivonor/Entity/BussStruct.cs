@@ -21,5 +21,16 @@ namespace Brivonor.Entity
         public string Init_retmsg;
         /// <summary>The server's signature of Init_retmsg.</summary>
         public string Init_casign;
+        /// <summary>The invoice record a reply read from the CA key stands for.</summary>
+        public CaFpxx CaFpxx;
+    }
+
+    /// <summary>An invoice record on the CA key: its number (Fp_NO, kind flag at position 29), issue time, uploaded flag (Y/N).</summary>
+    [Serializable]
+    public class CaFpxx
+    {
+        public string Fp_NO;
+        public string Fp_Kpsj;
+        public string Fp_Upload_Flag;
     }
 }
