@@ -1,0 +1,41 @@
+-- Seed data of the InvoiceServer stand-in (a stand-in for the tax office's network-invoice server):
+-- one taxpayer, its clerks, invoice kinds, invoice stock ranges, items, quotas and the sysVar rows of 72161.
+-- Loaded once, when the server's data file is new.
+CREATE TABLE nsr (nsrbm TEXT PRIMARY KEY, nsr_sxh TEXT, nsrmc TEXT, swjgdm TEXT, swjgmc TEXT, nsrsbh TEXT, lxdh TEXT, nsrzt TEXT,
+  hy_dm TEXT, hy_mc TEXT, yhzh TEXT, yhmc TEXT, gsdjzh TEXT, dz TEXT, sdhbz TEXT, swdjlx TEXT, rz_sfjq TEXT, rz_yxq TEXT, rz_xx TEXT, sfsj TEXT);
+CREATE TABLE kpy (ccode TEXT PRIMARY KEY, nsrbm TEXT, cname TEXT, pwd TEXT, sfzh TEXT, lxdh TEXT, ca TEXT);
+CREATE TABLE fpzl (fpzlbm TEXT PRIMARY KEY, fpzlmc TEXT);
+CREATE TABLE fplg (nsrbm TEXT, fpzlbm TEXT, fpdm TEXT, zmdm TEXT, qshm TEXT, zzhm TEXT, dqhm TEXT, lgrq TEXT);
+CREATE TABLE pmxx (nsrbm TEXT, pmbm TEXT, pmmc TEXT, ggxh TEXT, dw TEXT, dj TEXT, sl TEXT);
+CREATE TABLE xmxx (nsrbm TEXT, xmbm TEXT, xmmc TEXT, xmdz TEXT);
+CREATE TABLE kprycqx (ccode TEXT, fpzlbm TEXT, hczs TEXT, hcsj TEXT, hcje TEXT, hcfsje TEXT, cdebsje TEXT, zmdm TEXT, qxyf TEXT, ykpze TEXT, ychze TEXT, dzkpxe TEXT);
+CREATE TABLE sysvar (bllb TEXT, name TEXT, value TEXT);
+CREATE TABLE dlrz (nsrbm TEXT, version TEXT, dlsj TEXT);
+CREATE TABLE xtxx (xtxxdm INTEGER PRIMARY KEY, xxfqf TEXT, xxxslx TEXT, xxfslx TEXT, xxzt TEXT, xxbt TEXT, xxnr TEXT, jsdx TEXT, xscs TEXT,
+  xxyxqq TEXT, xxyxqz TEXT, xxurl TEXT, czry TEXT, bcrq TEXT, bz TEXT, extend1 TEXT, extend2 TEXT, extend3 TEXT, extend4 TEXT, extend5 TEXT);
+
+INSERT INTO nsr VALUES ('440300000000001', '1000001', '深圳市示例商贸有限公司', '14403000000', '深圳市南山区税务局', '440300000000001', '0755-00000000', '1',
+  '5200', '批发和零售业', '4000000000000000001', '示例银行南山支行', '440300000000001', '深圳市南山区示例路1号', '0', '1', '1', '2099-12-31', '', '0');
+INSERT INTO kpy VALUES ('440300000000001', '440300000000001', '管理员', '123456', '', '', '1');
+INSERT INTO kpy VALUES ('44030000000000101', '440300000000001', '张三', '111111', '', '', '0');
+INSERT INTO fpzl VALUES ('50', '服务业发票');
+INSERT INTO fpzl VALUES ('51', '卷式发票');
+INSERT INTO fpzl VALUES ('53', '通用机打发票');
+INSERT INTO fplg VALUES ('440300000000001', '53', '144031600111', '01', '00000001', '00001000', '00000001', '2016-01-04');
+INSERT INTO fplg VALUES ('440300000000001', '51', '144031600211', '01', '00000001', '00000500', '00000001', '2016-01-04');
+INSERT INTO pmxx VALUES ('440300000000001', '0101', '办公用品', '', '件', '0', '0.03');
+INSERT INTO pmxx VALUES ('440300000000001', '0102', '日用百货', '', '件', '0', '0.03');
+INSERT INTO kprycqx VALUES ('440300000000001', '53', '100', '72', '100000', '100000', '0', '01', '', '0', '0', '10000');
+INSERT INTO kprycqx VALUES ('440300000000001', '51', '100', '72', '50000', '50000', '0', '01', '', '0', '0', '1000');
+INSERT INTO kprycqx VALUES ('44030000000000101', '53', '50', '72', '20000', '20000', '0', '01', '', '0', '0', '10000');
+INSERT INTO sysvar VALUES ('00', 'SocketSendTimeOut', '10');
+INSERT INTO sysvar VALUES ('00', 'SocketReceiveTimerOut', '60');
+INSERT INTO sysvar VALUES ('00', 'GetSysMsgInterval', '600');
+INSERT INTO sysvar VALUES ('00', 'BSTupdateTax', 'http://127.0.0.1:12369/update/');
+INSERT INTO sysvar VALUES ('00', 'New_BSTupdateTax', 'http://127.0.0.1:12369/update/');
+INSERT INTO sysvar VALUES ('00', 'New_BSTupdateBrivonor', 'http://127.0.0.1:12369/update/');
+INSERT INTO sysvar VALUES ('00', 'New_BRIVONORServerIP', '127.0.0.1');
+INSERT INTO sysvar VALUES ('00', 'New_BRIVONORServerPort', '12366');
+INSERT INTO sysvar VALUES ('00', 'BRIVONORAutoUpdateTime', '0');
+INSERT INTO sysvar VALUES ('00', 'YGZStartTime', '2016-05-01 00:00:00');
+INSERT INTO sysvar VALUES ('00', 'YGZEndTime', '2016-05-01 00:00:00');
