@@ -16,7 +16,7 @@ namespace Mars.Business.BIZ
     /// Every query method reuses the shared dt field and returns it, so a table handed out earlier
     /// is cleared by the next call on the same instance.
     /// </summary>
-    public class KpyxxBIZ
+    public partial class KpyxxBIZ
     {
 
         OleDbHelper dao = new OleDbHelper();

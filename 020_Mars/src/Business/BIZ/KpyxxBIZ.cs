@@ -6,13 +6,8 @@ using log4net;
 
 namespace Mars.Business.BIZ
 {
-    public class KpyxxBIZ
+    public partial class KpyxxBIZ
     {
-
-         OleDbHelper dao = new OleDbHelper();
-
-         DataTable dt = new DataTable();
-         private static readonly log4net.ILog _log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
         /// <summary>
         /// 修改开票员密码
         /// </summary>

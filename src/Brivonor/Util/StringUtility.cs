@@ -1,0 +1,35 @@
+using System;
+using System.Globalization;
+using Brivonor.DbBank;
+
+namespace Brivonor.Util
+{
+    public class StringUtility
+    {
+        private const string DesKey = "CHANGEME";
+
+        /// <summary>
+        /// A date from the server ("20240501", "202405", "2024-05-01 00:00:00", ...) as
+        /// yyyy-MM-dd, the form the local database keeps dates in; text that is no date is
+        /// returned as it is.
+        /// </summary>
+        public static string DateFormat(string value)
+        {
+            DateTime date;
+            if (DateTime.TryParseExact(value, new[] { "yyyyMMdd", "yyyyMM", "yyyyMMddHHmmss" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out date)
+                || DateTime.TryParse(value, CultureInfo.InvariantCulture, DateTimeStyles.None, out date))
+            {
+                return date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
+            }
+            return value;
+        }
+
+        /// <summary>
+        /// The text DES-encrypted (Base64), as a password is kept in the local database.
+        /// </summary>
+        public static string ToDESCEncryption(string value)
+        {
+            return DesEncry.Encode(value, DesKey);
+        }
+    }
+}
