@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Net;
 using Brivonor.DbBank;
 
 namespace Brivonor.Util
@@ -30,6 +31,34 @@ namespace Brivonor.Util
         public static string ToDESCEncryption(string value)
         {
             return DesEncry.Encode(value, DesKey);
+        }
+
+        /// <summary>The text DES-encrypted with key (its first 8 characters), Base64, as the member pages take their parameters; null when it cannot be.</summary>
+        public static string EncryptString(string value, string key)
+        {
+            return DesEncry.Encode(value ?? "", key);
+        }
+
+        /// <summary>The text DES-encrypted with the program's own key.</summary>
+        public static string EncryptString(string value)
+        {
+            return DesEncry.Encode(value ?? "", DesKey);
+        }
+
+        /// <summary>Whether the web address answers (HTTP HEAD without an error).</summary>
+        public static bool IsExist(string url)
+        {
+            try
+            {
+                HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
+                req.Method = "HEAD";
+                req.Timeout = 5000;
+                using (req.GetResponse()) return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
     }
 }

@@ -40,12 +40,17 @@ namespace Brivonor.Bussiness.SystemMessage
             try
             {
                 DataTable dt = new DataTable();
+                dt.Columns.Add("标题");
+                dt.Columns.Add("日期");
+                dt.Columns.Add("内容");
                 using (OleDbConnection conn = DBClass.GetConnection())
-                using (OleDbCommand cmd = new OleDbCommand("select xxbt as 标题, bcrq as 日期, xxnr as 内容 from wlfp_xtxxb where nsrbm = ? and ccode = ? order by xtxxdm desc", conn))
                 {
+                    conn.Open();
+                    OleDbCommand cmd = new OleDbCommand("select xxbt, bcrq, xxnr from wlfp_xtxxb where nsrbm = ? and ccode = ? order by xtxxdm desc", conn);
                     cmd.Parameters.Add(new OleDbParameter("?", nsrbm ?? ""));
                     cmd.Parameters.Add(new OleDbParameter("?", ccode ?? ""));
-                    new OleDbDataAdapter(cmd).Fill(dt);
+                    using (OleDbDataReader dr = cmd.ExecuteReader())
+                        while (dr.Read()) dt.Rows.Add(Convert.ToString(dr[0]), Convert.ToString(dr[1]), Convert.ToString(dr[2]));
                 }
                 grid.DataSource = dt;
             }

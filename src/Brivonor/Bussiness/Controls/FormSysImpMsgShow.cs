@@ -2,10 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Brivonor.Bussiness.Controls;
 using Brivonor.Entity;
 
-namespace Brivonor.Bussiness.SystemMessage
+namespace Brivonor.Bussiness.Controls
 {
     /// <summary>
     /// The forced system messages (kind 02): they are queued (AddShowMsg) and shown together; the
