@@ -1,3 +1,5 @@
+using System;
+using System.Text;
 using System.Xml;
 using Brivonor.Bussiness.Controls;
 
@@ -24,6 +26,51 @@ namespace Brivonor.Bussiness.Business
                 return a == null ? as_default : a.Value;
             }
             return as_default;
+        }
+        /// <summary>
+        /// An amount in capital words as invoices print it: 1234.56 gives
+        /// "壹仟贰佰叁拾肆圆伍角陆分", 100 gives "壹佰圆整", a negative amount starts with "负". An
+        /// amount of a trillion (一万亿) or more cannot be written and gives "".
+        /// </summary>
+        public static string ToChineseMoney(decimal money)
+        {
+            if (money < 0)
+            {
+                string s = ToChineseMoney(-money);
+                return s == "" ? "" : "负" + s;
+            }
+            money = Math.Round(money, 2, MidpointRounding.AwayFromZero);
+            if (money >= 1000000000000m) return "";
+            const string digits = "零壹贰叁肆伍陆柒捌玖";
+            string[] units = { "", "拾", "佰", "仟" };
+            string[] groups = { "", "万", "亿" };
+            long yuan = (long)Math.Truncate(money);
+            int cents = (int)((money - yuan) * 100);
+            int jiao = cents / 10, fen = cents % 10;
+            StringBuilder sb = new StringBuilder();
+            string y = yuan.ToString();
+            bool zero = false;
+            for (int i = 0; i < y.Length; i++)
+            {
+                int pos = y.Length - 1 - i;
+                int d = y[i] - '0';
+                if (d == 0) zero = true;
+                else
+                {
+                    if (zero && sb.Length > 0) sb.Append('零');
+                    zero = false;
+                    sb.Append(digits[d]).Append(units[pos % 4]);
+                }
+                if (pos % 4 == 0 && pos > 0 && (yuan / (long)Math.Pow(10, pos)) % 10000 > 0)
+                    sb.Append(groups[pos / 4]);
+            }
+            if (yuan > 0) sb.Append('圆');
+            if (cents == 0) return (yuan > 0 ? sb.ToString() : "零圆") + "整";
+            if (jiao > 0) sb.Append(digits[jiao]).Append('角');
+            else if (yuan > 0) sb.Append('零');
+            if (fen > 0) sb.Append(digits[fen]).Append('分');
+            else sb.Append('整');
+            return sb.ToString();
         }
     }
 }
