@@ -9,7 +9,7 @@ namespace Brivonor.Bussiness.print
     /// the page unit says. Mono also edges every filled shape with a line one unit wide, so the
     /// outlines are drawn K times larger under a 1/K scale, which leaves that line K times thinner.
     /// </summary>
-    internal static class PageText
+    public static class PageText
     {
         private const float K = 100f;
 
