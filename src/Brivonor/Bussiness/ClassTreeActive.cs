@@ -11,7 +11,8 @@ namespace Brivonor.Bussiness
     /// <summary>
     /// Opens the screens of the menu: a UserControl in a tab of the main window's tab control, a Form
     /// in a window of its own, a web page (menu type "2") in a tab. A screen is found by its class
-    /// name in this assembly and made with its (ClassUserInfo) constructor.
+    /// name in this assembly and made with its (ClassUserInfo) constructor; a screen not in this
+    /// build gets a tab that says so.
     /// </summary>
     public class ClassTreeActive
     {
@@ -39,7 +40,10 @@ namespace Brivonor.Bussiness
             Type type = FindScreen(name);
             if (type == null)
             {
-                MessageBox.Show("[" + text + "]功能暂未开放！", "提示");
+                Label none = new Label();
+                none.Text = "[" + text + "]功能暂未开放！";
+                none.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+                ActivateOrCreateTabItem(tc, none, name, text);
                 return;
             }
             if (typeof(Form).IsAssignableFrom(type))

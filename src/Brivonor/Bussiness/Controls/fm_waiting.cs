@@ -62,7 +62,9 @@ namespace Brivonor.Bussiness.Controls
         public void CloseWindow()
         {
             closing = true;
-            if (IsHandleCreated) BeginInvoke(new Action(Close));
+            // Waits until the form is down: under Mono a window another thread creates meanwhile can
+            // deadlock with the form's own thread taking its window down.
+            if (IsHandleCreated) Invoke(new Action(Close));
         }
 
         protected override void OnShown(EventArgs e)

@@ -1,0 +1,4 @@
+using System.Reflection;
+
+[assembly: AssemblyTitle("Mars")]
+[assembly: AssemblyVersion("2.2.5.0")]
