@@ -118,7 +118,7 @@ namespace Brivonor.Bussiness
                 foreach (string[] r in kpy)
                 {
                     Exec(conn, tran, "insert into kprycqx (ccode, fpzlbm, hczs, hcsj, hcje, hcfsje, cdebsje, zmdm, qxyf, ykpze, ychze) values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
-                        r[1], r[2], Num(r[3]), Num(r[4]), Num(r[5]), Num(r[6]), Num(r[7]), r[8], r[9], Num(r[10]), Num(r[11]));
+                        r[1], r[2], Num(r[3]), Num(r[4]), Num(r[5]), Num(r[6]), Num(r[7]), r[8], Date(r[9]), Num(r[10]), Num(r[11]));
                     if (r[1] == selfInfo.Nsrbm)
                         Exec(conn, tran, "insert into nsrhcqx (nsrbm, fpzlbm, hczs, hcje, hcfsje) values (?, ?, ?, ?, ?)",
                             selfInfo.Nsrbm, r[2], Num(r[3]), Num(r[5]), Num(r[6]));
@@ -235,7 +235,7 @@ namespace Brivonor.Bussiness
         {
             try
             {
-                return dao.GetDataSet("select top 1 * from " + table).Tables[0].Columns;
+                return dao.GetDataSet("select * from " + table + " where 1 = 0").Tables[0].Columns;
             }
             catch (Exception)
             {
@@ -256,6 +256,12 @@ namespace Brivonor.Bussiness
         private static object Num(string s)
         {
             return string.IsNullOrWhiteSpace(s) ? (object)0 : decimal.Parse(s.Trim(), System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>A date column's value: null when blank.</summary>
+        private static object Date(string s)
+        {
+            return string.IsNullOrWhiteSpace(s) ? (object)DBNull.Value : s.Trim();
         }
 
         private string Run(string what, Action<OleDbConnection, OleDbTransaction> work)

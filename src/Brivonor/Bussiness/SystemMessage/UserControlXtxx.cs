@@ -35,8 +35,14 @@ namespace Brivonor.Bussiness.SystemMessage
             txt.Multiline = true;
             txt.ReadOnly = true;
             txt.ScrollBars = ScrollBars.Vertical;
+            Button btnClose = new Button();
+            btnClose.Text = "关闭";
+            btnClose.Dock = DockStyle.Bottom;
+            btnClose.Click += (s, e) => Close();
+            CancelButton = btnClose;
             Controls.Add(grid);
             Controls.Add(txt);
+            Controls.Add(btnClose);
             try
             {
                 DataTable dt = new DataTable();
