@@ -13,6 +13,19 @@ namespace System.Data.OleDb
             select = new OleDbCommand(selectCommandText, selectConnection);
         }
 
+        public OleDbDataAdapter(OleDbCommand selectCommand)
+        {
+            select = selectCommand;
+        }
+
+        public int Fill(DataTable dataTable)
+        {
+            using (SqliteDataAdapter adapter = new SqliteDataAdapter(select.ToSqlite()))
+            {
+                return adapter.Fill(dataTable);
+            }
+        }
+
         public int Fill(DataSet dataSet)
         {
             using (SqliteDataAdapter adapter = new SqliteDataAdapter(select.ToSqlite()))
