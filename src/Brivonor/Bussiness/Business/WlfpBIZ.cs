@@ -4,7 +4,7 @@ using Brivonor.Bussiness.Controls;
 namespace Brivonor.Bussiness.Business
 {
     /// <summary>Session-wide helpers of the invoice screens.</summary>
-    public class WlfpBIZ
+    public partial class WlfpBIZ
     {
         /// <summary>The logged-in session, set by the main window.</summary>
         public static ClassUserInfo selfInfo;
