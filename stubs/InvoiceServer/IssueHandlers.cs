@@ -26,7 +26,8 @@ namespace InvoiceServer
         /// <summary>
         /// 11634 (as_userid; as_fpxx the head; as_fpmx a row per line, separator rows between): the number
         /// must lie in one of the taxpayer's ranges of that code and kind and not be used yet. Stores
-        /// head and lines, moves the range's next number (dqhm) past it: [as_return, "ok"].
+        /// head and lines, moves the range's next number (dqhm) past it and counts the lines into the clerk's
+        /// month amount (kprycqx.ykpze): [as_return, "ok"].
         /// </summary>
         private BussStruct SaveInvoice(BussStruct q)
         {
@@ -59,6 +60,9 @@ namespace InvoiceServer
                 args[1] = fpdm;
                 args[2] = fphm;
                 Execute("insert into fpmx values (" + Params(FpmxColumns.Length) + ")", args.ToArray());
+                // The line counts against the clerk's month amount of its kind and sub-item.
+                Execute("update kprycqx set ykpze = cast(ykpze as real) + abs(cast(@p0 as real)) where ccode=@p1 and fpzlbm=@p2 and zmdm=@p3",
+                    line[11], Arg(q, "as_userid"), fpzlbm, line[18]);
             }
             Execute("update fplg set dqhm=@p0 where nsrbm=@p1 and fpzlbm=@p2 and fpdm=@p3 and cast(qshm as integer)<=@p4 and cast(zzhm as integer)>=@p4"
                 + " and cast(dqhm as integer)<=@p4", (hm + 1).ToString().PadLeft(fphm.Length, '0'), nsrbm, fpzlbm, fpdm, hm);

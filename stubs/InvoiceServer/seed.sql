@@ -30,6 +30,9 @@ INSERT INTO pmxx VALUES ('440300000000001', '0102', '日用百货', '', '件', '
 INSERT INTO kprycqx VALUES ('440300000000001', '53', '100', '72', '100000', '100000', '0', '01', '', '0', '0', '10000');
 INSERT INTO kprycqx VALUES ('440300000000001', '51', '100', '72', '50000', '50000', '0', '01', '', '0', '0', '1000');
 INSERT INTO kprycqx VALUES ('44030000000000101', '53', '50', '72', '20000', '20000', '0', '01', '', '0', '0', '10000');
+INSERT INTO kprycqx VALUES ('44030000000000101', '51', '50', '72', '20000', '20000', '0', '01', '', '0', '0', '1000');
+INSERT INTO kprycqx VALUES ('44030000000000101', '5B', '50', '72', '20000', '20000', '0', '01', '', '0', '0', '10000');
+INSERT INTO kprycqx VALUES ('440300000000001', '5B', '100', '72', '100000', '100000', '0', '01', '', '0', '0', '10000');
 INSERT INTO sysvar VALUES ('00', 'SocketSendTimeOut', '10');
 INSERT INTO sysvar VALUES ('00', 'SocketReceiveTimerOut', '60');
 INSERT INTO sysvar VALUES ('00', 'GetSysMsgInterval', '600');

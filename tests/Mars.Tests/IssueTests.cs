@@ -59,6 +59,91 @@ namespace Mars.Tests
             return new BussSend(new ClassUserInfo()).MsgSend(ref bs, false);
         }
 
+        /// <summary>The clerk 44030000000000101 logged in: rights (61751) and items (87037) as the login chain keeps them.</summary>
+        private static ClassUserInfo Clerk()
+        {
+            ClassUserInfo info = new ClassUserInfo();
+            info.Nsrbm = "440300000000001";
+            info.Kpy_ccode = "44030000000000101";
+            info.Kpy_cname = "张三";
+            info.Nsr_nsrmc = "深圳市示例商贸有限公司";
+            info.Nsr_swjgdm = "14403000000";
+            info.Nsr_swjgmc = "深圳市南山区税务局";
+            info.Nsr_sbh = "440300000000001";
+            info.Hy_dm = "5200";
+            info.Hy_mc = "批发和零售业";
+            info.Sdhbz = "0";
+            info.UserPwd = "111111";
+            info.printDocument1.PrintController = new System.Drawing.Printing.PreviewPrintController();
+            BussStruct bs = new BussStruct { bussid = "61751", data = new[] { new[] { "as_userid", info.Kpy_ccode } } };
+            info.sdhAuth = new SdhAuth(info);
+            info.sdhAuth.SetSdhAuths(new BussSend(info).MsgSend(ref bs, false));
+            bs = new BussStruct { bussid = "87037", data = new[] { new[] { "as_userid", info.Nsrbm } } };
+            fm_waiting w = null;
+            new Brivonor.Bussiness.LogonDBDeal(info, ref w).SetPmxx(new BussSend(info).MsgSend(ref bs, false), info);
+            return info;
+        }
+
+        private static void Item(Control screen, int row, string name, string price, string number)
+        {
+            Control panel = ScreenHost.Field<Control>(screen, "panelKJTYJDFP");
+            TextBox pm = (TextBox)panel.Controls["txtPM" + row];
+            DataRow hit = WlfpBIZ.IGetPMXX("440300000000001", "", "", "批发和零售业", 2026, 12, "0").Select("mc = '" + name + "'")[0];
+            panel.Controls["txtZMDM" + row].Text = hit["zmdm"].ToString();
+            panel.Controls["txtPMBM" + row].Text = hit["PM_BM"].ToString();
+            pm.Text = name;
+            foreach (string box in new[] { "txtPM", "txtDJ", "txtSL", "txtJE" }) panel.Controls[box + row].ForeColor = System.Drawing.Color.Black;
+            panel.Controls["txtDJ" + row].Text = price;
+            panel.Controls["txtSL" + row].Text = number;
+        }
+
+        [Fact]
+        public void TheTitledInvoiceScreenIssuesAnInvoice()
+        {
+            ClassUserInfo clerk = Clerk();
+            Mars.BusiForms.UserControlKJGMFP screen = new Mars.BusiForms.UserControlKJGMFP(clerk);
+            using (ScreenHost host = new ScreenHost(screen))
+            {
+                Assert.Equal("00000001", ScreenHost.Field<TextBox>(screen, "txtFPHM").Text);
+                ScreenHost.Field<ComboBox>(screen, "cboHYFL").SelectedItem = "批发和零售业";
+                TextBox payer = ScreenHost.Field<TextBox>(screen, "txtFKDW");
+                payer.Text = "示例单位甲";
+                payer.ForeColor = System.Drawing.Color.Black;
+                Item(screen, 1, "办公用品", "12.50", "2");
+                Item(screen, 2, "日用百货", "3", "1.5");
+                Assert.Equal("29.50", ScreenHost.Field<TextBox>(screen, "txtHJXX").Text);
+                Assert.Equal("贰拾玖圆伍角整", ScreenHost.Field<TextBox>(screen, "txtHJDX").Text);
+                ScreenHost.Click(screen, "lblSave_Click");
+                Assert.Contains(host.Shown, t => t.Contains("放入与发票号码一致的纸质发票"));
+                Assert.DoesNotContain(host.Shown, t => t.Contains("失败") || t.Contains("异常"));
+            }
+            Assert.Equal("29.50", server.Query("", "select hjje from fpxx where fpdm='144031600511' and fphm='00000001'")[0][1]);
+            Assert.Equal(2, server.Query("", "select * from fpmx where fpdm='144031600511' and fphm='00000001'").Count);
+            DataTable local = WlfpBIZ.SelectMBMX("144031600511", "00000001");
+            Assert.Equal(2, local.Rows.Count);
+            Assert.Equal(25.0, Convert.ToDouble(local.Rows[0]["JE"]));
+        }
+
+        [Fact]
+        public void TheTitledInvoiceScreenRefusesAnAmountOfNought()
+        {
+            Mars.BusiForms.UserControlKJGMFP screen = new Mars.BusiForms.UserControlKJGMFP(Clerk());
+            using (ScreenHost host = new ScreenHost(screen))
+            {
+                ScreenHost.Field<ComboBox>(screen, "cboHYFL").SelectedItem = "批发和零售业";
+                host.Answer = DialogResult.No;
+                ScreenHost.Click(screen, "lblSave_Click");
+                Assert.Contains(host.Shown, t => t.Contains("【付款单位】为空"));
+                TextBox payer = ScreenHost.Field<TextBox>(screen, "txtFKDW");
+                payer.Text = "示例单位甲";
+                payer.ForeColor = System.Drawing.Color.Black;
+                Item(screen, 1, "办公用品", "0", "2");
+                ScreenHost.Click(screen, "lblSave_Click");
+                Assert.Contains(host.Shown, t => t.Contains("【金额】必须大于0"));
+            }
+            Assert.Empty(server.Query("", "select * from fpxx"));
+        }
+
         [Fact]
         public void IssuingStoresTheInvoiceAndMovesTheStockOn()
         {
@@ -110,7 +195,7 @@ namespace Mars.Tests
         }
 
         [Theory]
-        [InlineData("1234.5", "壹仟贰佰叁拾肆圆伍角")]
+        [InlineData("1234.5", "壹仟贰佰叁拾肆圆伍角整")]
         [InlineData("100", "壹佰圆整")]
         [InlineData("10005.07", "壹万零伍圆零柒分")]
         public void TheTotalInCapitalWords(string amount, string words)

@@ -9,6 +9,7 @@ using Brivonor.Bussiness.BussPackage;
 using Brivonor.Bussiness.Controls;
 using Brivonor.Communicate;
 using Brivonor.Entity;
+using Brivonor.Entity.Model.Wlfp;
 
 namespace Brivonor.Bussiness.Business
 {
@@ -42,8 +43,90 @@ namespace Brivonor.Bussiness.Business
             List<string[]> rows = new List<string[]>();
             if (ret.retmsg == "ok" && ret.data != null)
                 foreach (string[] r in ret.data)
-                    if (r.Length > 6 && r[0] == "as_return") rows.Add(r);
+                    if (r.Length > 6 && r[0] == "as_return")
+                    {
+                        rows.Add(r);
+                        codeKinds[r[2]] = r[1];
+                    }
             return rows;
+        }
+
+        /// <summary>The kind (fpzlbm) of each invoice code seen in the clerk's stock.</summary>
+        private static readonly Dictionary<string, string> codeKinds = new Dictionary<string, string>();
+
+        private static string KindOf(string fpdm)
+        {
+            string kind;
+            if (!codeKinds.TryGetValue(fpdm, out kind)) Ranges("%", "%", fpdm);
+            return codeKinds.TryGetValue(fpdm, out kind) ? kind : "";
+        }
+
+        /// <summary>True (the screen closes) when the clerk holds no invoicing right (61751) on the kind of code fpdm.</summary>
+        public static bool IsQX(string fpdm, SdhAuth sdhAuth)
+        {
+            return sdhAuth == null || sdhAuth.Is_fpzlbm == null || Array.IndexOf(sdhAuth.Is_fpzlbm, KindOf(fpdm)) < 0;
+        }
+
+        /// <summary>
+        /// Whether the invoice fpdm/fphm of amount hjje must not be issued (type 0) or red-reversed
+        /// (type 1) under the clerk's rights: true, after saying why, when it is over the limit of one
+        /// invoice, over what is left of the month's amount, or when there is no right on its kind.
+        /// </summary>
+        public static bool IsHDQXCHbyStatus(string fpdm, string fphm, decimal hjje, ClassUserInfo selfInfo, DateTime now, List<ZS_TEMPWLFPXX> zmlist, int type)
+        {
+            string kind = KindOf(fpdm);
+            SdhAuth auth = selfInfo.sdhAuth;
+            decimal left = 0;
+            bool found = false;
+            for (int i = 0; auth != null && auth.Is_fpzlbm != null && i < auth.Is_fpzlbm.Length; i++)
+                if (auth.Is_fpzlbm[i] == kind)
+                {
+                    found = true;
+                    left += type == 1 ? auth.Id_kkfsje[i] : auth.Id_kkje[i];
+                }
+            if (!found)
+            {
+                MessageBox.Show("您没有该种发票的开票权限，请联系主管税务机关！");
+                return true;
+            }
+            decimal limit;
+            if (type == 0 && auth.Id_dzkpxe.TryGetValue(kind, out limit) && limit > 0 && Math.Abs(hjje) > limit)
+            {
+                MessageBox.Show("发票金额超过单张发票开票限额" + limit.ToString("0.00") + "元！");
+                return true;
+            }
+            if (Math.Abs(hjje) > left)
+            {
+                MessageBox.Show((type == 1 ? "冲红金额超过本月可冲红金额" : "发票金额超过本月可开票金额") + left.ToString("0.00") + "元！");
+                return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// For a fixed-quota taxpayer (sdhbz "1"): adds what is left on sub-item zmdm of kind fpzlbm
+        /// (Syxkje within the quota, Sycdeje over it) to list, once per sub-item.
+        /// </summary>
+        public static List<ZS_TEMPWLFPXX> IGetZMXX(string fpzlbm, string zmdm, SdhAuth sdhAuth, string sdhbz, decimal je, List<ZS_TEMPWLFPXX> list)
+        {
+            foreach (ZS_TEMPWLFPXX z in list)
+                if (z.Zmdm == zmdm) return list;
+            ZS_TEMPWLFPXX item = new ZS_TEMPWLFPXX { Zmdm = zmdm };
+            for (int i = 0; sdhAuth != null && sdhAuth.Is_fpzlbm != null && i < sdhAuth.Is_fpzlbm.Length; i++)
+                if (sdhAuth.Is_fpzlbm[i] == fpzlbm && sdhAuth.Is_zmdm[i] == zmdm)
+                {
+                    item.Syxkje += sdhAuth.Id_kkje[i];
+                    item.Sycdeje += sdhAuth.Id_cdeye[i];
+                }
+            list.Add(item);
+            return list;
+        }
+
+        /// <summary>The industry as the invoice keeps it (EXTPROP3): "[code]name", e.g. "[5200]批发和零售业".</summary>
+        public static string SelectHYByHYMC(string hymc, ClassUserInfo selfInfo)
+        {
+            DataTable dt = Table("select HY_DM from bm_pm where NSRBM = ? and HY_MC = ?", selfInfo.Nsrbm, hymc);
+            return "[" + (dt.Rows.Count > 0 ? dt.Rows[0][0].ToString() : "") + "]" + hymc;
         }
 
         /// <summary>Fills cb with the codes of kind fpzlbm that have numbers left, the first selected; list gets the same codes.</summary>
@@ -108,45 +191,6 @@ namespace Brivonor.Bussiness.Business
         {
             if (s == null) return "";
             return s.Replace(BussStruct.sep_col, " ").Replace("'", "’").Replace("\r", "").Replace("\n", " ");
-        }
-
-        /// <summary>
-        /// The amount in capital words as the invoices print it: 1234.5 gives 壹仟贰佰叁拾肆圆伍角,
-        /// 100 gives 壹佰圆整; "" for amounts of a trillion (一万亿) or more.
-        /// </summary>
-        public static string ToChineseMoney(decimal money)
-        {
-            const string digits = "零壹贰叁肆伍陆柒捌玖";
-            string[] units = { "", "拾", "佰", "仟" };
-            string[] groups = { "", "万", "亿" };
-            string sign = money < 0 ? "负" : "";
-            money = Math.Abs(Math.Round(money, 2));
-            if (money >= 1000000000000M) return "";
-            long yuan = (long)decimal.Truncate(money);
-            int cents = (int)((money - yuan) * 100);
-            StringBuilder sb = new StringBuilder();
-            bool zero = false;   // a zero is owed before the next digit written
-            for (int g = 2; g >= 0; g--)
-            {
-                long part = yuan / (long)Math.Pow(10000, g) % 10000;
-                if (part == 0) { if (sb.Length > 0) zero = true; continue; }
-                for (int u = 3; u >= 0; u--)
-                {
-                    int d = (int)(part / (long)Math.Pow(10, u) % 10);
-                    if (d == 0) { if (sb.Length > 0) zero = true; continue; }
-                    if (zero) sb.Append('零');
-                    zero = false;
-                    sb.Append(digits[d]).Append(units[u]);
-                }
-                sb.Append(groups[g]);
-            }
-            string s = sb.Length > 0 ? sb + "圆" : "";
-            int jiao = cents / 10, fen = cents % 10;
-            if (jiao == 0 && fen == 0) return sign + (s.Length == 0 ? "零圆" : s) + "整";
-            if (jiao > 0) s += digits[jiao] + "角";
-            else if (s.Length > 0) s += "零";
-            if (fen > 0) s += digits[fen] + "分";
-            return sign + s;
         }
 
         /// <summary>The industries (HY_MC) of the taxpayer's items into cb.</summary>

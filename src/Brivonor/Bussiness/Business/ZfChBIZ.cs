@@ -4,7 +4,7 @@ using Brivonor.Entity.Model.Users;
 namespace Brivonor.Bussiness.Business
 {
     /// <summary>Helpers of the void (Zf) and red-reverse (Ch) screens and the main window.</summary>
-    public class ZfChBIZ
+    public partial class ZfChBIZ
     {
         /// <summary>The function as_id of the session; an empty one (nothing enabled) when the user centre sent none.</summary>
         public Function GetFunction(ClassUserInfo selfInfo, string as_id)

@@ -1,0 +1,9 @@
+// Namespaces that the first commit's files import (using) but whose types none of the
+// program's calls need; declared so that those usings resolve.
+namespace Brivonor.Security { }
+namespace Brivonor.Crypt { }
+namespace Brivonor.Conifg { }
+namespace Brivonor.Business.Interface { }
+namespace Brivonor.Entity.Jxc { }
+namespace Brivonor.Util.Helper { }
+namespace Mars.Domain.Entity.Print { }
