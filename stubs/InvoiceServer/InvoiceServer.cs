@@ -49,6 +49,7 @@ namespace InvoiceServer
                 {
                     BussStruct reply = handler(request);
                     reply.bussid = request.bussid;
+                    if (reply.Init_retmsg != null) reply.Init_casign = CaSign(reply);
                     return reply;
                 }
             }

@@ -1,4 +1,5 @@
 using System;
+using Brivonor.Entity.Model.CA;
 
 namespace Brivonor.Entity
 {
@@ -21,5 +22,7 @@ namespace Brivonor.Entity
         public string Init_retmsg;
         /// <summary>The server's signature of Init_retmsg.</summary>
         public string Init_casign;
+        /// <summary>The head of an invoice record read from the CA key.</summary>
+        public CaFpxx CaFpxx;
     }
 }
