@@ -113,12 +113,15 @@ namespace Mars.Tests
             CaUtility.Base_PinVerify("123456");
             CaUtility.selfInfo.status = 3;
             string fpdm = "144031600111", fphm = "00000007";
-            string[][] fpxx = new string[][]
+            BussStruct fpxx = new BussStruct();
+            fpxx.datacol = new string[][] { new string[] { "as_userid" }, new string[] { "as_fpxx", "fpdm", "fphm", "fpzlbm" } };
+            fpxx.data = new string[][]
             {
                 new string[] { "as_userid", "440300000000001" },
                 new string[] { "as_fpxx", fpdm, fphm, "50", "", "", "440300000000001", "0", "", "", "", "", "", "", "", "", "", "120.50", "", "0", "0", "", "", "", "20261213101500" },
             };
-            string[][] zf = new string[][] { new string[] { "as_userid", "440300000000001" }, new string[] { "as_fpdm", fpdm }, new string[] { "as_fphm", fphm } };
+            BussStruct zf = new BussStruct();
+            zf.data = new string[][] { new string[] { "as_userid", "440300000000001" }, new string[] { "as_fpdm", fpdm }, new string[] { "as_fphm", fphm } };
             Assert.Equal("", CaUtility.WriteFPDATA_IN_CA(fpdm, fphm, "1", fpxx));
             Assert.Equal("", CaUtility.WriteFPDATA_IN_CA(fpdm, fphm, "2", zf));
             foreach (string s in new string[] { "0", "1", "2", "3" })
@@ -133,7 +136,8 @@ namespace Mars.Tests
             Assert.Equal("", CaUtility.Base_GetCAData(4, ref rowno, ref data0, ref data1));
             Assert.Equal(2, rowno);
             BussStruct first = CaUtility.FindFPDATA_IN_CA(4, data1);
-            Assert.Equal(fpxx, first.data);
+            Assert.Equal(fpxx.data, first.data);
+            Assert.Equal(fpxx.datacol, first.datacol);
             BussStruct second = CaUtility.FindFPDATA_IN_CA(4, first.CaFpxx.Fp_Kpsj);
             Assert.Equal(CaUtility.FPNoJoin(second.data[1][1], second.data[2][1], "2"), second.CaFpxx.Fp_NO);
             Assert.NotEqual("ok", CaUtility.FindFPDATA_IN_CA(4, second.CaFpxx.Fp_Kpsj).retmsg);

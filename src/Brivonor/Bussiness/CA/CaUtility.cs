@@ -23,6 +23,8 @@ namespace Brivonor.Bussiness.CA
     /// </summary>
     public class CaUtility
     {
+        public const string NoKey = "没有检查到有效的USBKey！";
+
         public static ClassUserInfo selfInfo;
         public static string CA_Pin;
         /// <summary>When the oldest invoice kept while offline (not yet uploaded) was stored.</summary>
@@ -57,7 +59,7 @@ namespace Brivonor.Bussiness.CA
 
         public static string Base_ModifyPin(string oldPin, string newPin)
         {
-            if (key == null && OpenDevice() != 0) return "[10001]没有检查到有效的USBKey！";
+            if (key == null && OpenDevice() != 0) return "[10001]" + NoKey;
             if (!key.ChangePin(oldPin, newPin)) return "[10002]CA KEY的PIN码错误！";
             CA_Pin = newPin;
             return "";
@@ -172,10 +174,10 @@ namespace Brivonor.Bussiness.CA
         }
 
         /// <summary>
-        /// Stores the rows of an invoice under FPNoJoin(fpdm, fphm, fpbs); kept as not uploaded ("N") when
-        /// offline (status 3).
+        /// Stores an invoice's rows (fpxx.data and fpxx.datacol) under FPNoJoin(fpdm, fphm, fpbs); kept as
+        /// not uploaded ("N") when offline (status 3).
         /// </summary>
-        public static string WriteFPDATA_IN_CA(string fpdm, string fphm, string fpbs, string[][] data)
+        public static string WriteFPDATA_IN_CA(string fpdm, string fphm, string fpbs, BussStruct fpxx)
         {
             try
             {
@@ -184,7 +186,8 @@ namespace Brivonor.Bussiness.CA
                 foreach (tbMssDataInCa r in Records())
                     if (string.CompareOrdinal(r.CaFpxx.Fp_Kpsj, kpsj) >= 0) kpsj = (Convert.ToInt64(r.CaFpxx.Fp_Kpsj) + 1).ToString();
                 tbMssDataInCa rec = new tbMssDataInCa();
-                rec.data = data;
+                rec.data = fpxx.data;
+                rec.datacol = fpxx.datacol;
                 rec.retmsg = "ok";
                 rec.CaFpxx = new CaFpxx();
                 rec.CaFpxx.Fp_NO = FPNoJoin(fpdm, fphm, fpbs);
