@@ -12,7 +12,11 @@ using Xunit;
 
 namespace Mars.Tests
 {
-    /// <summary>CaUtility over a copy of the USB key stand-in (stubs/UsbKey/key, PIN 123456), with the InvoiceServer stand-in in this process.</summary>
+    /// <summary>
+    /// CaUtility over a copy of the USB key stand-in (stubs/UsbKey/key, PIN 123456), with the InvoiceServer stand-in
+    /// in this process (one collection with BussSendTests: both set ClassUserInfo.ServerPort).
+    /// </summary>
+    [Collection("InvoiceServer")]
     public class CaUtilityTests : IDisposable
     {
         private readonly string keyDir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
@@ -144,6 +148,26 @@ namespace Mars.Tests
             Assert.Equal("", CaUtility.Base_GetCAData(1, ref rowno, ref data0, ref data1));
             Assert.Equal(1, CaUtility.Hckp_had_hczs["50"]);
             Assert.Equal(120.50m, CaUtility.Hckp_had_hcje["50"]);
+        }
+
+        [Fact]
+        public void RecordKeptOfflineIsBookedAgainstTheQuota()
+        {
+            CaUtility.OpenDevice();
+            CaUtility.Base_PinVerify("123456");
+            CaUtility.selfInfo.status = 3;
+            SdhAuth auth = new SdhAuth(CaUtility.selfInfo);
+            auth.SetSdhAuths(Send("61751", "as_userid", "440300000000001"));
+            decimal before = auth.Id_kkje[0];
+            BussStruct fpxx = new BussStruct();
+            fpxx.datacol = new string[][] { new string[] { "as_userid" }, new string[] { "as_fpxx", "fpdm", "fphm", "fpzlbm", "hjje" } };
+            fpxx.data = new string[][] { new string[] { "as_userid", "440300000000001" }, new string[] { "as_fpxx", "144031600111", "00000008", auth.Is_fpzlbm[0], "100.00" } };
+            CaUtility.WriteFPDATA_IN_CA("144031600111", "00000008", "0", fpxx);
+
+            BussStruct cabs = CaUtility.FindFPDATA_IN_CA(4, "");
+            Assert.Equal("0", cabs.CaFpxx.Fp_NO.Substring(29));
+            Assert.Equal("", auth.UpdateSdhAuths_From_Fpxx(cabs, "0", "2"));
+            Assert.Equal(before - 100m, auth.Id_kkje[0]);
         }
 
         [Fact]
