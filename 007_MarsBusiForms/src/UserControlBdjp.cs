@@ -13,7 +13,6 @@ using Brivonor.Entity;
 using Brivonor.Entity.Model.Wlfp;
 using Brivonor.Bussiness.print;
 using System.Drawing.Printing;
-using DevComponents.DotNetBar;
 using Brivonor.Bussiness.Util;
 using Brivonor.Bussiness.CA;
 

@@ -80,7 +80,7 @@ namespace Mars.BusiForms
             // combo boxes end up with both their own KeyUp handler and cl_KeyUp.
             foreach (Control control in base.Controls)
             {
-                if (((control is TabControl) || (control is Panel)) || (control is GroupBox))
+                if (((control is System.Windows.Forms.TabControl) || (control is Panel)) || (control is GroupBox))
                 {
                     this.Login_KeyUp(control);
                 }
@@ -528,7 +528,7 @@ namespace Mars.BusiForms
             {
                 foreach (Control control in cl.Controls)
                 {
-                    if (((control is TabControl) || (control is Panel)) || (control is GroupBox))
+                    if (((control is System.Windows.Forms.TabControl) || (control is Panel)) || (control is GroupBox))
                     {
                         this.Login_KeyUp(control);
                     }

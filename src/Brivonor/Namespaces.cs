@@ -7,3 +7,9 @@ namespace Brivonor.Business.Interface { }
 namespace Brivonor.Entity.Jxc { }
 namespace Brivonor.Util.Helper { }
 namespace Mars.Domain.Entity.Print { }
+namespace Brivonor.Bussiness.Bdlayout { }
+namespace Brivonor.Entity.Datagirdview { }
+namespace Brivonor.Bussiness.LogicFunction { }
+namespace Brivonor.Bussiness.DAL.QUERY { }
+namespace Brivonor.Bussiness.Util { }
+namespace Brivonor.Bussiness.CA.sb5 { }

@@ -60,5 +60,17 @@ namespace Brivonor.Util
                 return false;
             }
         }
+
+        /// <summary>
+        /// The text with the characters that could break into SQL or markup taken out (quotes, semicolons,
+        /// percent, angle brackets, backslash); callers use it on entered codes and numbers.
+        /// </summary>
+        public static string ReplaceString(string value)
+        {
+            if (value == null) return "";
+            foreach (string c in new[] { "'", "\"", ";", "%", "<", ">", "\\", "--" })
+                value = value.Replace(c, "");
+            return value;
+        }
     }
 }

@@ -208,7 +208,7 @@ namespace Brivonor.Bussiness.CA
         /// type 1: the record named fpno (FPNoJoin); type 4: the first record not yet uploaded stored after
         /// fpno (a Fp_Kpsj; "" from the start).
         /// </summary>
-        public static tbMssDataInCa FindFPDATA_IN_CA(int type, string fpno)
+        public static tbMssDataInCa FindFPDATA_IN_CA(uint type, string fpno)
         {
             tbMssDataInCa found = null;
             try

@@ -33,7 +33,7 @@ namespace Brivonor.Entity.Model.Wlfp
         public string KPR { get; set; }
         public DateTime KPRQ { get; set; }
         public DateTime BCRQ { get; set; }
-        public int DRCS { get; set; }
+        public decimal DRCS { get; set; }
         public string USERID { get; set; }
         public string USERNAME { get; set; }
         public string MJLX { get; set; }
