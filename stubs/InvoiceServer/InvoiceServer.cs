@@ -36,6 +36,7 @@ namespace InvoiceServer
                 using (SqliteCommand cmd = new SqliteCommand(File.ReadAllText(seedFile), db)) cmd.ExecuteNonQuery();
             AddLoginHandlers();
             AddIssueHandlers();
+            AddReprintHandlers();
         }
 
         /// <summary>Answers one message: the handler of its bussid, or an "err" reply.</summary>

@@ -1,0 +1,148 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using Brivonor.Bussiness.Business;
+using Brivonor.Bussiness.BussPackage;
+using Brivonor.Bussiness.Controls;
+using Brivonor.Bussiness.print;
+using Brivonor.Communicate;
+using Brivonor.Entity;
+using Xunit;
+
+namespace Mars.Tests
+{
+    /// <summary>Reprinting: an invoice found locally or fetched from the server's 90239, a void one refused, 11630's goods list in pages.</summary>
+    [Collection("LocalDatabase")]
+    public class ReprintTests : IDisposable
+    {
+        private readonly string dataFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+        private readonly InvoiceServer.InvoiceServer server;
+
+        public ReprintTests()
+        {
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            DBClass.DataSource = Path.Combine(Path.GetTempPath(), "mars-" + Guid.NewGuid().ToString("N") + ".mdb");
+            server = new InvoiceServer.InvoiceServer(dataFile, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.sql"));
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            ClassUserInfo.ServerIP = IPAddress.Loopback;
+            ClassUserInfo.ServerPort = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            server.Listen(ClassUserInfo.ServerPort);
+        }
+
+        public void Dispose()
+        {
+            server.Stop();
+            File.Delete(dataFile);
+        }
+
+        /// <summary>Issues fpdm-fphm of kind fpzlbm on the server (11634) as the issuing screens send it.</summary>
+        private static void Issue(string fpzlbm, string fpdm, string fphm)
+        {
+            string now = DateTime.Now.ToString("yyyyMMddHHmmss");
+            string[] head = { "as_fpxx", fpdm, fphm, fpzlbm, "14403000000", "深圳市南山区税务局", "440300000000001", "1", "示例单位甲", "0", " ", "0",
+                "深圳市示例商贸有限公司", "1", "440300000000001", " ", "0", "25.00", "贰拾伍圆整", "0.00", "0.00", " ", " ", "张三", now, now, "0",
+                "44030000000000101", "张三", " ", " ", " ", "[5200]批发和零售业", " ", " ", " ", " ", " ", " ", " ", " ", " ", " ", " ", " ", " ", "0.00" };
+            string[] line = { "as_fpmx", "1", fpdm, fphm, "办公用品", "0101", " ", " ", "2", "12.50", " ", "25.00", " ", "0", "0", " ", " ", " ", "01", "0.00" };
+            BussStruct bs = new BussStruct { bussid = "11634", data = new[] { new[] { "as_userid", "44030000000000101" }, head, line } };
+            Assert.Equal("ok", new BussSend(new ClassUserInfo()).MsgSend(ref bs, false).retmsg);
+        }
+
+        private static ClassUserInfo Clerk()
+        {
+            ClassUserInfo info = new ClassUserInfo();
+            info.Nsrbm = "440300000000001";
+            info.Kpy_ccode = "44030000000000101";
+            info.Kpy_cname = "张三";
+            info.Nsr_swjgdm = "14403000000";
+            info.Nsr_swjgmc = "深圳市南山区税务局";
+            info.Nsr_sbh = "440300000000001";
+            info.printDocument1.PrintController = new System.Drawing.Printing.PreviewPrintController();
+            return info;
+        }
+
+        private static void Look(Control screen, string fpdm, string fphm)
+        {
+            ScreenHost.Field<ComboBox>(screen, "cboKpdm").Text = fpdm;
+            ScreenHost.Field<ComboBox>(screen, "cboKphm").Text = fphm;
+            ScreenHost.Click(screen, "lblSave_Click");
+        }
+
+        private static DataTable Local(string sql)
+        {
+            return new OleDbHelper().GetDataSet(sql).Tables[0];
+        }
+
+        [Fact]
+        public void AnInvoiceOnlyOnTheServerIsFetchedStoredAndPrinted()
+        {
+            Issue("53", "144031600111", "00000005");
+            Mars.BusiForms.UserControlBdtyjdfp screen = new Mars.BusiForms.UserControlBdtyjdfp(Clerk());
+            using (ScreenHost host = new ScreenHost(screen))
+            {
+                Look(screen, "144031600111", "00000005");
+                Assert.Contains(host.Shown, t => t.Contains("是否从服务器上下载"));
+                InvoiceModelImp_zhtyfp invoice = ScreenHost.Field<InvoiceModelImp_zhtyfp>(screen, "invoce");
+                Assert.Equal("示例单位甲", invoice.Fkfmc);
+                Assert.Equal("25.00", invoice.Hjjexx);
+                Assert.Equal("办公用品", ((List<Pmxx>)invoice.Pmxxb)[0].Pmmc);
+                Assert.Equal(1, Local("select * from wlfp_fpmx_zhty where FPDM='144031600111' and FPHM='00000005'").Rows.Count);
+                ScreenHost.Click(screen, "lblPrint_Click");
+                Assert.DoesNotContain(host.Shown, t => t.Contains("失败") || t.Contains("异常"));
+            }
+            Assert.Equal("1", Local("select DRCS from wlfp_fpk_zhty where FPDM='144031600111' and FPHM='00000005'").Rows[0][0].ToString());
+        }
+
+        [Fact]
+        public void AnInvoiceKeptLocallyIsShownWithoutAskingTheServer()
+        {
+            Issue("51", "144031600211", "00000003");
+            Mars.BusiForms.UserControlBdjp screen = new Mars.BusiForms.UserControlBdjp(Clerk());
+            using (ScreenHost host = new ScreenHost(screen))
+            {
+                Look(screen, "144031600211", "00000003");
+                server.Execute("delete from fpxx");
+                host.Shown.Clear();
+                Look(screen, "144031600211", "00000003");
+                Assert.Empty(host.Shown);
+                Assert.Equal("贰拾伍圆整", ScreenHost.Field<InvoiceModelImp_pdjp>(screen, "invoice").Hjjedx);
+            }
+        }
+
+        [Fact]
+        public void AVoidInvoiceIsNotReprinted()
+        {
+            Issue("53", "144031600111", "00000006");
+            server.Execute("update fpxx set fpzt='2' where fphm='00000006'");
+            Mars.BusiForms.UserControlBdtyjdfp screen = new Mars.BusiForms.UserControlBdtyjdfp(Clerk());
+            using (ScreenHost host = new ScreenHost(screen))
+            {
+                Look(screen, "144031600111", "00000006");
+                Assert.Contains(host.Shown, t => t.Contains("该发票已作废,不能补打!"));
+                Assert.Null(ScreenHost.Field<InvoiceModelImp_zhtyfp>(screen, "invoce"));
+            }
+            Assert.Equal(0, Local("select * from wlfp_fpk_zhty").Rows.Count);
+        }
+
+        [Fact]
+        public void TheGoodsListComesInPagesOfTen()
+        {
+            Issue("53", "144031600111", "00000007");
+            for (int i = 1; i <= 23; i++)
+                server.Execute("insert into fpqd values ('144031600111', '00000007', @p0, @p1, '', '件', '1', '1.00', '1.00', '0')", i, "商品" + i);
+            Mars.BusiForms.UserControlBdtyjdfp screen = new Mars.BusiForms.UserControlBdtyjdfp(Clerk());
+            using (ScreenHost host = new ScreenHost(screen))
+            {
+                Look(screen, "144031600111", "00000007");
+                List<GoodsEntity> goods = ScreenHost.Field<List<GoodsEntity>>(screen, "goodslist");
+                Assert.Equal(23, goods.Count);
+                Assert.Equal("商品23", goods[22].Spmc);
+            }
+        }
+    }
+}
