@@ -61,7 +61,9 @@ namespace InvoiceServer
                 args[2] = fphm;
                 Execute("insert into fpmx values (" + Params(FpmxColumns.Length) + ")", args.ToArray());
                 // The line counts against the clerk's month amount of its kind and sub-item.
-                Execute("update kprycqx set ykpze = cast(ykpze as real) + abs(cast(@p0 as real)) where ccode=@p1 and fpzlbm=@p2 and zmdm=@p3",
+                // A line without sub-item counts against the kind's first one.
+                Execute("update kprycqx set ykpze = cast(ykpze as real) + abs(cast(@p0 as real)) where ccode=@p1 and fpzlbm=@p2"
+                    + " and zmdm = case when trim(@p3)='' then (select min(zmdm) from kprycqx where ccode=@p1 and fpzlbm=@p2) else @p3 end",
                     line[11], Arg(q, "as_userid"), fpzlbm, line[18]);
             }
             Execute("update fplg set dqhm=@p0 where nsrbm=@p1 and fpzlbm=@p2 and fpdm=@p3 and cast(qshm as integer)<=@p4 and cast(zzhm as integer)>=@p4"

@@ -119,6 +119,7 @@ namespace Mars.Tests
             }
             Assert.Equal("29.50", server.Query("", "select hjje from fpxx where fpdm='144031600511' and fphm='00000001'")[0][1]);
             Assert.Equal(2, server.Query("", "select * from fpmx where fpdm='144031600511' and fphm='00000001'").Count);
+            Assert.Equal("29.5", server.Query("", "select ykpze from kprycqx where ccode='44030000000000101' and fpzlbm='5B'")[0][1]);
             DataTable local = WlfpBIZ.SelectMBMX("144031600511", "00000001");
             Assert.Equal(2, local.Rows.Count);
             Assert.Equal(25.0, Convert.ToDouble(local.Rows[0]["JE"]));

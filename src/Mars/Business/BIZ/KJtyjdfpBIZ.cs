@@ -35,10 +35,10 @@ namespace Mars.Business.BIZ
                     {
                         n += Exec(conn, tx, "insert into wlfp_fpmx_zhty (FPDM, FPHM, ISERIAL, XMMC, XMBH, JSXM, MJ, DJ, JE, EXTPROP1, EXTPROP2, ZMDM, CDEJE) values (?, ?, ?, ?, ?, ?, ?, ?, ?, 0, 0, ?, ?)",
                             item.FPDM, item.FPHM, p.Iserial, p.Pmmc, p.Pmdm, p.Jsxm, p.Number, p.Price, p.Je, p.Zmdm, p.Cdeje);
-                        Exec(conn, tx, optype == 1
-                                ? "update kprycqx set YCHZE = YCHZE + ? where CCODE = ? and FPZLBM = ? and ZMDM = ?"
-                                : "update kprycqx set YKPZE = YKPZE + ? where CCODE = ? and FPZLBM = ? and ZMDM = ?",
-                            Math.Abs(p.Je), ccode, fpzlbm, p.Zmdm);
+                        // A line without sub-item counts against the kind's first one.
+                        Exec(conn, tx, (optype == 1 ? "update kprycqx set YCHZE = YCHZE + ?" : "update kprycqx set YKPZE = YKPZE + ?")
+                                + " where CCODE = ? and FPZLBM = ? and ZMDM = IIF(? = '', (select min(ZMDM) from kprycqx where CCODE = ? and FPZLBM = ?), ?)",
+                            Math.Abs(p.Je), ccode, fpzlbm, (p.Zmdm ?? "").Trim(), ccode, fpzlbm, (p.Zmdm ?? "").Trim());
                     }
                     tx.Commit();
                 }
