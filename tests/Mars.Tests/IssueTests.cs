@@ -84,9 +84,9 @@ namespace Mars.Tests
             return info;
         }
 
-        private static void Item(Control screen, int row, string name, string price, string number)
+        private static void Item(Control screen, int row, string name, string price, string number, string panelName = "panelKJTYJDFP")
         {
-            Control panel = ScreenHost.Field<Control>(screen, "panelKJTYJDFP");
+            Control panel = ScreenHost.Field<Control>(screen, panelName);
             TextBox pm = (TextBox)panel.Controls["txtPM" + row];
             DataRow hit = WlfpBIZ.IGetPMXX("440300000000001", "", "", "批发和零售业", 2026, 12, "0").Select("mc = '" + name + "'")[0];
             panel.Controls["txtZMDM" + row].Text = hit["zmdm"].ToString();
@@ -123,6 +123,25 @@ namespace Mars.Tests
             DataTable local = WlfpBIZ.SelectMBMX("144031600511", "00000001");
             Assert.Equal(2, local.Rows.Count);
             Assert.Equal(25.0, Convert.ToDouble(local.Rows[0]["JE"]));
+        }
+
+        [Fact]
+        public void TheRollTicketScreenIssuesATicket()
+        {
+            Mars.BusiForms.UserControlKJJP screen = new Mars.BusiForms.UserControlKJJP(Clerk());
+            using (ScreenHost host = new ScreenHost(screen))
+            {
+                TextBox payer = ScreenHost.Field<TextBox>(screen, "txtFKDW");
+                payer.Text = "示例单位乙";
+                payer.ForeColor = System.Drawing.Color.Black;
+                Item(screen, 1, "办公用品", "8", "3", "panelKJJP");
+                Item(screen, 2, "日用百货", "2.5", "4", "panelKJJP");
+                ScreenHost.Click(screen, "lblSave_Click");
+                Assert.DoesNotContain(host.Shown, t => t.Contains("失败") || t.Contains("异常"));
+            }
+            Assert.Equal("34.00", server.Query("", "select hjje from fpxx where fpdm='144031600211' and fphm='00000001'")[0][1]);
+            Assert.Equal("示例单位乙", WlfpBIZ.SelectMB("144031600211", "00000001").Rows[0]["FKFMC"].ToString());
+            Assert.Equal(2, WlfpBIZ.SelectMBMX("144031600211", "00000001").Rows.Count);
         }
 
         [Fact]

@@ -60,5 +60,11 @@ namespace Brivonor.Util
                 return false;
             }
         }
+
+        /// <summary>False when a name holds a character the server's messages reserve: @, & or #.</summary>
+        public static bool forString(string value)
+        {
+            return value.IndexOfAny(new char[] { '@', '&', '#' }) < 0;
+        }
     }
 }

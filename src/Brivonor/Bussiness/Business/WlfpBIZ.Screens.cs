@@ -149,6 +149,43 @@ namespace Brivonor.Bussiness.Business
             txt.Text = rows.Count == 0 ? "" : rows[0][6];
         }
 
+        /// <summary>The invoice kind (fpzlbm) of the screen name in the menu xml/cd.xml ("" when it has none).</summary>
+        private static string KindOfScreen(string name)
+        {
+            System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+            doc.Load("xml/cd.xml");
+            foreach (System.Xml.XmlNode n in doc.DocumentElement.SelectNodes("row"))
+                if (n.Attributes["name"] != null && n.Attributes["name"].Value == name && n.Attributes["fpzlbm"] != null)
+                    return n.Attributes["fpzlbm"].Value;
+            return "";
+        }
+
+        /// <summary>The clerk's ranges of the screen's kind with numbers left: columns id, fp_dm, fpqh, fpzh, zjsyh (the last number used).</summary>
+        public static DataTable SelectFPInfo(string ccode, string name)
+        {
+            DataTable dt = new DataTable();
+            foreach (string col in new[] { "id", "fp_dm", "fpqh", "fpzh", "zjsyh" }) dt.Columns.Add(col);
+            int id = 0;
+            foreach (string[] r in Ranges(ccode, KindOfScreen(name), "%"))
+                dt.Rows.Add((++id).ToString(), r[2], r[4], r[5], SetFPHMLength(decimal.Parse(r[6]) - 1));
+            return dt;
+        }
+
+        /// <summary>Opens the issuing screen of the invoice kind named fplx (in the menu) in place of screen name.</summary>
+        public static void SelectUserControl(ClassUserInfo selfInfo, string name, string fplx, string type)
+        {
+            System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+            doc.Load("xml/cd.xml");
+            foreach (System.Xml.XmlNode kind in doc.DocumentElement.SelectNodes("row[@text='" + fplx.Replace("'", "") + "']"))
+                foreach (System.Xml.XmlNode n in doc.DocumentElement.SelectNodes("row[@fid='" + kind.Attributes["id"].Value + "' and @type='1']"))
+                {
+                    if (n.Attributes["name"].Value == name) return;
+                    ClassTreeActive.CloseTabItem(selfInfo.TabControlMain, name);
+                    ClassTreeActive.LoadOrActiveControlOrForm(selfInfo, n.Attributes["name"].Value, n.Attributes["text"].Value, type, "");
+                    return;
+                }
+        }
+
         /// <summary>An invoice number of eight digits: 12 gives "00000012".</summary>
         public static string SetFPHMLength(decimal fphm)
         {
