@@ -72,5 +72,11 @@ namespace Brivonor.Util
                 value = value.Replace(c, "");
             return value;
         }
+
+        /// <summary>False when a name holds a character the server's messages reserve: @, & or #.</summary>
+        public static bool forString(string value)
+        {
+            return value.IndexOfAny(new char[] { '@', '&', '#' }) < 0;
+        }
     }
 }
