@@ -1209,6 +1209,7 @@ namespace Mars
                     ReadLogin(false, cg_flag);
                     return;
                 }
+                if (selfInfo.status == 2) CaUtility.Base_UpdateAuthData(Convert.ToUInt32("1099939"), bs_ret.Init_retmsg, bs_ret.Init_casign);//离线登录时从CA KEY读取
                 string rz_sfjq = bs_ret.data[0][1];
                 if (rz_sfjq == "2")
                 {
