@@ -14,9 +14,8 @@ namespace Mars.Tests
 {
     /// <summary>
     /// CaUtility over a copy of the USB key stand-in (stubs/UsbKey/key, PIN 123456), with the InvoiceServer stand-in
-    /// in this process (one collection with BussSendTests: both set ClassUserInfo.ServerPort).
+    /// in this process.
     /// </summary>
-    [Collection("InvoiceServer")]
     public class CaUtilityTests : IDisposable
     {
         private readonly string keyDir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
