@@ -10,6 +10,8 @@ CREATE TABLE pmxx (nsrbm TEXT, pmbm TEXT, pmmc TEXT, ggxh TEXT, dw TEXT, dj TEXT
 CREATE TABLE xmxx (nsrbm TEXT, xmbm TEXT, xmmc TEXT, xmdz TEXT);
 CREATE TABLE kprycqx (ccode TEXT, fpzlbm TEXT, hczs TEXT, hcsj TEXT, hcje TEXT, hcfsje TEXT, cdebsje TEXT, zmdm TEXT, qxyf TEXT, ykpze TEXT, ychze TEXT, dzkpxe TEXT);
 CREATE TABLE sysvar (bllb TEXT, name TEXT, value TEXT);
+CREATE TABLE cdesl (zsxm TEXT, zmdm TEXT, qsje TEXT, sl TEXT);
+CREATE TABLE cdesq (bsid INTEGER PRIMARY KEY, nsrbm TEXT, ccode TEXT, zsxm TEXT, zmdm TEXT, fpje TEXT, sl TEXT, se TEXT, sqsj TEXT, kkzt TEXT, kksj TEXT);
 CREATE TABLE dlrz (nsrbm TEXT, version TEXT, dlsj TEXT);
 CREATE TABLE xtxx (xtxxdm INTEGER PRIMARY KEY, xxfqf TEXT, xxxslx TEXT, xxfslx TEXT, xxzt TEXT, xxbt TEXT, xxnr TEXT, jsdx TEXT, xscs TEXT,
   xxyxqq TEXT, xxyxqz TEXT, xxurl TEXT, czry TEXT, bcrq TEXT, bz TEXT, extend1 TEXT, extend2 TEXT, extend3 TEXT, extend4 TEXT, extend5 TEXT);
@@ -25,9 +27,11 @@ INSERT INTO fplg VALUES ('440300000000001', '53', '144031600111', '01', '0000000
 INSERT INTO fplg VALUES ('440300000000001', '51', '144031600211', '01', '00000001', '00000500', '00000001', '2016-01-04');
 INSERT INTO pmxx VALUES ('440300000000001', '0101', '办公用品', '', '件', '0', '0.03');
 INSERT INTO pmxx VALUES ('440300000000001', '0102', '日用百货', '', '件', '0', '0.03');
-INSERT INTO kprycqx VALUES ('440300000000001', '53', '100', '72', '100000', '100000', '0', '01', '', '0', '0', '10000');
-INSERT INTO kprycqx VALUES ('440300000000001', '51', '100', '72', '50000', '50000', '0', '01', '', '0', '0', '1000');
-INSERT INTO kprycqx VALUES ('44030000000000101', '53', '50', '72', '20000', '20000', '0', '01', '', '0', '0', '10000');
+INSERT INTO kprycqx VALUES ('440300000000001', '53', '100', '72', '100000', '100000', '0', '01', '2016-01-01', '0', '0', '10000');
+INSERT INTO kprycqx VALUES ('440300000000001', '51', '100', '72', '50000', '50000', '0', '01', '2016-01-01', '0', '0', '1000');
+INSERT INTO kprycqx VALUES ('44030000000000101', '53', '50', '72', '20000', '20000', '0', '01', '2016-01-01', '0', '0', '10000');
+INSERT INTO cdesl VALUES ('02', '01', '0', '3');
+INSERT INTO cdesl VALUES ('02', '01', '100000', '5');
 INSERT INTO sysvar VALUES ('00', 'SocketSendTimeOut', '10');
 INSERT INTO sysvar VALUES ('00', 'SocketReceiveTimerOut', '60');
 INSERT INTO sysvar VALUES ('00', 'GetSysMsgInterval', '600');

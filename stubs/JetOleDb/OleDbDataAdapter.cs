@@ -13,6 +13,11 @@ namespace System.Data.OleDb
             select = new OleDbCommand(selectCommandText, selectConnection);
         }
 
+        public OleDbDataAdapter(OleDbCommand selectCommand)
+        {
+            select = selectCommand;
+        }
+
         public int Fill(DataSet dataSet)
         {
             using (SqliteDataAdapter adapter = new SqliteDataAdapter(select.ToSqlite()))
