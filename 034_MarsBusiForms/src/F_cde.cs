@@ -288,9 +288,11 @@ namespace Mars.BusiForms
 		private void LoadFpzl()
 		{
 			var dataTable = this.biz.SelectAllFpzl1(this.selfInfo.Nsrbm);
-			this.cboFpzl.DataSource = dataTable;
+			// The members go first: Mono raises SelectedIndexChanged (which loads the sub-items) only
+			// when DataSource is set, not again when ValueMember is.
 			this.cboFpzl.ValueMember = "fpzlbm";
 			this.cboFpzl.DisplayMember = "fpjc";
+			this.cboFpzl.DataSource = dataTable;
 			// An empty type table makes this throw, so the load fails.
 			this.cboFpzl.SelectedIndex = 0;
 		}

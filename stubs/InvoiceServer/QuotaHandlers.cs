@@ -73,11 +73,6 @@ namespace InvoiceServer
         /// <summary>The rows of both clerks for the kinds, [as_hcqx, then the columns of 72201].</summary>
         private BussStruct QuotaReply(string ccode1, string ccode2, List<string> kinds)
         {
-            if (kinds.Contains("51") || kinds.Contains("53"))
-            {
-                kinds.Add("51");
-                kinds.Add("53");
-            }
             List<string[]> rows = new List<string[]> { new[] { "as_return", "ok" } };
             foreach (string[] row in Query("as_hcqx", "select " + QuotaColumns + " from kprycqx where ccode in (@p0, @p1) order by ccode, fpzlbm, zmdm", ccode1, ccode2))
                 if (kinds.Contains(row[2])) rows.Add(row);
@@ -101,7 +96,10 @@ namespace InvoiceServer
             if (hcje > left) return Err("超出可分配的月限开金额，剩余" + Txt(left) + "元！");
             AddToQuota(source, nsrbm, ccode2, fpzlbm1, zmdm, hcje, 0m, 0m);
             Execute("update kprycqx set hcje=@p3 where ccode=@p0 and fpzlbm=@p1 and zmdm=@p2", ccode1, fpzlbm, zmdm, Txt(Dec(source[5]) - hcje));
-            return QuotaReply(ccode1, ccode2, new List<string> { fpzlbm, fpzlbm1 });
+            List<string> kinds = new List<string> { fpzlbm, fpzlbm1 };
+            if (kinds.Contains("51") || kinds.Contains("53"))
+                kinds.AddRange(new[] { "51", "53" });
+            return QuotaReply(ccode1, ccode2, kinds);
         }
 
         /// <summary>
