@@ -92,6 +92,7 @@ namespace InvoiceServer
             string[] source = QuotaRow(nsrbm, ccode1, fpzlbm, zmdm);
             if (source == null) return Err("划出方没有此发票种类的月限开金额！");
             if (hcje < 0) return Err("月限开金额不能小于零！");
+            if (ccode1 == ccode2 && fpzlbm == fpzlbm1) return Err("划出方与划入方相同！");
             decimal left = Dec(source[5]) - Dec(source[10]);
             if (hcje > left) return Err("超出可分配的月限开金额，剩余" + Txt(left) + "元！");
             AddToQuota(source, nsrbm, ccode2, fpzlbm1, zmdm, hcje, 0m, 0m);
@@ -115,6 +116,7 @@ namespace InvoiceServer
             string[] source = QuotaRow(nsrbm, ccode1, fpzlbm, zmdm);
             if (source == null) return Err("划出方没有此发票种类的冲红权限！");
             if (hcfsje < 0 || cdebsje < 0) return Err("金额不能小于零！");
+            if (ccode1 == ccode2) return Err("划出方与划入方相同！");
             decimal left = Dec(source[6]) - Dec(source[11]);
             if (hcfsje > left) return Err("超出可分配的月冲红金额，剩余" + Txt(left) + "元！");
             if (cdebsje > Dec(source[7])) return Err("超出可分配的缓存金额，剩余" + source[7] + "元！");

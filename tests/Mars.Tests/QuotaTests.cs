@@ -85,21 +85,64 @@ namespace Mars.Tests
             o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
         }
 
-        [Fact]
-        public void AllotAndHandBackMoveTheMonthlyLimitOnTheServerAndReplaceTheLocalRows()
+        /// <summary>The screen in a shown window, its Load run.</summary>
+        private static T Screen<T>(ClassUserInfo session, Form host) where T : UserControl
         {
-            InvoiceQuotaBiz biz = new InvoiceQuotaBiz();
-            Assert.Equal(3, biz.LoadServerData(Send("72201", new[] { "as_nsrbm", Nsr }).data, Nsr));
+            session.sdhAuth = new SdhAuth(session);
+            T uc = (T)Activator.CreateInstance(typeof(T), session);
+            host.Controls.Add(uc);
+            host.Show();
+            return uc;
+        }
 
-            BussStruct allot = Move74401(Nsr, Clerk, "5000");
-            Assert.Equal("ok", allot.retmsg);
-            Assert.True(biz.ReplaceOperatorQuota(allot.data, Nsr, "53", Nsr, Clerk) > -1);
-            Assert.Equal("95000 25000", Local(Nsr) + " " + Local(Clerk));
+        private static void Pick(ListView list, string fpzlbm, int column)
+        {
+            foreach (ListViewItem item in list.Items)
+                if (item.SubItems[column].Text == fpzlbm)
+                {
+                    item.Focused = true;
+                    item.Selected = true;
+                }
+        }
 
-            BussStruct back = Move74401(Clerk, Nsr, "2000");
-            Assert.True(biz.ReplaceOperatorQuota(back.data, Nsr, "53", Nsr, Clerk) > -1);
+        /// <summary>The local rows the login chain would have stored: the clerk, kind 53 and its item 01.</summary>
+        private void LocalKinds()
+        {
+            dao.RunSQL("insert into bm_wlfp_kpyxx (ccode,nsrbm,cname,cflag) values ('" + Clerk + "','" + Nsr + "','张三','1')");
+            dao.RunSQL("insert into nsrhcqx (nsrbm,fpzlbm,hczs,hcje,hcfsje) values ('" + Nsr + "','53',100,100000,100000)");
+            dao.RunSQL("insert into bm_wlfp_fpzl (fpzlbm,fpjc,fpqc) values ('53','通用机打','通用机打发票')");
+            dao.RunSQL("insert into bm_pm (nsrbm,fpzlbm,zmdm,zm_mc) values ('" + Nsr + "','53','01','办公用品')");
+        }
+
+        [Fact]
+        public void TheTaxpayerAllotsToAClerkAndTheClerkHandsSomeBack()
+        {
+            LocalKinds();
+            ClassUserInfo taxpayer = Session(Nsr), clerk = Session(Clerk);
+            using (MessageBoxes boxes = new MessageBoxes())
+            using (Form host = new Form())
+            using (Form clerkHost = new Form())
+            {
+                Mars.BusiForms.UserControlFpYxkje uc = Screen<Mars.BusiForms.UserControlFpYxkje>(taxpayer, host);
+                Click(uc, "label40_Click");
+                Pick(Field<ListView>(uc, "lsvNsrhc"), "53", 1);
+                Assert.Equal("100000", Field<TextBox>(uc, "txtHcje").Text);
+                Field<TextBox>(uc, "txtHcje").Text = "5000";
+                Field<ComboBox>(uc, "cboKpy").SelectedValue = Clerk;
+                Click(uc, "labelInsert_Click");
+                Assert.Equal("95000 25000", Local(Nsr) + " " + Local(Clerk));
+                Assert.Equal(95000m, taxpayer.sdhAuth.Id_kkje[Array.IndexOf(taxpayer.sdhAuth.Is_fpzlbm, "53")]);
+
+                Mars.BusiForms.UserControlFpYxkje mine = Screen<Mars.BusiForms.UserControlFpYxkje>(clerk, clerkHost);
+                Pick(Field<ListView>(mine, "lsvKpyhc"), "53", 0);
+                Assert.Equal("25000", Field<TextBox>(mine, "txtHcje").Text);
+                Field<TextBox>(mine, "txtHcje").Text = "2000";
+                Click(mine, "labelDelete_Click");
+                Assert.Equal(new[] { "提示|是否确认要下载服务器端所有数据？", "|更新数据成功！", "|分配成功！", "|分配成功！" }, boxes.Texts);
+            }
             Assert.Equal("97000 23000", Local(Nsr) + " " + Local(Clerk));
             Assert.Equal("97000 23000", OnServer("hcje", Nsr, "53") + " " + OnServer("hcje", Clerk, "53"));
+            Assert.Equal(23000m, clerk.sdhAuth.Id_kkje[0]);
         }
 
         [Fact]
@@ -113,16 +156,28 @@ namespace Mars.Tests
         }
 
         [Fact]
-        public void RedReversalAmountGoesToAClerkWithoutARowOfThatKind()
+        public void RedReversalAmountGoesToAClerkAndACacheAmountPastWhatIsLeftIsRefused()
         {
-            YchandHcjeBIZ biz = new YchandHcjeBIZ();
-            BussStruct ret = Send("73301", new[] { "as_nsrbm", Nsr }, new[] { "as_ccode1", Nsr }, new[] { "as_ccode2", Clerk }, new[] { "as_fpzlbm", "51" },
-                new[] { "as_zmdm", "01" }, new[] { "as_hcje", "0" }, new[] { "as_hcfsje", "800" }, new[] { "as_cdebsje", "0" });
-            Assert.Equal("ok", ret.retmsg);
-            Assert.Equal(2, biz.AddKpyHcqx(ret.data, Nsr, "51", Nsr, Clerk));
-            Assert.Equal(800.0, Convert.ToDouble(biz.SelectKpyHcqxByFpzl("51", Nsr, Clerk).Rows[0]["hcfsje"]));
-            Assert.Equal("49200", OnServer("hcfsje", Nsr, "51"));
-            Assert.Equal("2016-01-01", OnServer("qxyf", Clerk, "51"));
+            LocalKinds();
+            ClassUserInfo taxpayer = Session(Nsr);
+            using (MessageBoxes boxes = new MessageBoxes())
+            using (Form host = new Form())
+            {
+                Mars.BusiForms.UserControlFpYchAndHcje uc = Screen<Mars.BusiForms.UserControlFpYchAndHcje>(taxpayer, host);
+                Click(uc, "label40_Click");
+                Pick(Field<ListView>(uc, "lsvNsrhc"), "53", 1);
+                Assert.Equal("100000 0", Field<TextBox>(uc, "txtHcfssj").Text + " " + Field<TextBox>(uc, "txtcdebsje").Text);
+                Field<TextBox>(uc, "txtHcfssj").Text = "800";
+                Field<ComboBox>(uc, "cboKpy").SelectedValue = Clerk;
+                Click(uc, "labelInsert_Click");
+                Pick(Field<ListView>(uc, "lsvNsrhc"), "53", 1);
+                Field<TextBox>(uc, "txtcdebsje").Text = "1";
+                Click(uc, "labelInsert_Click");
+                Assert.Equal(new[] { "提示|是否确认要下载服务器端所有数据？", "|更新数据成功！", "|分配成功！", "|设置失败：超出可分配的缓存金额，剩余0元！" }, boxes.Texts);
+            }
+            Assert.Equal(20800.0, Convert.ToDouble(new YchandHcjeBIZ().SelectKpyHcqxByFpzl("53", Nsr, Clerk).Rows[0]["hcfsje"]));
+            Assert.Equal("99200 20800", OnServer("hcfsje", Nsr, "53") + " " + OnServer("hcfsje", Clerk, "53"));
+            Assert.Equal(99200m, taxpayer.sdhAuth.Id_kkfsje[Array.IndexOf(taxpayer.sdhAuth.Is_fpzlbm, "53")]);
         }
 
         [Fact]

@@ -27,7 +27,9 @@ namespace Mars.BusiForms
         {
             InitializeComponent();
             selfInfo = f;
-            kpy_ccode = selfInfo.Kpy_ccode;
+            // A clerk's login fixes the clerk to its own code; the taxpayer's picks one in cboKpy.
+            if (selfInfo.Nsrbm != selfInfo.Kpy_ccode)
+                kpy_ccode = selfInfo.Kpy_ccode;
             kpy_name = selfInfo.Kpy_cname;
         }
         /// <summary>
