@@ -110,10 +110,10 @@ namespace InvoiceServer
             return Ok(rows);
         }
 
-        /// <summary>87037 items (as_userid carries the nsrbm): one row per item, [as_return, pmbm, pmmc, ggxh, dw, dj, sl].</summary>
+        /// <summary>87037 items (as_userid carries the nsrbm): one row per item, [as_return, pmbm, pmmc, ggxh, dw, dj, sl, fpzlbm, zmdm, zm_mc (the kind and sub-item it is invoiced under)].</summary>
         private BussStruct Pmxx(BussStruct q)
         {
-            List<string[]> rows = Query("as_return", "select pmbm, pmmc, ggxh, dw, dj, sl from pmxx where nsrbm=@p0 order by pmbm", Arg(q, "as_userid"));
+            List<string[]> rows = Query("as_return", "select pmbm, pmmc, ggxh, dw, dj, sl, fpzlbm, zmdm, zm_mc from pmxx where nsrbm=@p0 order by pmbm", Arg(q, "as_userid"));
             if (rows.Count == 0) rows.Add(new[] { "as_return", " " });
             return Ok(rows);
         }

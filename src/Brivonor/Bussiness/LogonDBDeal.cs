@@ -126,7 +126,7 @@ namespace Brivonor.Bussiness
             });
         }
 
-        /// <summary>The taxpayer's items (bussid 87037): a row per item, pmbm, pmmc, ggxh, dw, dj, sl, into bm_pm under the taxpayer's industry.</summary>
+        /// <summary>The taxpayer's items (bussid 87037): a row per item, pmbm, pmmc, ggxh, dw, dj, sl, fpzlbm, zmdm, zm_mc, into bm_pm under the taxpayer's industry.</summary>
         public string SetPmxx(BussStruct bs, ClassUserInfo selfInfo)
         {
             List<string[]> pm = Rows(bs, "as_return", 2);
@@ -134,8 +134,8 @@ namespace Brivonor.Bussiness
             {
                 Exec(conn, tran, "delete from bm_pm where nsrbm = ?", selfInfo.Nsrbm);
                 foreach (string[] r in pm)
-                    Exec(conn, tran, "insert into bm_pm (nsrbm, pm_bm, mc, hy_dm, hy_mc) values (?, ?, ?, ?, ?)",
-                        selfInfo.Nsrbm, r[1], r[2], selfInfo.Hy_dm, selfInfo.Hy_mc);
+                    Exec(conn, tran, "insert into bm_pm (nsrbm, pm_bm, mc, hy_dm, hy_mc, fpzlbm, zmdm, zm_mc) values (?, ?, ?, ?, ?, ?, ?, ?)",
+                        selfInfo.Nsrbm, r[1], r[2], selfInfo.Hy_dm, selfInfo.Hy_mc, r.Length > 9 ? r[7] : null, r.Length > 9 ? r[8] : null, r.Length > 9 ? r[9] : null);
             });
         }
 
