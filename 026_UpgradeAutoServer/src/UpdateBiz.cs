@@ -18,7 +18,7 @@ namespace UpgradeAutoServer
         {
             isUpdate = false;
 
-            CommonValue.GRemoteDir = @"http://update.example:8080/gsTax/";
+            CommonValue.GRemoteDir = Brivonor.DbBank.UrlBiz.GetRemoteUrl(String.Empty);
             CommonValue.GLocalDir = aLocalDir;
 
             CommonValue.InitDownLoadFileList();
