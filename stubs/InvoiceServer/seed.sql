@@ -11,6 +11,7 @@ CREATE TABLE xmxx (nsrbm TEXT, xmbm TEXT, xmmc TEXT, xmdz TEXT);
 CREATE TABLE kprycqx (ccode TEXT, fpzlbm TEXT, hczs TEXT, hcsj TEXT, hcje TEXT, hcfsje TEXT, cdebsje TEXT, zmdm TEXT, qxyf TEXT, ykpze TEXT, ychze TEXT, dzkpxe TEXT);
 CREATE TABLE sysvar (bllb TEXT, name TEXT, value TEXT);
 CREATE TABLE dlrz (nsrbm TEXT, version TEXT, dlsj TEXT);
+CREATE TABLE ygz (nsrbm TEXT PRIMARY KEY, ygbz TEXT, ygsj TEXT);
 CREATE TABLE xtxx (xtxxdm INTEGER PRIMARY KEY, xxfqf TEXT, xxxslx TEXT, xxfslx TEXT, xxzt TEXT, xxbt TEXT, xxnr TEXT, jsdx TEXT, xscs TEXT,
   xxyxqq TEXT, xxyxqz TEXT, xxurl TEXT, czry TEXT, bcrq TEXT, bz TEXT, extend1 TEXT, extend2 TEXT, extend3 TEXT, extend4 TEXT, extend5 TEXT);
 

@@ -4,17 +4,9 @@ using log4net;
 using System.Reflection;
 
 using Brivonor.Bussiness.BussPackage;
-using Brivonor.Bussiness.PrintDocPackage;
 using Brivonor.Bussiness.Controls;
-using Brivonor.Communicate.Model;
-using Brivonor.Util.FileSet;
-using Brivonor.Util.Encoder;
-using Brivonor.Util.Exceptions;
-using Brivonor.Util.Constants;
 using Brivonor.Entity;
-using Fpzwcx;
 using System.Transactions;
-using Brivonor.Util.DNS;
 using Brivonor.Util;
 namespace Mars
 {

@@ -19,6 +19,8 @@ namespace Brivonor.Bussiness.Controls
 
         /// <summary>1 normal, 2 CA online, 3 CA offline.</summary>
         public int status;
+        /// <summary>Shows the debug tool bars.</summary>
+        public bool Debug;
         public string ID;
         public string UserName;
         public string UserPwd;
