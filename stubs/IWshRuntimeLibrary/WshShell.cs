@@ -41,9 +41,10 @@ namespace IWshRuntimeLibrary
         public string IconLocation { get; set; }
         public int WindowStyle { get; set; }
 
-        /// <summary>Writes (or overwrites) the shortcut file.</summary>
+        /// <summary>Writes (or overwrites) the shortcut file, making its folder (a Windows desktop always exists).</summary>
         public void Save()
         {
+            Directory.CreateDirectory(Path.GetDirectoryName(path.Replace('\\', '/')));
             File.WriteAllText(path, "[Desktop Entry]\nType=Application\nName=" + Description
                 + "\nExec=\"" + TargetPath + "\" " + Arguments + "\nPath=" + WorkingDirectory
                 + "\nIcon=" + IconLocation + "\nX-WindowStyle=" + WindowStyle + "\n", new UTF8Encoding(false));
