@@ -15,6 +15,7 @@ CREATE TABLE casign (rsakey TEXT);
 CREATE TABLE cdesl (zsxm TEXT, zmdm TEXT, qsje TEXT, sl TEXT);
 CREATE TABLE cdesq (bsid INTEGER PRIMARY KEY, nsrbm TEXT, ccode TEXT, zsxm TEXT, zmdm TEXT, fpje TEXT, sl TEXT, se TEXT, sqsj TEXT, kkzt TEXT, kksj TEXT);
 CREATE TABLE dlrz (nsrbm TEXT, version TEXT, dlsj TEXT);
+CREATE TABLE ygz (nsrbm TEXT PRIMARY KEY, ygbz TEXT, ygsj TEXT);
 CREATE TABLE xtxx (xtxxdm INTEGER PRIMARY KEY, xxfqf TEXT, xxxslx TEXT, xxfslx TEXT, xxzt TEXT, xxbt TEXT, xxnr TEXT, jsdx TEXT, xscs TEXT,
   xxyxqq TEXT, xxyxqz TEXT, xxurl TEXT, czry TEXT, bcrq TEXT, bz TEXT, extend1 TEXT, extend2 TEXT, extend3 TEXT, extend4 TEXT, extend5 TEXT);
 
