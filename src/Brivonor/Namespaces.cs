@@ -7,3 +7,10 @@ namespace Brivonor.Business.Interface { }
 namespace Brivonor.Entity.Jxc { }
 namespace Brivonor.Util.Helper { }
 namespace Mars.Domain.Entity.Print { }
+namespace Brivonor.Entity.Enum { }
+namespace Brivonor.Entity.Enum.Wlfp { }
+namespace Brivonor.Entity.Model.Qtfp { }
+namespace Brivonor.Communicate.UserControls { }
+namespace Brivonor.Bussiness.Management { }
+namespace Brivonor.Util.Helpers { }
+namespace Brivonor.Common { }
