@@ -98,6 +98,8 @@ namespace ReceiptsService
             ds.WriteXml(sw, XmlWriteMode.WriteSchema);
             XmlDocument doc = new XmlDocument();
             doc.LoadXml(sw.ToString());
+            // The rows are in no namespace, not in the reply element's.
+            doc.DocumentElement.SetAttribute("xmlns", "");
             return doc.DocumentElement.OuterXml;
         }
 

@@ -145,6 +145,45 @@ namespace Mars.Tests
         }
 
         [Fact]
+        public void AReceiptIsIssuedStoredAndReportedBack()
+        {
+            ReceiptsService.ReceiptsService receipts = new ReceiptsService.ReceiptsService(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "receipts.xml"));
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            receipts.Start(port);
+            try
+            {
+                ClassUserInfo clerk = Clerk();
+                string url = "http://127.0.0.1:" + port + "/SKDService.asmx";
+                clerk.sys_brivonor_Var["WebServiceUrl"] = url;
+                // What the receipts list does on opening: the receipts of the web service into the local tables.
+                Mars.Business.UploadDataBiz upbiz = new Mars.Business.UploadDataBiz();
+                Assert.Equal(" ", upbiz.AddTable());
+                DataSet dsx = new Mars.Business.UploadDataBusiness().Web_DataSet(url, DBClass.getXmlNodeValue("xml/Web_Service.xml", "DataBaseName"));
+                upbiz.InsertSDK_FPK_ZHTY(dsx, clerk);
+                Assert.Equal(2, upbiz.GetSDK_FPK_ZHTY(clerk.Nsrbm, clerk.Kpy_ccode).Rows.Count);
+
+                Mars.BusiForms.frmtyjdfp form = new Mars.BusiForms.frmtyjdfp(clerk, new System.Collections.ArrayList { "SK20261201001" });
+                using (ScreenHost host = new ScreenHost(form))
+                {
+                    ScreenHost.Click(form, "lblSave_Click");
+                    Assert.DoesNotContain(host.Shown, t => t.Contains("失败") || t.Contains("异常"));
+                }
+                Assert.Equal("302", server.Query("", "select hjje from fpxx where fpdm='144031600111' and fphm='00000001'")[0][1]);
+                Assert.Equal(2, WlfpBIZ.SelectMBMX("144031600111", "00000001").Rows.Count);
+                Assert.True(upbiz.IsUpload("SK20261201001", clerk.Nsrbm, clerk.Kpy_ccode));
+                DataRow reported = receipts.Data.Tables["SKD"].Select("SKDBH = 'SK20261201001'")[0];
+                Assert.Equal("144031600111-00000001", reported["TAXNO"].ToString());
+            }
+            finally
+            {
+                receipts.Stop();
+            }
+        }
+
+        [Fact]
         public void TheTitledInvoiceScreenRefusesAnAmountOfNought()
         {
             Mars.BusiForms.UserControlKJGMFP screen = new Mars.BusiForms.UserControlKJGMFP(Clerk());

@@ -11,15 +11,16 @@ namespace Mars.Tests
     /// </summary>
     public sealed class ScreenHost : IDisposable
     {
-        public readonly Form Window = new Form();
+        public Form Window = new Form();
         public readonly List<string> Shown = new List<string>();
         public DialogResult Answer = DialogResult.Yes;
         private readonly Timer timer = new Timer();
 
         public ScreenHost(Control screen)
         {
+            if (screen is Form) Window = (Form)screen;
             Window.Size = new System.Drawing.Size(900, 760);
-            Window.Controls.Add(screen);
+            if (Window != screen) Window.Controls.Add(screen);
             timer.Interval = 100;
             timer.Tick += delegate
             {
