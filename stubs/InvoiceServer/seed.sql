@@ -44,5 +44,6 @@ INSERT INTO sysvar VALUES ('00', 'New_BRIVONORServerPort', '12366');
 INSERT INTO sysvar VALUES ('00', 'BRIVONORAutoUpdateTime', '0');
 INSERT INTO sysvar VALUES ('00', 'YGZStartTime', '2016-05-01 00:00:00');
 INSERT INTO sysvar VALUES ('00', 'YGZEndTime', '2016-05-01 00:00:00');
+INSERT INTO sysvar VALUES ('00', 'GMFPMBURL', 'http://127.0.0.1:12370/download/moban.xlsx');
 CREATE TABLE IF NOT EXISTS gmfpqx (nsrbm TEXT PRIMARY KEY, yxqz TEXT);
 INSERT INTO gmfpqx VALUES ('440300000000001', '2099-12-31');

@@ -26,6 +26,12 @@ namespace System.Data.OleDb
                 if (eq > 0 && string.Equals(part.Substring(0, eq).Trim(), "Data Source", StringComparison.OrdinalIgnoreCase))
                     file = part.Substring(eq + 1).Trim().Trim('"', '\'').Replace('\\', Path.DirectorySeparatorChar);
             }
+            // An Excel workbook is read whole into memory (JetExcel), already open.
+            if (JetExcel.IsExcel(connectionString))
+            {
+                Inner = JetExcel.Load(file, connectionString);
+                return;
+            }
             // Like Jet, opening a file that is not there fails rather than creating it.
             Inner = new SqliteConnection("Data Source=" + file + ";FailIfMissing=True");
         }
@@ -34,7 +40,10 @@ namespace System.Data.OleDb
 
         public ConnectionState State => Inner.State;
 
-        public void Open() => Inner.Open();
+        public void Open()
+        {
+            if (Inner.State != ConnectionState.Open) Inner.Open();
+        }
 
         public void Close() => Inner.Close();
 

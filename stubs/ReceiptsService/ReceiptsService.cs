@@ -149,7 +149,7 @@ namespace ReceiptsService
 
         public static void Main(string[] args)
         {
-            int port = args.Length > 0 ? int.Parse(args[0]) : 12370;
+            int port = args.Length > 0 ? int.Parse(args[0]) : 12371;
             string seed = args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "receipts.xml");
             ReceiptsService s = new ReceiptsService(seed);
             s.Start(port);

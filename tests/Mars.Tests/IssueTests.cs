@@ -184,6 +184,24 @@ namespace Mars.Tests
         }
 
         [Fact]
+        public void TheTitledInvoicesOfAWorkbookAreIssuedOneByOne()
+        {
+            Mars.BusiForms.UserControlKJGMFP screen = new Mars.BusiForms.UserControlKJGMFP(Clerk());
+            using (ScreenHost host = new ScreenHost(screen))
+            {
+                screen.GetType().GetMethod("ImportExcel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(screen, new object[] { Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "gmfp-upload.xlsx") });
+                Assert.Equal(2, ScreenHost.Field<DataGridView>(screen, "dgvList").Rows.Count);
+                ScreenHost.Click(screen, "button_upload_Click");
+                Assert.Equal(0, ScreenHost.Field<DataGridView>(screen, "dgvList").Rows.Count);
+            }
+            List<string[]> issued = server.Query("", "select fphm, fkfmc, hjje from fpxx where fpdm='144031600511' order by fphm");
+            Assert.Equal(2, issued.Count);
+            Assert.Equal("示例单位乙", issued[0][2]);
+            Assert.Equal("示例单位甲", issued[1][2]);
+        }
+
+        [Fact]
         public void TheTitledInvoiceScreenRefusesAnAmountOfNought()
         {
             Mars.BusiForms.UserControlKJGMFP screen = new Mars.BusiForms.UserControlKJGMFP(Clerk());

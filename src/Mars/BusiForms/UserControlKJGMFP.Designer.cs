@@ -1255,8 +1255,8 @@ namespace Mars.BusiForms
             {
                 using (SaveFileDialog save = new SaveFileDialog())
                 {
-                    save.Filter = "Excel文件(*.xls)|*.xls";
-                    save.FileName = "moban.xls";
+                    save.Filter = "Excel文件(*.xlsx)|*.xlsx";
+                    save.FileName = "moban.xlsx";
                     if (save.ShowDialog() != DialogResult.OK) return;
                     string err = downloadHelper.Download(url, save.FileName);
                     MessageBox.Show(err == "" ? "模版已保存到" + save.FileName : "下载模版失败：" + err);
@@ -1269,6 +1269,13 @@ namespace Mars.BusiForms
                 if (open.ShowDialog() != DialogResult.OK) return;
                 filename = open.FileName;
             }
+            ImportExcel(filename);
+        }
+
+        /// <summary>Lists the invoices of the workbook's first sheet in dgvList, for the bulk upload.</summary>
+        private void ImportExcel(string file)
+        {
+            filename = file;
             try
             {
                 using (System.Data.OleDb.OleDbConnection conn = new System.Data.OleDb.OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + filename + ";Extended Properties='Excel 8.0;HDR=Yes;IMEX=1'"))
