@@ -27,7 +27,7 @@ namespace InvoiceServer
         /// 11634 (as_userid; as_fpxx the head; as_fpmx a row per line, separator rows between): the number
         /// must lie in one of the taxpayer's ranges of that code and kind and not be used yet. Stores
         /// head and lines, moves the range's next number (dqhm) past it and counts the lines into the clerk's
-        /// month amount (kprycqx.ykpze): [as_return, "ok"].
+        /// month amounts (kprycqx.ykpze issued, ychze red-reversed): [as_return, "ok"].
         /// </summary>
         private BussStruct SaveInvoice(BussStruct q)
         {
@@ -61,8 +61,10 @@ namespace InvoiceServer
                 args[2] = fphm;
                 Execute("insert into fpmx values (" + Params(FpmxColumns.Length) + ")", args.ToArray());
                 // The line counts against the clerk's month amount of its kind and sub-item.
-                // A line without sub-item counts against the kind's first one.
-                Execute("update kprycqx set ykpze = cast(ykpze as real) + abs(cast(@p0 as real)) where ccode=@p1 and fpzlbm=@p2"
+                // A line without sub-item counts against the kind's first one; a red (negative) line
+                // against the amount red-reversed.
+                string column = line[11].Trim().StartsWith("-") ? "ychze" : "ykpze";
+                Execute("update kprycqx set " + column + " = cast(" + column + " as real) + abs(cast(@p0 as real)) where ccode=@p1 and fpzlbm=@p2"
                     + " and zmdm = case when trim(@p3)='' then (select min(zmdm) from kprycqx where ccode=@p1 and fpzlbm=@p2) else @p3 end",
                     line[11], Arg(q, "as_userid"), fpzlbm, line[18]);
             }

@@ -202,6 +202,27 @@ namespace Mars.Tests
         }
 
         [Fact]
+        public void AnOutsideInvoiceIsReversedInRed()
+        {
+            Mars.BusiForms.UserControlKJGMFP screen = new Mars.BusiForms.UserControlKJGMFP(Clerk(), 1);
+            using (ScreenHost host = new ScreenHost(screen))
+            {
+                ScreenHost.Field<TextBox>(screen, "txtXTWFPDM").Text = "144031609999";
+                ScreenHost.Field<TextBox>(screen, "txtXTWFPHM").Text = "00000088";
+                TextBox payer = ScreenHost.Field<TextBox>(screen, "txtFKDW");
+                payer.Text = "示例单位甲";
+                payer.ForeColor = System.Drawing.Color.Black;
+                Item(screen, 1, "办公用品", "12.50", "2");
+                ScreenHost.Click(screen, "lblSave_Click");
+                Assert.Contains(host.Shown, t => t.Contains("红字发票已开具"));
+            }
+            List<string[]> red = server.Query("", "select hjje, hjdx, extprop1, extprop2 from fpxx where fpdm='144031600511' and fphm='00000001'");
+            Assert.Equal(new[] { "", "-25.00", "负贰拾伍圆整", "00000088", "144031609999" }, red[0]);
+            Assert.Equal("25.0", server.Query("", "select ychze from kprycqx where ccode='44030000000000101' and fpzlbm='5B'")[0][1]);
+            Assert.Equal(-25.0, Convert.ToDouble(WlfpBIZ.SelectMB("144031600511", "00000001").Rows[0]["HJJE"]));
+        }
+
+        [Fact]
         public void TheTitledInvoiceScreenRefusesAnAmountOfNought()
         {
             Mars.BusiForms.UserControlKJGMFP screen = new Mars.BusiForms.UserControlKJGMFP(Clerk());

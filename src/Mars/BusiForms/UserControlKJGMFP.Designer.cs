@@ -1091,6 +1091,8 @@ namespace Mars.BusiForms
         /// <summary>A double click on a lookup list picks the entry, as Enter does.</summary>
         private void lv_DoubleClick(object sender, EventArgs e)
         {
+            ListView lv = (ListView)sender;
+            if (lv.SelectedItems.Count > 0) lv.FocusedItem = lv.SelectedItems[0];
             ctl_KeyUp(sender, new KeyEventArgs(Keys.Enter));
         }
 
