@@ -222,6 +222,55 @@ namespace Mars.Tests
             Assert.Equal(-25.0, Convert.ToDouble(WlfpBIZ.SelectMB("144031600511", "00000001").Rows[0]["HJJE"]));
         }
 
+        private static void Press(Control screen, string handler, string control)
+        {
+            screen.GetType().GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(screen, new object[] { ScreenHost.Field<Control>(screen, control), EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void AnIssuedInvoiceSavedAsTemplateFillsTheNextOne()
+        {
+            Mars.BusiForms.UserControlKJGMFP screen = new Mars.BusiForms.UserControlKJGMFP(Clerk());
+            using (ScreenHost host = new ScreenHost(screen))
+            {
+                TextBox payer = ScreenHost.Field<TextBox>(screen, "txtFKDW");
+                payer.Text = "示例单位甲";
+                payer.ForeColor = System.Drawing.Color.Black;
+                Item(screen, 1, "办公用品", "12.50", "2");
+                Item(screen, 2, "日用百货", "3", "1.5");
+                ScreenHost.Click(screen, "lblSave_Click");
+                ScreenHost.Field<TextBox>(screen, "txtMBMC").Text = "月结";
+                Press(screen, "c_Click", "pictureBoxSaveMB");
+                Press(screen, "c_Click", "pictureBoxNEXT");
+                Assert.Equal("00000002", ScreenHost.Field<TextBox>(screen, "txtFPHM").Text);
+                Press(screen, "c_Click", "pictureBoxMyMB");
+                DataGridView templates = ScreenHost.Field<DataGridView>(screen, "dgvShowMB");
+                Assert.Equal(1, templates.Rows.Count);
+                templates.CurrentCell = templates.Rows[0].Cells[0];
+                Press(screen, "dgvShowMB_DoubleClick", "dgvShowMB");
+                Assert.Equal("示例单位甲", payer.Text);
+                Assert.Equal("日用百货", ScreenHost.Field<TextBox>(screen, "txtPM2").Text);
+                Assert.Equal("29.50", ScreenHost.Field<TextBox>(screen, "txtHJXX").Text);
+            }
+        }
+
+        [Fact]
+        public void AScannedTitleFillsThePayer()
+        {
+            Mars.BusiForms.UserControlKJGMFP screen = new Mars.BusiForms.UserControlKJGMFP(Clerk());
+            using (ScreenHost host = new ScreenHost(screen))
+            {
+                TextBox qr = ScreenHost.Field<TextBox>(screen, "txtEWM");
+                qr.Text = "$01" + Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("示例单位丙</>440300000000009")) + "$";
+                screen.GetType().GetMethod("ctl_KeyUp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(screen, new object[] { qr, new KeyEventArgs(Keys.Enter) });
+                Assert.Equal("示例单位丙", ScreenHost.Field<TextBox>(screen, "txtFKDW").Text);
+                Assert.Equal("", qr.Text);
+            }
+        }
+
         [Fact]
         public void TheTitledInvoiceScreenRefusesAnAmountOfNought()
         {
