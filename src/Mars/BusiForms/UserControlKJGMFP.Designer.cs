@@ -32,6 +32,10 @@ namespace Mars.BusiForms
         private static readonly string fpzlbm = "5B";
 
         private Label lblHead;
+        private Label lblHeadMX;
+        private Label lblHeadDJ;
+        private Label lblHeadSL;
+        private Label lblHeadJE;
         private Label lblHJ;
         private Label lblHJXX;
         private Label lblBZ;
@@ -91,6 +95,10 @@ namespace Mars.BusiForms
             this.txtSKDW = new System.Windows.Forms.TextBox();
             this.txtSBH = new System.Windows.Forms.TextBox();
             this.lblHead = new System.Windows.Forms.Label();
+            this.lblHeadMX = new System.Windows.Forms.Label();
+            this.lblHeadDJ = new System.Windows.Forms.Label();
+            this.lblHeadSL = new System.Windows.Forms.Label();
+            this.lblHeadJE = new System.Windows.Forms.Label();
             this.txtPM1 = new System.Windows.Forms.TextBox();
             this.txMx1 = new UserControlToolLib.MyTextBox();
             this.txtDJ1 = new System.Windows.Forms.TextBox();
@@ -388,8 +396,20 @@ namespace Mars.BusiForms
             this.lblHead.Name = "lblHead";
             this.lblHead.Location = new System.Drawing.Point(20, 205);
             this.lblHead.Size = new System.Drawing.Size(690, 16);
-            this.lblHead.Text = "项目名称                      明细                     单价          数量          金额";
+            this.lblHead.Text = "项目名称";
             this.lblHead.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.lblHeadMX.SetBounds(265, 205, 180, 16);
+            this.lblHeadMX.Text = "明细";
+            this.lblHeadMX.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.lblHeadDJ.SetBounds(450, 205, 80, 16);
+            this.lblHeadDJ.Text = "单价";
+            this.lblHeadDJ.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.lblHeadSL.SetBounds(535, 205, 70, 16);
+            this.lblHeadSL.Text = "数量";
+            this.lblHeadSL.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.lblHeadJE.SetBounds(610, 205, 100, 16);
+            this.lblHeadJE.Text = "金额";
+            this.lblHeadJE.BackColor = System.Drawing.Color.WhiteSmoke;
             this.txtPM1.Name = "txtPM1";
             this.txtPM1.Location = new System.Drawing.Point(20, 225);
             this.txtPM1.Size = new System.Drawing.Size(240, 21);
@@ -660,6 +680,10 @@ namespace Mars.BusiForms
             this.panelKJTYJDFP.Controls.Add(this.txtDJ1);
             this.panelKJTYJDFP.Controls.Add(this.txMx1);
             this.panelKJTYJDFP.Controls.Add(this.txtPM1);
+            this.panelKJTYJDFP.Controls.Add(this.lblHeadJE);
+            this.panelKJTYJDFP.Controls.Add(this.lblHeadSL);
+            this.panelKJTYJDFP.Controls.Add(this.lblHeadDJ);
+            this.panelKJTYJDFP.Controls.Add(this.lblHeadMX);
             this.panelKJTYJDFP.Controls.Add(this.lblHead);
             this.panelKJTYJDFP.Controls.Add(this.txtSBH);
             this.panelKJTYJDFP.Controls.Add(this.txtSKDW);
