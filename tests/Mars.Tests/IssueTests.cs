@@ -81,6 +81,8 @@ namespace Mars.Tests
             bs = new BussStruct { bussid = "87037", data = new[] { new[] { "as_userid", info.Nsrbm } } };
             fm_waiting w = null;
             new Brivonor.Bussiness.LogonDBDeal(info, ref w).SetPmxx(new BussSend(info).MsgSend(ref bs, false), info);
+            bs = new BussStruct { bussid = "51413", data = new[] { new[] { "as_userid", info.Kpy_ccode } } };
+            new Brivonor.Bussiness.LogonDBDeal(info, ref w).SetHcqx(new BussSend(info).MsgSend(ref bs, false), info);
             return info;
         }
 
@@ -123,6 +125,7 @@ namespace Mars.Tests
             DataTable local = WlfpBIZ.SelectMBMX("144031600511", "00000001");
             Assert.Equal(2, local.Rows.Count);
             Assert.Equal(25.0, Convert.ToDouble(local.Rows[0]["JE"]));
+            Assert.Equal(29.5, Convert.ToDouble(new OleDbHelper().GetDataSet("select YKPZE from kprycqx where CCODE = '44030000000000101' and FPZLBM = '5B'").Tables[0].Rows[0][0]));
         }
 
         [Fact]
