@@ -13,3 +13,10 @@ namespace Brivonor.Bussiness.LogicFunction { }
 namespace Brivonor.Bussiness.DAL.QUERY { }
 namespace Brivonor.Bussiness.Util { }
 namespace Brivonor.Bussiness.CA.sb5 { }
+namespace Brivonor.Entity.Enum { }
+namespace Brivonor.Entity.Enum.Wlfp { }
+namespace Brivonor.Entity.Model.Qtfp { }
+namespace Brivonor.Communicate.UserControls { }
+namespace Brivonor.Bussiness.Management { }
+namespace Brivonor.Util.Helpers { }
+namespace Brivonor.Common { }
