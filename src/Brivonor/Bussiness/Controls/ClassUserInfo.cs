@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Drawing.Printing;
 using System.Net;
+using System.Windows.Forms;
+using Brivonor.Entity.Model.Users;
+using Brivonor.Entity.Model.Wlfp;
 
 namespace Brivonor.Bussiness.Controls
 {
@@ -14,8 +17,27 @@ namespace Brivonor.Bussiness.Controls
         public static string ServerIPs;
         public static int ServerPort;
         public static IPAddress ServerIP_user;
+        public static string ServerIPs_user;
         public static int ServerPort_user;
         public static string Sys_Version;
+        /// <summary>Settings the server sends as system messages of kind 03xx: second-level menu name to third-level menu name.</summary>
+        public static Dictionary<string, string> SysFuncDict = new Dictionary<string, string>();
+
+        public static void SetSysFuncDict(string secMenuName, string trdMenuName)
+        {
+            lock (SysFuncDict) SysFuncDict[secMenuName] = trdMenuName;
+        }
+
+        public ClassUserInfo()
+        {
+        }
+
+        /// <summary>The session of the main window: its invoice printer and the tab control the screens open in.</summary>
+        public ClassUserInfo(PrintDocument printDocument, DevComponents.DotNetBar.TabControl tabControlMain)
+        {
+            printDocument1 = printDocument;
+            TabControlMain = tabControlMain;
+        }
 
         /// <summary>1 normal, 2 CA online, 3 CA offline.</summary>
         public int status;
@@ -67,5 +89,14 @@ namespace Brivonor.Bussiness.Controls
         public Dictionary<string, string> sys_brivonor_Var = new Dictionary<string, string>();
 
         public PrintDocument printDocument1 = new PrintDocument();
+        public DevComponents.DotNetBar.TabControl TabControlMain;
+        /// <summary>The clerk's invoice quotas (bussid 61751).</summary>
+        public SdhAuth sdhAuth;
+        /// <summary>The functions the user centre enables (as_re_gnlb rows).</summary>
+        public List<Function> function = new List<Function>();
+        /// <summary>The clerk's invoice number ranges (bussid 41161).</summary>
+        public List<wlfp_kpyhd> kpyhd = new List<wlfp_kpyhd>();
+        /// <summary>The forms the main window keeps open beside the tabs.</summary>
+        public List<Form> forms = new List<Form>();
     }
 }
