@@ -35,8 +35,8 @@ namespace Mars.BusiForms
         private IPAddress ServerIP = IPAddress.Parse(ServerIPs);
         private string txgs = "";
         private static readonly ILog _log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
-        public static string ServerIPs = "203.0.113.10";
-        public static int ServerPort = 12366;
+        public static string ServerIPs = Brivonor.Communicate.DBClass.getXmlNodeValue("xml/user_data.xml", "UserlocalhostIP");
+        public static int ServerPort = Convert.ToInt32(Brivonor.Communicate.DBClass.getXmlNodeValue("xml/user_data.xml", "UserlocalhostPort"));
         private Label label3;
         private Label lbl8;
         private Label lbl7;

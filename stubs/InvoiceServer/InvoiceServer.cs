@@ -35,6 +35,7 @@ namespace InvoiceServer
             if (isNew)
                 using (SqliteCommand cmd = new SqliteCommand(File.ReadAllText(seedFile), db)) cmd.ExecuteNonQuery();
             AddLoginHandlers();
+            AddUserCentreHandlers();
         }
 
         /// <summary>Answers one message: the handler of its bussid, or an "err" reply.</summary>
@@ -116,6 +117,7 @@ namespace InvoiceServer
         {
             foreach (TcpListener l in listeners) l.Stop();
             foreach (IChannel c in channels) ChannelServices.UnregisterChannel(c);
+            StopHttp();
             db.Close();
         }
 

@@ -1,7 +1,7 @@
 // Stand-in for the tax office's network-invoice server (and the user-centre server), which can't be had.
-// mono InvoiceServer.exe [--port N] [--user-port N] [--biz-port N] [--data file] [--seed file]
+// mono InvoiceServer.exe [--port N] [--user-port N] [--biz-port N] [--http-port N] [--data file] [--seed file]
 // The ports default to xml/data.xml's first server entry (12367 without it), xml/user_data.xml's
-// UserlocalhostPort (12366 without it) and port + 1 for .NET Remoting.
+// UserlocalhostPort (12366 without it), port + 1 for .NET Remoting and 12370 for the user centre's web side.
 using System;
 using System.IO;
 using System.Threading;
@@ -17,6 +17,7 @@ namespace InvoiceServer
             int port = XmlPort("xml/data.xml", "server/*/@port", 12367);
             int userPort = XmlPort("xml/user_data.xml", "UserlocalhostPort", 12366);
             int bizPort = -1;
+            int httpPort = 12370;
             string data = Path.Combine(dir, "InvoiceServer.db");
             string seed = Path.Combine(dir, "seed.sql");
             for (int i = 0; i + 1 < args.Length; i += 2)
@@ -26,6 +27,7 @@ namespace InvoiceServer
                     case "--port": port = Convert.ToInt32(args[i + 1]); break;
                     case "--user-port": userPort = Convert.ToInt32(args[i + 1]); break;
                     case "--biz-port": bizPort = Convert.ToInt32(args[i + 1]); break;
+                    case "--http-port": httpPort = Convert.ToInt32(args[i + 1]); break;
                     case "--data": data = args[i + 1]; break;
                     case "--seed": seed = args[i + 1]; break;
                     default: Console.Error.WriteLine("unknown option " + args[i]); return 2;
@@ -36,6 +38,7 @@ namespace InvoiceServer
             server.Listen(port);
             server.Listen(userPort);
             server.ListenRemoting(bizPort);
+            server.ListenHttp(httpPort);
             Console.WriteLine("InvoiceServer (stand-in) on 127.0.0.1: network-invoice {0}, user centre {1}, remoting tcp://127.0.0.1:{2}/SZ.ServiceFactory, data {3}",
                 port, userPort, bizPort, data);
             Thread.Sleep(Timeout.Infinite);

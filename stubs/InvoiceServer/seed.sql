@@ -39,3 +39,41 @@ INSERT INTO sysvar VALUES ('00', 'New_BRIVONORServerPort', '12366');
 INSERT INTO sysvar VALUES ('00', 'BRIVONORAutoUpdateTime', '0');
 INSERT INTO sysvar VALUES ('00', 'YGZStartTime', '2016-05-01 00:00:00');
 INSERT INTO sysvar VALUES ('00', 'YGZEndTime', '2016-05-01 00:00:00');
+-- The user centre (UserCentreHandlers.cs): accounts, settings (bllb 00 the client's sys_brivonor_Var,
+-- 01 the login reply's keys and pages, 07 the purchase pages), surveys, version reports, functions,
+-- the app centre's grades and apps, and the billing stand-in's orders (paid '0' until a test sets it).
+CREATE TABLE uc_user (bstid INTEGER PRIMARY KEY AUTOINCREMENT, nickname TEXT, pw TEXT, email TEXT, mobile TEXT, pw_q TEXT, pw_a TEXT,
+  cr_d TEXT, cr_id TEXT, nsrbm TEXT, nsrmc TEXT, dz TEXT, lxdh TEXT);
+INSERT INTO sqlite_sequence (name, seq) VALUES ('uc_user', 10000000);
+CREATE TABLE uc_sysvar (bllb TEXT, name TEXT, value TEXT);
+CREATE TABLE uc_survey (nsrbm TEXT, taxinfo TEXT, fields TEXT, titles TEXT, answers TEXT, suggests TEXT, tjsj TEXT);
+CREATE TABLE uc_version (guid TEXT, mac TEXT, nsrbm TEXT, nsrmc TEXT, action_type TEXT, version TEXT, sj TEXT);
+CREATE TABLE uc_problem (nsrbm TEXT, problem TEXT);
+CREATE TABLE uc_func (id TEXT, name TEXT, url TEXT, is_enable TEXT, open_style TEXT);
+CREATE TABLE uc_grade (grade TEXT, name TEXT);
+CREATE TABLE uc_app (id TEXT, name TEXT, http_file TEXT, local_file TEXT, ico_url TEXT, ico_path TEXT, open_style TEXT, grade TEXT, html_url TEXT,
+  introduce TEXT, exe_name TEXT, beta TEXT, beta_del TEXT, price TEXT, setup_name TEXT, check_setup TEXT);
+CREATE TABLE uc_order (nsrbm TEXT, fnum TEXT, level TEXT, price TEXT, paid TEXT, sj TEXT);
+INSERT INTO uc_sysvar VALUES ('00', 'enddate', '2099-12-31');
+INSERT INTO uc_sysvar VALUES ('00', 'BSTHYTS_TIME', '30');
+INSERT INTO uc_sysvar VALUES ('00', 'BSTHYTS', '您的会员还有|天到期');
+INSERT INTO uc_sysvar VALUES ('00', 'End_interval', '3600000');
+INSERT INTO uc_sysvar VALUES ('00', 'survey_interval', '60000');
+INSERT INTO uc_sysvar VALUES ('01', 'PayKey', 'PAYKEY01');
+INSERT INTO uc_sysvar VALUES ('01', 'PublicKey', 'PUBKEY01');
+INSERT INTO uc_sysvar VALUES ('01', 'PayHttp', 'http://127.0.0.1:12370/pay');
+INSERT INTO uc_sysvar VALUES ('01', 'WjdcHttp', 'http://127.0.0.1:12370/wjdc');
+INSERT INTO uc_sysvar VALUES ('01', 'VersionDetails', '');
+INSERT INTO uc_sysvar VALUES ('01', 'update_statu', '0');
+INSERT INTO uc_sysvar VALUES ('07', '1', 'http://127.0.0.1:12370/pay');
+INSERT INTO uc_sysvar VALUES ('07', '2', 'http://127.0.0.1:12370/pay');
+INSERT INTO uc_problem VALUES ('440300000000001', '2016年第一季度申报表未报送');
+INSERT INTO uc_func VALUES ('25', '会员服务', 'http://127.0.0.1:12370/pay', '1', '1');
+INSERT INTO uc_grade VALUES ('1', '基础版');
+INSERT INTO uc_grade VALUES ('2', '商务版');
+INSERT INTO uc_app VALUES ('101', '网上办税', '', '', 'http://127.0.0.1:12370/images/101.png', 'tp\othersoft\images\101.png', '1', '1', 'http://127.0.0.1:12370/wsbs',
+  '网上办税服务厅', '', '', '', '0', '', '0');
+INSERT INTO uc_app VALUES ('102', '财务助手', 'http://127.0.0.1:12370/apps/cwzs.zip', 'cwzs', 'http://127.0.0.1:12370/images/102.png', 'tp\othersoft\images\102.png', '3', '2', '',
+  '本地财务小工具', 'cwzs', '1.1', '1.0', '200', '', '0');
+INSERT INTO uc_app VALUES ('103', '涉税通·企业版', 'http://127.0.0.1:12370/apps/sst.zip', 'sst', 'http://127.0.0.1:12370/images/103.png', 'tp\othersoft\images\103.png', '10', '',
+  '', '涉税通企业版', 'sst', '1.0', '', '100', 'sst_setup', '1');

@@ -4,7 +4,7 @@ using Brivonor.DbBank;
 
 namespace Brivonor.Util
 {
-    public class StringUtility
+    public partial class StringUtility
     {
         private const string DesKey = "CHANGEME";
 

@@ -1,0 +1,119 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml;
+using Brivonor.Bussiness.Controls;
+using Brivonor.Entity.Model.Users;
+using ClassLibrarySurveys;
+using DevComponents.DotNetBar;
+using UserControlPersonalApp;
+using Xunit;
+
+namespace Mars.Tests
+{
+    /// <summary>The user centre's screens against the InvoiceServer stand-in's user-centre listener, run in this process.</summary>
+    [Collection("LocalDatabase")]
+    public class UserCentreTests : IDisposable
+    {
+        private readonly string dataFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+        private readonly InvoiceServer.InvoiceServer server;
+        private readonly Dictionary<string, string> kept = new Dictionary<string, string>();
+        private readonly List<string> messages = new List<string>();
+        private readonly ClassUserInfo selfInfo = new ClassUserInfo();
+
+        public UserCentreTests()
+        {
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            foreach (string f in new[] { "xml/user.xml", "xml/recordid.xml" }) kept[f] = File.ReadAllText(f);
+            server = new InvoiceServer.InvoiceServer(dataFile, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.sql"));
+            ClassUserInfo.ServerIP_user = IPAddress.Loopback;
+            ClassUserInfo.ServerPort_user = FreePort();
+            server.Listen(ClassUserInfo.ServerPort_user);
+            selfInfo.Nsrbm = selfInfo.Kpy_ccode = "440300000000001";
+            selfInfo.Kpy_pwd = "123456";
+            selfInfo.Nsr_sxh = "1000001";
+            selfInfo.Nsr_nsrmc = "深圳市示例商贸有限公司";
+            selfInfo.Nsr_dz = "深圳市南山区示例路1号";
+        }
+
+        public void Dispose()
+        {
+            server.Stop();
+            File.Delete(dataFile);
+            foreach (KeyValuePair<string, string> f in kept) File.WriteAllText(f.Key, f.Value);
+        }
+
+        private static int FreePort()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        private static void Call(object o, string name, params object[] args)
+        {
+            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        /// <summary>Runs action with the message boxes it shows answered (closed) and their texts kept in messages.</summary>
+        private void AnsweringMessageBoxes(Action action)
+        {
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
+            t.Interval = 100;
+            t.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.OfType<Form>().ToList())
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        foreach (Control c in f.Controls) if (c.Text != "") messages.Add(c.Text);
+                        messages.Add(f.Text);
+                        f.Close();
+                    }
+            };
+            t.Start();
+            try { action(); }
+            finally { t.Stop(); }
+        }
+
+        [Fact]
+        public void RegistrationStoresTheAccountAndBindsIt()
+        {
+            Mars.BusiForms.UserControlZcyh form = new Mars.BusiForms.UserControlZcyh(selfInfo);
+            Assert.Equal("127.0.0.1", Mars.BusiForms.UserControlZcyh.ServerIPs);
+            Field<Control>(form, "txtMC").Text = "张三";
+            Field<Control>(form, "txtPwd").Text = "abc123";
+            Field<Control>(form, "txtQPwd").Text = "abc123";
+            Field<Control>(form, "txtEmail").Text = "zs@example.com";
+            Field<Control>(form, "txtMobile").Text = "13800000000";
+            Field<Control>(form, "txtPwd_Question").Text = "你的小学班主任名字是？";
+            Field<Control>(form, "txtPwd_answer").Text = "李老师";
+            AnsweringMessageBoxes(() => Call(form, "btnzc_Click", form, EventArgs.Empty));
+
+            Assert.Empty(messages);
+            List<string[]> rows = server.Query("", "select cast(bstid as text), nickname, email from uc_user where nsrbm='440300000000001'");
+            Assert.Single(rows);
+            Assert.Equal("张三", rows[0][2]);
+            XmlDocument user = new XmlDocument();
+            user.Load("xml/user.xml");
+            Assert.Equal("yes", user.DocumentElement.SelectSingleNode("user1").Attributes["bind"].Value);
+            XmlDocument record = new XmlDocument();
+            record.Load("xml/recordid.xml");
+            Assert.Equal(rows[0][1], record.DocumentElement.SelectSingleNode("bstid").Attributes["id"].Value);
+            Assert.False(Field<ButtonX>(form, "btnzc").Enabled);
+        }
+    }
+}
