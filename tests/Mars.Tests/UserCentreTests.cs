@@ -79,8 +79,7 @@ namespace Mars.Tests
                 foreach (Form f in Application.OpenForms.OfType<Form>().ToList())
                     if (f.GetType().Name == "MessageBoxForm")
                     {
-                        foreach (Control c in f.Controls) if (c.Text != "") messages.Add(c.Text);
-                        messages.Add(f.Text);
+                        messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
                         f.Close();
                     }
             };
@@ -114,6 +113,76 @@ namespace Mars.Tests
             record.Load("xml/recordid.xml");
             Assert.Equal(rows[0][1], record.DocumentElement.SelectSingleNode("bstid").Attributes["id"].Value);
             Assert.False(Field<ButtonX>(form, "btnzc").Enabled);
+        }
+
+        private static void Check(GroupBox gb)
+        {
+            foreach (Control c in gb.Controls)
+                if (c is RadioButton && c.Name != "radioButton82")
+                {
+                    ((RadioButton)c).Checked = true;
+                    return;
+                }
+        }
+
+        [Fact]
+        public void SurveySubmitStoresTheAnswersAndRemovesTheLocalFile()
+        {
+            FormSurvey form = new FormSurvey(selfInfo);
+            foreach (string gb in new[] { "gb1_1", "gb1_2", "gb21", "gb22", "gb23", "gb24", "gb25", "gb26", "gb31", "gb32", "gb33", "gb34" })
+                Check(Field<GroupBox>(form, gb));
+            Field<TextBox>(form, "txtSuggest").Text = "希望简化流程";
+            AnsweringMessageBoxes(() => Call(form, "btnSubmit_Click", form, EventArgs.Empty));
+
+            Assert.Contains("您成功提交调查信息，谢谢。", messages);
+            List<string[]> rows = server.Query("", "select taxinfo, fields, answers from uc_survey where nsrbm='440300000000001'");
+            Assert.Single(rows);
+            Assert.EndsWith("@希望简化流程", rows[0][1]);
+            Assert.Equal("2013年纳税服务情况调查问卷", rows[0][2]);
+            Assert.Equal(10, rows[0][3].Split('@').Length);
+            Assert.False(File.Exists(Application.StartupPath + @"\xml\survey440300000000001.xml"));
+        }
+
+        [Fact]
+        public void AppCentrePurchaseIsAnsweredUnpaidUntilPaid()
+        {
+            int http = FreePort();
+            server.ListenHttp(http);
+            server.Execute("update uc_sysvar set value=replace(value, ':12370/', @p0)", ":" + http + "/");
+            string browser = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "browser");
+            Process.Start("chmod", "+x " + Path.Combine(browser, "IExplore.exe")).WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", browser + ":" + Environment.GetEnvironmentVariable("PATH"));
+            string log = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".log");
+            Environment.SetEnvironmentVariable("MARS_BROWSER_LOG", log);
+            // What the user centre's login (10017) gives the session: the keys and the member-service function.
+            selfInfo.PayKey = "PAYKEY01";
+            selfInfo.PublicKey = "PUBKEY01";
+            selfInfo.memberGrade = "1";
+            Function fun = new Function();
+            fun.Function_id = "25";
+            fun.Function_Name = "会员服务";
+            fun.Is_enable = "1";
+            fun.Open_Style = "1";
+            selfInfo.function.Add(fun);
+
+            UserControlAppStore store = new UserControlAppStore(selfInfo);
+            Panel list = Field<Panel>(store, "panelMainUp");
+            Assert.NotNull(list.Controls["ucas101"]);
+            Call(store, "btnxsp_Click", Field<Panel>(store, "panelTopUp").Controls["btnxsp"], EventArgs.Empty);
+            ucAppStore service = (ucAppStore)list.Controls["ucas103"];
+            Assert.Equal("100", service.FuncPrice);
+            AnsweringMessageBoxes(() => Call(store, "ucas_BtnClick", service, EventArgs.Empty));
+            Assert.Empty(messages);
+            for (int i = 0; i < 100 && !(File.Exists(log) && File.ReadAllText(log).Contains("</html>")); i++) Thread.Sleep(100);
+
+            Assert.Contains("未支付", File.ReadAllText(log));
+            List<string[]> orders = server.Query("", "select fnum, price, paid from uc_order where nsrbm='440300000000001'");
+            Assert.Single(orders);
+            Assert.Equal(new[] { "", "103", "100", "0" }, orders[0]);
+            Assert.Null(new UserControlAppUse(selfInfo).Controls["涉税通·企业版"]);
+            server.SetPaid("440300000000001", "103");
+            Assert.NotNull(new UserControlAppUse(selfInfo).Controls["涉税通·企业版"]);
+            File.Delete(log);
         }
     }
 }
