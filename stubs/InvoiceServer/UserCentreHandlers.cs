@@ -1,11 +1,12 @@
 // Stand-in for the user-centre server (ClassUserInfo.ServerIP_user, xml/user_data.xml) and its web
 // side, which can't be had: accounts (10001), the user centre's login of the taxpayer (10017), its
 // settings (10013), version reports (11111), surveys (10015), taxpayer problems (30002/30003), the
-// app centre's lists (10019), and over HTTP the app files and the billing page, which records each
+// app centre's lists (10019), and over HTTP the app files and packages and the billing page, which records each
 // purchase as an unpaid order (only SetPaid, a test's own call, marks one paid).
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.Compression;
 using System.Net;
 using System.Text;
 using System.Threading;
@@ -201,6 +202,12 @@ namespace InvoiceServer
                     body = Encoding.UTF8.GetBytes(Pay(c.Request.QueryString));
                     c.Response.ContentType = "text/html; charset=utf-8";
                 }
+                else if (path.StartsWith("/apps/") && path.EndsWith(".zip"))
+                {
+                    body = AppPackage(path.Substring(6, path.Length - 10));
+                    if (body == null) c.Response.StatusCode = 404;
+                    body = body ?? new byte[0];
+                }
                 else
                 {
                     string file = Path.GetFullPath(Path.Combine(FilesDir, path.TrimStart('/')));
@@ -216,6 +223,23 @@ namespace InvoiceServer
             c.Response.ContentLength64 = body.Length;
             if (c.Request.HttpMethod != "HEAD") c.Response.OutputStream.Write(body, 0, body.Length);
             c.Response.Close();
+        }
+
+        /// <summary>
+        /// The package of the app whose exe_name is exe: a zip holding local_file_beta/exe.exe, the
+        /// stand-in program (ThirdPartyApp.exe beside this server); null when there is no such app.
+        /// </summary>
+        private byte[] AppPackage(string exe)
+        {
+            List<string[]> app;
+            lock (db) app = Query("", "select local_file, beta from uc_app where exe_name=@p0 and exe_name<>''", exe);
+            if (app.Count == 0) return null;
+            using (MemoryStream ms = new MemoryStream())
+            {
+                using (ZipArchive zip = new ZipArchive(ms, ZipArchiveMode.Create, true))
+                    zip.CreateEntryFromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ThirdPartyApp.exe"), app[0][1] + "_" + app[0][2] + "/" + exe + ".exe");
+                return ms.ToArray();
+            }
         }
 
         private string Pay(System.Collections.Specialized.NameValueCollection qs)
