@@ -35,6 +35,10 @@ namespace InvoiceServer
             if (isNew)
                 using (SqliteCommand cmd = new SqliteCommand(File.ReadAllText(seedFile), db)) cmd.ExecuteNonQuery();
             AddLoginHandlers();
+            AddIssueHandlers();
+            AddReprintHandlers();
+            AddQuotaHandlers();
+            AddUpdateHandlers();
             AddUserCentreHandlers();
         }
 
@@ -50,6 +54,7 @@ namespace InvoiceServer
                 {
                     BussStruct reply = handler(request);
                     reply.bussid = request.bussid;
+                    if (reply.Init_retmsg != null) reply.Init_casign = CaSign(reply);
                     return reply;
                 }
             }

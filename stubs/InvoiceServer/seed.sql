@@ -6,28 +6,50 @@ CREATE TABLE nsr (nsrbm TEXT PRIMARY KEY, nsr_sxh TEXT, nsrmc TEXT, swjgdm TEXT,
 CREATE TABLE kpy (ccode TEXT PRIMARY KEY, nsrbm TEXT, cname TEXT, pwd TEXT, sfzh TEXT, lxdh TEXT, ca TEXT);
 CREATE TABLE fpzl (fpzlbm TEXT PRIMARY KEY, fpzlmc TEXT);
 CREATE TABLE fplg (nsrbm TEXT, fpzlbm TEXT, fpdm TEXT, zmdm TEXT, qshm TEXT, zzhm TEXT, dqhm TEXT, lgrq TEXT);
-CREATE TABLE pmxx (nsrbm TEXT, pmbm TEXT, pmmc TEXT, ggxh TEXT, dw TEXT, dj TEXT, sl TEXT);
+CREATE TABLE pmxx (nsrbm TEXT, pmbm TEXT, pmmc TEXT, ggxh TEXT, dw TEXT, dj TEXT, sl TEXT, fpzlbm TEXT, zmdm TEXT, zm_mc TEXT);
 CREATE TABLE xmxx (nsrbm TEXT, xmbm TEXT, xmmc TEXT, xmdz TEXT);
 CREATE TABLE kprycqx (ccode TEXT, fpzlbm TEXT, hczs TEXT, hcsj TEXT, hcje TEXT, hcfsje TEXT, cdebsje TEXT, zmdm TEXT, qxyf TEXT, ykpze TEXT, ychze TEXT, dzkpxe TEXT);
 CREATE TABLE sysvar (bllb TEXT, name TEXT, value TEXT);
+-- casign: the tax office's RSA key (.NET XML) that signs the replies kept on USB CA keys.
+CREATE TABLE casign (rsakey TEXT);
+CREATE TABLE cdesl (zsxm TEXT, zmdm TEXT, qsje TEXT, sl TEXT);
+CREATE TABLE cdesq (bsid INTEGER PRIMARY KEY, nsrbm TEXT, ccode TEXT, zsxm TEXT, zmdm TEXT, fpje TEXT, sl TEXT, se TEXT, sqsj TEXT, kkzt TEXT, kksj TEXT);
 CREATE TABLE dlrz (nsrbm TEXT, version TEXT, dlsj TEXT);
+CREATE TABLE ygz (nsrbm TEXT PRIMARY KEY, ygbz TEXT, ygsj TEXT);
 CREATE TABLE xtxx (xtxxdm INTEGER PRIMARY KEY, xxfqf TEXT, xxxslx TEXT, xxfslx TEXT, xxzt TEXT, xxbt TEXT, xxnr TEXT, jsdx TEXT, xscs TEXT,
   xxyxqq TEXT, xxyxqz TEXT, xxurl TEXT, czry TEXT, bcrq TEXT, bz TEXT, extend1 TEXT, extend2 TEXT, extend3 TEXT, extend4 TEXT, extend5 TEXT);
 
 INSERT INTO nsr VALUES ('440300000000001', '1000001', '深圳市示例商贸有限公司', '14403000000', '深圳市南山区税务局', '440300000000001', '0755-00000000', '1',
   '5200', '批发和零售业', '4000000000000000001', '示例银行南山支行', '440300000000001', '深圳市南山区示例路1号', '0', '1', '1', '2099-12-31', '', '0');
+INSERT INTO casign VALUES ('<RSAKeyValue><Modulus>jgb34iL91Vntt3IgRWaLJYvHR3ZkYrsaYMxCZ6HCQSsgfpM1wD/4IDfDNWT6tnwFE2DyBKOXFhW0XWxtTIPSLAjIKb366fNeOguCtQ3t48KPtsbeyIK/lVuZvMp4I9olxxl96wvZmWeLcsba6SMkgjssYr43+SO1GW7w6+h/Z8M=</Modulus><Exponent>AQAB</Exponent><P>4HVGKp6wDlumEfaWYQKpCNHsiSPCBLAjpeZjubjIgDzy93yUtalwW16QkI6PB9mR4MaoBoA71cTyYLtpRCtECQ==</P><Q>ofxMxdIKUzkVOwFRm58M4GqeS6tZGz5P2EpPrwmK6iuN/Qhgnxn+gyLmC4vztBS4A3BBNjbACiPqLme3iUg4aw==</Q><DP>qKKzYtXyg/cLYDeZZ60t/jhps+cvn4IOZlgf2KshyGcCTDpHJ+zzQ1Ja3qCciVNHLE9Ucf3p9oOPbmmfft3asQ==</DP><DQ>jihoi/dgXlcrXaQzpXp5B34qO8g9pB4UXoIg2kFqq0XcD2NJwHdEmHuJHjsNfk3si//5CwYTlRKd02nsdctuzw==</DQ><InverseQ>zJS9kSJn/jEINlPR44fs8bUJsqCeLM0tykn+t0xC1wqHFiIeXVyN6dOAyCMYJqvnfl6bfmhO6aWhxhegPjKWkg==</InverseQ><D>hMnrFVkV7lYINc3Uck6vpkkL5rrAnLbGsN4I8A+DKZ8C4JUOWlL00FqSfueMqPVHYZjwbnntFs7wNbDcd/9/jhbP+mrt2g/6TjAkYhrcGLnqU1ocYkXTtk/mlsjuTpVKZ7zFsCaf6OD7nvLxtEynmwFivVnhmem7mOa+6Di/aiE=</D></RSAKeyValue>');
 INSERT INTO kpy VALUES ('440300000000001', '440300000000001', '管理员', '123456', '', '', '1');
 INSERT INTO kpy VALUES ('44030000000000101', '440300000000001', '张三', '111111', '', '', '0');
 INSERT INTO fpzl VALUES ('50', '服务业发票');
 INSERT INTO fpzl VALUES ('51', '卷式发票');
 INSERT INTO fpzl VALUES ('53', '通用机打发票');
+INSERT INTO fpzl VALUES ('5B', '冠名发票');
 INSERT INTO fplg VALUES ('440300000000001', '53', '144031600111', '01', '00000001', '00001000', '00000001', '2016-01-04');
 INSERT INTO fplg VALUES ('440300000000001', '51', '144031600211', '01', '00000001', '00000500', '00000001', '2016-01-04');
-INSERT INTO pmxx VALUES ('440300000000001', '0101', '办公用品', '', '件', '0', '0.03');
-INSERT INTO pmxx VALUES ('440300000000001', '0102', '日用百货', '', '件', '0', '0.03');
-INSERT INTO kprycqx VALUES ('440300000000001', '53', '100', '72', '100000', '100000', '0', '01', '', '0', '0', '10000');
-INSERT INTO kprycqx VALUES ('440300000000001', '51', '100', '72', '50000', '50000', '0', '01', '', '0', '0', '1000');
-INSERT INTO kprycqx VALUES ('44030000000000101', '53', '50', '72', '20000', '20000', '0', '01', '', '0', '0', '10000');
+INSERT INTO fplg VALUES ('440300000000001', '5B', '144031600511', '01', '00000001', '00000200', '00000001', '2016-01-04');
+INSERT INTO pmxx VALUES ('440300000000001', '0101', '办公用品', '', '件', '0', '0.03', '53', '01', '商品零售');
+INSERT INTO pmxx VALUES ('440300000000001', '0102', '日用百货', '', '件', '0', '0.03', '51', '01', '商品零售');
+INSERT INTO kprycqx VALUES ('440300000000001', '53', '100', '72', '100000', '100000', '0', '01', '2016-01-01', '0', '0', '10000');
+INSERT INTO kprycqx VALUES ('440300000000001', '51', '100', '72', '50000', '50000', '0', '01', '2016-01-01', '0', '0', '1000');
+INSERT INTO kprycqx VALUES ('44030000000000101', '53', '50', '72', '20000', '20000', '0', '01', '2016-01-01', '0', '0', '10000');
+INSERT INTO kprycqx VALUES ('44030000000000101', '51', '50', '72', '20000', '20000', '0', '01', '2016-01-01', '0', '0', '1000');
+INSERT INTO kprycqx VALUES ('44030000000000101', '5B', '50', '72', '20000', '20000', '0', '01', '2016-01-01', '0', '0', '10000');
+INSERT INTO kprycqx VALUES ('440300000000001', '5B', '100', '72', '100000', '100000', '0', '01', '2016-01-01', '0', '0', '10000');
+-- A second taxpayer under quota management (sdhbz 1), for the quota screens.
+INSERT INTO nsr VALUES ('440300000000002', '1000002', '深圳市示例服务有限公司', '14403000000', '深圳市南山区税务局', '440300000000002', '0755-00000001', '1',
+  '5200', '批发和零售业', '4000000000000000002', '示例银行南山支行', '440300000000002', '深圳市南山区示例路2号', '1', '1', '1', '2099-12-31', '', '0');
+INSERT INTO kpy VALUES ('440300000000002', '440300000000002', '管理员', '123456', '', '', '0');
+INSERT INTO kpy VALUES ('44030000000000201', '440300000000002', '李四', '222222', '', '', '0');
+INSERT INTO fplg VALUES ('440300000000002', '53', '144031600121', '01', '00000001', '00001000', '00000001', '2016-01-04');
+INSERT INTO pmxx VALUES ('440300000000002', '0101', '办公用品', '', '件', '0', '0.03', '53', '01', '商品零售');
+INSERT INTO kprycqx VALUES ('440300000000002', '53', '100', '72', '80000', '80000', '5000', '01', '2016-01-01', '0', '0', '10000');
+INSERT INTO kprycqx VALUES ('44030000000000201', '53', '50', '72', '10000', '10000', '0', '01', '2016-01-01', '0', '0', '10000');
+INSERT INTO cdesl VALUES ('02', '01', '0', '3');
+INSERT INTO cdesl VALUES ('02', '01', '100000', '5');
 INSERT INTO sysvar VALUES ('00', 'SocketSendTimeOut', '10');
 INSERT INTO sysvar VALUES ('00', 'SocketReceiveTimerOut', '60');
 INSERT INTO sysvar VALUES ('00', 'GetSysMsgInterval', '600');
@@ -39,6 +61,8 @@ INSERT INTO sysvar VALUES ('00', 'New_BRIVONORServerPort', '12366');
 INSERT INTO sysvar VALUES ('00', 'BRIVONORAutoUpdateTime', '0');
 INSERT INTO sysvar VALUES ('00', 'YGZStartTime', '2016-05-01 00:00:00');
 INSERT INTO sysvar VALUES ('00', 'YGZEndTime', '2016-05-01 00:00:00');
+CREATE TABLE IF NOT EXISTS gmfpqx (nsrbm TEXT PRIMARY KEY, yxqz TEXT);
+INSERT INTO gmfpqx VALUES ('440300000000001', '2099-12-31');
 -- The user centre (UserCentreHandlers.cs): accounts, settings (bllb 00 the client's sys_brivonor_Var,
 -- 01 the login reply's keys and pages, 07 the purchase pages), surveys, version reports, functions,
 -- the app centre's grades and apps, and the billing stand-in's orders (paid '0' until a test sets it).

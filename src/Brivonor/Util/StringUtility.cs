@@ -1,10 +1,11 @@
 using System;
 using System.Globalization;
+using System.Net;
 using Brivonor.DbBank;
 
 namespace Brivonor.Util
 {
-    public partial class StringUtility
+    public class StringUtility
     {
         private const string DesKey = "CHANGEME";
 
@@ -30,6 +31,53 @@ namespace Brivonor.Util
         public static string ToDESCEncryption(string value)
         {
             return DesEncry.Encode(value, DesKey);
+        }
+
+        /// <summary>The text DES-encrypted with key (its first 8 characters), Base64, as the member pages take their parameters; null when it cannot be.</summary>
+        public static string EncryptString(string value, string key)
+        {
+            return DesEncry.Encode(value ?? "", key);
+        }
+
+        /// <summary>The text DES-encrypted with the program's own key.</summary>
+        public static string EncryptString(string value)
+        {
+            return DesEncry.Encode(value ?? "", DesKey);
+        }
+
+        /// <summary>Whether the web address answers (HTTP HEAD without an error).</summary>
+        public static bool IsExist(string url)
+        {
+            try
+            {
+                HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
+                req.Method = "HEAD";
+                req.Timeout = 5000;
+                using (req.GetResponse()) return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// The text with the characters that could break into SQL or markup taken out (quotes, semicolons,
+        /// percent, angle brackets, backslash) and those the server's messages reserve (#, @, &amp;, colons);
+        /// callers use it on entered codes, numbers and the survey's free text.
+        /// </summary>
+        public static string ReplaceString(string value)
+        {
+            if (value == null) return "";
+            foreach (string c in new[] { "'", "\"", ";", "%", "<", ">", "\\", "--", "#", "@", "&", ":", "：" })
+                value = value.Replace(c, "");
+            return value;
+        }
+
+        /// <summary>False when a name holds a character the server's messages reserve: @, & or #.</summary>
+        public static bool forString(string value)
+        {
+            return value.IndexOfAny(new char[] { '@', '&', '#' }) < 0;
         }
     }
 }
