@@ -132,7 +132,12 @@ namespace Mars.Tests
             foreach (string gb in new[] { "gb1_1", "gb1_2", "gb21", "gb22", "gb23", "gb24", "gb25", "gb26", "gb31", "gb32", "gb33", "gb34" })
                 Check(Field<GroupBox>(form, gb));
             Field<TextBox>(form, "txtSuggest").Text = "希望简化流程";
-            AnsweringMessageBoxes(() => Call(form, "btnSubmit_Click", form, EventArgs.Empty));
+            // The local copy goes to the program's folder's xml/ (here the test host's folder).
+            string xmlDir = Path.Combine(Application.StartupPath, "xml");
+            bool made = !Directory.Exists(xmlDir);
+            Directory.CreateDirectory(xmlDir);
+            try { AnsweringMessageBoxes(() => Call(form, "btnSubmit_Click", form, EventArgs.Empty)); }
+            finally { if (made) Directory.Delete(xmlDir, true); }
 
             Assert.Contains("您成功提交调查信息，谢谢。", messages);
             List<string[]> rows = server.Query("", "select taxinfo, fields, answers from uc_survey where nsrbm='440300000000001'");
