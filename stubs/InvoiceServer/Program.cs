@@ -39,8 +39,8 @@ namespace InvoiceServer
             server.Listen(userPort);
             server.ListenRemoting(bizPort);
             server.ListenHttp(httpPort);
-            Console.WriteLine("InvoiceServer (stand-in) on 127.0.0.1: network-invoice {0}, user centre {1}, remoting tcp://127.0.0.1:{2}/SZ.ServiceFactory, data {3}",
-                port, userPort, bizPort, data);
+            Console.WriteLine("InvoiceServer (stand-in) on 127.0.0.1: network-invoice {0}, user centre {1}, remoting tcp://127.0.0.1:{2}/SZ.ServiceFactory, user-centre web http://127.0.0.1:{4}/, data {3}",
+                port, userPort, bizPort, data, httpPort);
             Thread.Sleep(Timeout.Infinite);
             return 0;
         }
