@@ -39,6 +39,7 @@ namespace InvoiceServer
             AddReprintHandlers();
             AddQuotaHandlers();
             AddUpdateHandlers();
+            AddUserCentreHandlers();
         }
 
         /// <summary>Answers one message: the handler of its bussid, or an "err" reply.</summary>
@@ -121,6 +122,7 @@ namespace InvoiceServer
         {
             foreach (TcpListener l in listeners) l.Stop();
             foreach (IChannel c in channels) ChannelServices.UnregisterChannel(c);
+            StopHttp();
             db.Close();
         }
 

@@ -63,12 +63,13 @@ namespace Brivonor.Util
 
         /// <summary>
         /// The text with the characters that could break into SQL or markup taken out (quotes, semicolons,
-        /// percent, angle brackets, backslash); callers use it on entered codes and numbers.
+        /// percent, angle brackets, backslash) and those the server's messages reserve (#, @, &amp;, colons);
+        /// callers use it on entered codes, numbers and the survey's free text.
         /// </summary>
         public static string ReplaceString(string value)
         {
             if (value == null) return "";
-            foreach (string c in new[] { "'", "\"", ";", "%", "<", ">", "\\", "--" })
+            foreach (string c in new[] { "'", "\"", ";", "%", "<", ">", "\\", "--", "#", "@", "&", ":", "：" })
                 value = value.Replace(c, "");
             return value;
         }
