@@ -1,0 +1,159 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Brivonor.Bussiness.Controls;
+using Brivonor.Communicate;
+using Xunit;
+
+namespace Mars.Tests
+{
+    /// <summary>
+    /// FormMain's login chain against the InvoiceServer stand-in (in this process, on a free port)
+    /// and a local database file of its own. A watcher thread answers the dialogs the chain opens and
+    /// keeps what they said: a message box is closed, the login dialog gets retryPassword.
+    /// </summary>
+    [Collection("LocalDatabase")]
+    public class LoginTests : IDisposable
+    {
+        private readonly string dataFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+        private readonly InvoiceServer.InvoiceServer server;
+        private readonly int port;
+        private readonly List<string> dialogs = new List<string>();
+        private volatile bool watching = true;
+        private volatile string retryPassword;
+        private readonly Thread watcher;
+
+        public LoginTests()
+        {
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            DBClass.DataSource = Path.Combine(Path.GetTempPath(), "mars-" + Guid.NewGuid().ToString("N") + ".mdb");
+            server = new InvoiceServer.InvoiceServer(dataFile, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.sql"));
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            server.Listen(port);
+            watcher = new Thread(CloseDialogs) { IsBackground = true };
+            watcher.Start();
+        }
+
+        public void Dispose()
+        {
+            watching = false;
+            server.Stop();
+            File.Delete(dataFile);
+        }
+
+        private void CloseDialogs()
+        {
+            Type msgBox = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic);
+            while (watching)
+            {
+                Thread.Sleep(200);
+                Form[] open;
+                try { open = Application.OpenForms.Cast<Form>().ToArray(); } catch (InvalidOperationException) { continue; }
+                foreach (Form f in open)
+                {
+                    if (!f.Visible || !(f.GetType() == msgBox || f is FormLogin)) continue;
+                    lock (dialogs)
+                        dialogs.Add(f is FormLogin ? "FormLogin" : (string)msgBox.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                    FormLogin login = f as FormLogin;
+                    if (login == null) f.Invoke(new Action(f.Close));
+                    else f.Invoke(new Action(() => { login.txt2.Text = retryPassword; login.AcceptButton.PerformClick(); }));
+                }
+            }
+        }
+
+        /// <summary>The main window as the program has it before the login: loaded (Load runs on the first Show), its start timer, which would open the login dialog, stopped.</summary>
+        private static FormMain Loaded()
+        {
+            FormMain fm = Unfinalized();
+            fm.Show();
+            ((System.Windows.Forms.Timer)typeof(FormMain).GetField("timerstart", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fm)).Stop();
+            return fm;
+        }
+
+        /// <summary>A main window the finalizer leaves alone: its Dispose ends the process (Environment.Exit), as closing the program's main window does.</summary>
+        private static FormMain Unfinalized()
+        {
+            FormMain fm = new FormMain();
+            GC.SuppressFinalize(fm);
+            return fm;
+        }
+
+        private void NewLogin(FormMain fm, string user, string pwd)
+        {
+            fm.selfInfo.status = 1;
+            typeof(FormMain).GetMethod("New_login", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(fm, new object[] { "本机-127.0.0.1-" + port, user, pwd, "", true });
+        }
+
+        [Fact]
+        public void SeededClerkLogsInFillsTheSessionAndTheMenuTree()
+        {
+            FormMain fm = Loaded();
+            NewLogin(fm, "44030000000000101", "111111");
+
+            // Only the message that Config.xml is missing beside the test host (Application.StartupPath).
+            Assert.Equal(new[] { "系统缺少配置文件[Config.xml],请及时更新或重新安装!" }, dialogs);
+            Assert.Equal("深圳市示例商贸有限公司", fm.selfInfo.Nsr_nsrmc);
+            Assert.Equal("张三", fm.selfInfo.Kpy_cname);
+            Assert.Equal(new[] { "51", "53" }, fm.selfInfo.kpyhd.Select(k => k.FPZLBM).OrderBy(s => s).ToArray());
+            Assert.Equal(new[] { "53" }, fm.selfInfo.sdhAuth.Is_fpzlbm);
+            Assert.Equal(20000m, fm.selfInfo.sdhAuth.Id_kkje[0]);
+            DataTable kinds = new OleDbHelper().GetDataSet("select fpzlbm from wlfp_kpyhd where ccode = '44030000000000101' order by fpzlbm").Tables[0];
+            Assert.Equal(new[] { "51", "53" }, kinds.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+
+            TreeNode root = fm.treeViewMain.Nodes[0];
+            Assert.Equal("张三", root.Text);
+            Assert.Equal(new[] { "卷式发票", "通用机打发票", "发票查询", "个人应用" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+            Assert.Equal("UserControlKJJP", root.Nodes[0].Nodes[0].Name);
+        }
+
+        [Fact]
+        public void WrongPasswordSaysSoAndAsksAgain()
+        {
+            FormMain fm = Loaded();
+            retryPassword = "111111";
+            NewLogin(fm, "44030000000000101", "wrong");
+
+            Assert.Equal(new[] { "登录处理失败：用户名或密码错误！", "FormLogin" }, dialogs.Take(2));
+            Assert.Equal("张三", fm.selfInfo.Kpy_cname);
+        }
+
+        [Fact]
+        public void MenuRowsFollowLoginKindInvoiceKindsIndustryAndFixedQuota()
+        {
+            FormMain fm = Unfinalized();
+            ClassUserInfo s = fm.selfInfo;
+            s.Nsrbm = "440300000000001";
+            s.Kpy_ccode = "44030000000000101";
+            s.Hy_dm = "190030";
+            s.NewUser = "1";
+            new OleDbHelper().RunSQL("insert into wlfp_kpyhd (nsrbm, ccode, fpzlbm, bjbz, cflag) values ('440300000000001', '44030000000000101', '50', '0', '0')");
+            new OleDbHelper().RunSQL("insert into kprycqx (ccode, fpzlbm, hczs, hcsj, hcje, hcfsje, cdebsje, zmdm, ykpze, ychze) values ('44030000000000101', '51', 0, 0, 0, 0, 0, '01', 0, 0)");
+
+            s.Sdhbz = "0";
+            string[] rows = fm.GetDataTable_WP().Rows.Cast<DataRow>().Select(r => r["text"].ToString()).ToArray();
+            // A clerk's rows only; of kind 50 only those of its industry; a new user's 51 rows are left out.
+            Assert.Contains("保险业发票", rows);
+            Assert.DoesNotContain("国际货运业发票", rows);
+            Assert.DoesNotContain("卷式发票", rows);
+            Assert.DoesNotContain("通用机打发票", rows);
+            Assert.DoesNotContain("开票权限分配", rows);
+            Assert.Contains("发票查询", rows);
+
+            s.Sdhbz = "1";
+            rows = fm.GetDataTable_WP().Rows.Cast<DataRow>().Select(r => r["text"].ToString()).ToArray();
+            Assert.Contains("卷式发票", rows);
+            Assert.Contains("保险业发票", rows);
+        }
+    }
+}
