@@ -35,6 +35,10 @@ namespace InvoiceServer
             if (isNew)
                 using (SqliteCommand cmd = new SqliteCommand(File.ReadAllText(seedFile), db)) cmd.ExecuteNonQuery();
             AddLoginHandlers();
+            AddIssueHandlers();
+            AddReprintHandlers();
+            AddQuotaHandlers();
+            AddUpdateHandlers();
         }
 
         /// <summary>Answers one message: the handler of its bussid, or an "err" reply.</summary>
@@ -49,6 +53,7 @@ namespace InvoiceServer
                 {
                     BussStruct reply = handler(request);
                     reply.bussid = request.bussid;
+                    if (reply.Init_retmsg != null) reply.Init_casign = CaSign(reply);
                     return reply;
                 }
             }
