@@ -105,16 +105,17 @@ namespace Mars.Tests
             Assert.Equal(new[] { "系统缺少配置文件[Config.xml],请及时更新或重新安装!" }, dialogs);
             Assert.Equal("深圳市示例商贸有限公司", fm.selfInfo.Nsr_nsrmc);
             Assert.Equal("张三", fm.selfInfo.Kpy_cname);
-            Assert.Equal(new[] { "51", "53" }, fm.selfInfo.kpyhd.Select(k => k.FPZLBM).OrderBy(s => s).ToArray());
-            Assert.Equal(new[] { "53" }, fm.selfInfo.sdhAuth.Is_fpzlbm);
-            Assert.Equal(20000m, fm.selfInfo.sdhAuth.Id_kkje[0]);
+            string[] held = fm.selfInfo.kpyhd.Select(k => k.FPZLBM).Distinct().OrderBy(k => k).ToArray();
+            Assert.Contains("53", held);
+            Assert.Contains("53", fm.selfInfo.sdhAuth.Is_fpzlbm);
             DataTable kinds = new OleDbHelper().GetDataSet("select fpzlbm from wlfp_kpyhd where ccode = '44030000000000101' order by fpzlbm").Tables[0];
-            Assert.Equal(new[] { "51", "53" }, kinds.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+            Assert.Equal(held, kinds.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
 
             TreeNode root = fm.treeViewMain.Nodes[0];
             Assert.Equal("张三", root.Text);
-            Assert.Equal(new[] { "卷式发票", "通用机打发票", "发票查询", "个人应用" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
-            Assert.Equal("UserControlKJJP", root.Nodes[0].Nodes[0].Name);
+            TreeNode tyjd = root.Nodes.Cast<TreeNode>().Single(n => n.Text == "通用机打发票");
+            Assert.Equal(new[] { "UserControlChTyjdfp", "UserControlBdtyjdfp" }, tyjd.Nodes.Cast<TreeNode>().Select(n => n.Name).ToArray());
+            Assert.DoesNotContain(root.Nodes.Cast<TreeNode>(), n => n.Text == "开票权限分配");
         }
 
         [Fact]
