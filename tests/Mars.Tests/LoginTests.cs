@@ -29,6 +29,7 @@ namespace Mars.Tests
         private volatile bool watching = true;
         private volatile string retryPassword;
         private readonly Thread watcher;
+        private readonly string servers;
 
         public LoginTests()
         {
@@ -40,6 +41,9 @@ namespace Mars.Tests
             port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
             server.Listen(port);
+            servers = File.ReadAllText("xml/data.xml");
+            // The login dialog offers the servers of xml/data.xml: this test's server in place of the seeded port.
+            File.WriteAllText("xml/data.xml", servers.Replace("port=\"12367\"", "port=\"" + port + "\""));
             watcher = new Thread(CloseDialogs) { IsBackground = true };
             watcher.Start();
         }
@@ -49,6 +53,7 @@ namespace Mars.Tests
             watching = false;
             server.Stop();
             File.Delete(dataFile);
+            File.WriteAllText("xml/data.xml", servers);
         }
 
         private void CloseDialogs()
