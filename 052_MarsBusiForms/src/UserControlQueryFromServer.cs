@@ -6,7 +6,6 @@ using Brivonor.Entity;
 using Brivonor.Communicate;
 using System.Reflection;
 using Brivonor.Bussiness.Controls;
-using Brivonor.Bussiness.BussInterface;
 using log4net;
 
 namespace Mars.BusiForms

@@ -35,6 +35,7 @@ namespace InvoiceServer
             if (isNew)
                 using (SqliteCommand cmd = new SqliteCommand(File.ReadAllText(seedFile), db)) cmd.ExecuteNonQuery();
             AddLoginHandlers();
+            AddQueryHandlers();
         }
 
         /// <summary>Answers one message: the handler of its bussid, or an "err" reply.</summary>

@@ -39,3 +39,14 @@ INSERT INTO sysvar VALUES ('00', 'New_BRIVONORServerPort', '12366');
 INSERT INTO sysvar VALUES ('00', 'BRIVONORAutoUpdateTime', '0');
 INSERT INTO sysvar VALUES ('00', 'YGZStartTime', '2016-05-01 00:00:00');
 INSERT INTO sysvar VALUES ('00', 'YGZEndTime', '2016-05-01 00:00:00');
+
+-- Stored invoices (headers and items), as 11634 sends them in as_fpxx / as_fpmx, plus zfrq (the void date)
+-- and dkbz ('1' = issued for the taxpayer by the tax office). Dates are text 'yyyy-MM-dd HH:mm:ss', the form
+-- the server's to_date gives (11634's yyyyMMddHHmmss goes in as to_date(value, 'yyyymmddhh24miss')).
+CREATE TABLE fpxx (fpdm TEXT, fphm TEXT, fpzlbm TEXT, swjgdm TEXT, swjgmc TEXT, nsrbm TEXT, fpzt TEXT, fkfmc TEXT, fkfzjlx TEXT,
+  fkfzjhm TEXT, zbrbz TEXT, skfmc TEXT, skfzjlx TEXT, skfzjhm TEXT, skflxdh TEXT, fbrbz TEXT, hjje REAL, hjdx TEXT, sl TEXT, se TEXT,
+  wspzh TEXT, bz TEXT, kpr TEXT, bcrq TEXT, kprq TEXT, drcs TEXT, userid TEXT, username TEXT, mjlx TEXT, extprop1 TEXT, extprop2 TEXT,
+  extprop3 TEXT, extprop4 TEXT, extprop5 TEXT, sbm TEXT, gsdjh TEXT, swdjh TEXT, zhg TEXT, xhg TEXT, jfd TEXT, ysgj TEXT, shkhsj TEXT,
+  hblx TEXT, skdwdz TEXT, fkdwdz TEXT, cdeje TEXT, zfrq TEXT, dkbz TEXT DEFAULT '0', PRIMARY KEY (fpdm, fphm));
+CREATE TABLE fpmx (iserial INTEGER, fpdm TEXT, fphm TEXT, xmmc TEXT, xmbh TEXT, jsxm TEXT, bdclph TEXT, mj TEXT, dj TEXT, kxxz TEXT,
+  je REAL, wspzh TEXT, extprop1 TEXT, extprop2 TEXT, extprop3 TEXT, extprop4 TEXT, extprop5 TEXT, zmdm TEXT, cdeje TEXT);

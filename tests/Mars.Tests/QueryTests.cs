@@ -1,0 +1,123 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using Brivonor.Bussiness.Controls;
+using Brivonor.Communicate;
+using Mars.BusiForms;
+using Xunit;
+
+// ClassUserInfo.ServerIP/ServerPort and DBClass.DataSource are static, so test classes that set them
+// (here and BussSendTests) must not run side by side.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Mars.Tests
+{
+    /// <summary>
+    /// The invoice query screens, shown in a form, against the InvoiceServer stand-in (in this process)
+    /// and a local database of their own that lists the taxpayer's invoice kinds.
+    /// </summary>
+    [Collection("LocalDatabase")]
+    public class QueryTests : IDisposable
+    {
+        private const string Nsrbm = "440300000000001";
+        private readonly string dataFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+        private readonly InvoiceServer.InvoiceServer server;
+        private readonly ClassUserInfo selfInfo = new ClassUserInfo();
+        private readonly Form form = new Form();
+
+        public QueryTests()
+        {
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            DBClass.DataSource = Path.Combine(Path.GetTempPath(), "mars-" + Guid.NewGuid().ToString("N") + ".mdb");
+            new OleDbHelper().RunSQL("insert into bm_wlfp_fpzl (FPZLBM, FPJC) values ('53', '通用机打发票')");
+            new OleDbHelper().RunSQL("insert into nsrhcqx (NSRBM, FPZLBM) values ('" + Nsrbm + "', '53')");
+            server = new InvoiceServer.InvoiceServer(dataFile, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.sql"));
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            ClassUserInfo.ServerIP = IPAddress.Loopback;
+            ClassUserInfo.ServerPort = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            server.Listen(ClassUserInfo.ServerPort);
+            selfInfo.Nsrbm = Nsrbm;
+        }
+
+        public void Dispose()
+        {
+            form.Dispose();
+            server.Stop();
+            File.Delete(dataFile);
+        }
+
+        /// <summary>Stores invoice 144031600111/fphm of kind 53, issued daysAgo days ago, with one item of the amount.</summary>
+        private void Store(int fphm, double hjje, int daysAgo, string fpzt = "1")
+        {
+            string no = fphm.ToString("00000000");
+            server.Execute("insert into fpxx (fpdm, fphm, fpzlbm, nsrbm, fpzt, fkfmc, hjje, kpr, kprq) values ('144031600111', @p0, '53', @p1, @p2, '某公司', @p3, '张三', @p4)",
+                no, Nsrbm, fpzt, hjje, DateTime.Today.AddDays(-daysAgo).AddHours(9).ToString("yyyy-MM-dd HH:mm:ss"));
+            server.Execute("insert into fpmx (iserial, fpdm, fphm, xmmc, je) values (1, '144031600111', @p0, '办公用品', @p1)", no, hjje);
+        }
+
+        private T Show<T>(T screen) where T : UserControl
+        {
+            form.Controls.Add(screen);
+            form.Show();
+            return screen;
+        }
+
+        private static T Find<T>(Control screen, string name) where T : Control
+        {
+            return (T)screen.Controls.Find(name, true)[0];
+        }
+
+        [Fact]
+        public void LocalQueryPagesTheStoredInvoicesOfAtMostOneMonth()
+        {
+            for (int i = 1; i <= 12; i++) Store(i, 10 * i, 1);
+            Store(13, 99, 40);
+            Store(14, -30, 2);
+            UserControlQueryFp screen = Show(new UserControlQueryFp(selfInfo));
+
+            Find<DateTimePicker>(screen, "dateTimePicker1").Value = DateTime.Today.AddDays(-10);
+            Find<Button>(screen, "btnQuery").PerformClick();
+            DataGridView grid = Find<DataGridView>(screen, "dgvList");
+            Assert.Equal("查询结果共13条", Find<Label>(screen, "lblResultCount").Text);
+            Assert.Equal(10, grid.Rows.Count);
+            // In issue order: the red-reversed one of two days ago, then 1 to 9 of yesterday.
+            Assert.Equal("00000014", grid.Rows[0].Cells["fphm"].Value);
+            Assert.Equal("冲红", grid.Rows[0].Cells["fpzt"].Value);
+            Assert.Equal("00000001", grid.Rows[1].Cells["fphm"].Value);
+            Assert.Equal("10.00", grid.Rows[1].Cells["kpje"].Value);
+            Assert.Equal("正常", grid.Rows[1].Cells["fpzt"].Value);
+            Assert.Equal("办公用品", grid.Rows[1].Cells["xmmc1"].Value);
+
+            Find<Button>(screen, "btnNext").PerformClick();
+            Assert.Equal(3, grid.Rows.Count);
+            Assert.Equal("/2 页", Find<Label>(screen, "lblCurrPage").Text);
+
+            Find<DateTimePicker>(screen, "dateTimePicker1").Value = DateTime.Today.AddDays(-45);
+            Find<Button>(screen, "btnQuery").PerformClick();
+            Assert.Equal("提示:时间差超过一个月, 最多只能查询相差一个月的发票数据", Find<Label>(screen, "lblMsg").Text);
+        }
+
+        [Fact]
+        public void ServerQueryShowsThePageSumAndTheGrandTotal()
+        {
+            for (int i = 1; i <= 17; i++) Store(i, i, 0);
+            Store(18, 1000, 0, "2");
+            UserControlQueryFromServer screen = Show(new UserControlQueryFromServer(selfInfo));
+
+            Find<ComboBox>(screen, "cboFpzt").SelectedIndex = 1;
+            Find<Button>(screen, "btnQuery").PerformClick();
+            Assert.Equal(15, Find<DataGridView>(screen, "dgvList").Rows.Count);
+            Assert.Equal("120.00", Find<TextBox>(screen, "txtJEGJ").Text);
+            Assert.Equal("153.00", Find<TextBox>(screen, "txtTHjje").Text);
+
+            Find<Button>(screen, "btnNext").PerformClick();
+            Assert.Equal("17", Find<DataGridView>(screen, "dgvList").Rows[1].Cells["xh"].Value);
+            Assert.Equal("33.00", Find<TextBox>(screen, "txtJEGJ").Text);
+            Assert.Equal("153.00", Find<TextBox>(screen, "txtTHjje").Text);
+        }
+    }
+}
