@@ -1,5 +1,6 @@
-// Stand-in for the tax office's network-invoice server: the invoice queries, over the invoices it
-// stores (tables fpxx and fpmx), each reply row laid out index by index as the client reads it.
+// Stand-in for the tax office's network-invoice server: the invoice queries, over the invoices 11634
+// stores (tables fpxx and fpmx, dates as text yyyyMMddHHmmss), each reply row laid out index by index
+// as the client reads it; dates go out as yyyy-MM-dd HH:mm:ss.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -51,8 +52,11 @@ namespace InvoiceServer
             }
             foreach (string[] head in heads)
             {
+                head[6] = ShowDate(head[6]);
+                head[14] = ShowDate(head[14]);
+                head[15] = ShowDate(head[15]);
                 List<string> row = new List<string>(head);
-                List<string[]> items = Query("", "select xmmc, jsxm, bdclph, je from fpmx where fpdm=@p0 and fphm=@p1 order by iserial limit 5", head[1], head[2]);
+                List<string[]> items = Query("", "select xmmc, jsxm, bdclph, je from fpmx where fpdm=@p0 and fphm=@p1 order by cast(iserial as integer) limit 5", head[1], head[2]);
                 for (int n = 0; n < 5; n++)
                     row.AddRange(n < items.Count ? new List<string>(items[n]).GetRange(1, 4) : new List<string> { "", "", "", "" });
                 row.Add((begin + rows.Count / 2 + 1).ToString());
@@ -74,9 +78,10 @@ namespace InvoiceServer
         private BussStruct QueryFromServer(BussStruct q)
         {
             string from = " from fpxx f join nsr n on n.nsrbm=f.nsrbm where f.nsrbm=@p0 and f.fpzlbm=@p1"
-                + " and (@p2='' or (@p2='1' and f.fpzt='1' and f.hjje>0) or (@p2='4' and f.fpzt='1' and f.hjje<0) or (@p2 in ('2','3') and f.fpzt=@p2))"
+                + " and (@p2='' or (@p2='1' and f.fpzt='1' and cast(f.hjje as real)>0) or (@p2='4' and f.fpzt='1' and cast(f.hjje as real)<0) or (@p2 in ('2','3') and f.fpzt=@p2))"
                 + " and (@p3='' or f.kpr=@p3) and (@p4='' or f.fkfmc like @p4||'%') and (@p5='' or f.fpdm=@p5) and (@p6='' or f.fphm=@p6)"
-                + " and ((@p2 not in ('2','3') and f.kprq>=@p7 and f.kprq<@p8) or (@p2 in ('','2','3') and f.zfrq>=@p7 and f.zfrq<@p8))";
+                + " and ((@p2 not in ('2','3') and f.kprq>=to_date(@p7, 'yyyy-mm-dd') and f.kprq<to_date(@p8, 'yyyy-mm-dd'))"
+                + " or (@p2 in ('','2','3') and f.zfrq>=to_date(@p7, 'yyyy-mm-dd') and f.zfrq<to_date(@p8, 'yyyy-mm-dd')))";
             int begin = Convert.ToInt32(Arg(q, "as_begin"));
             object[] args = { Arg(q, "as_nsrbm"), Arg(q, "as_fpzlbm"), Arg(q, "as_fpzt"), Arg(q, "as_kpy"), Arg(q, "as_fkfmc"), Arg(q, "as_fpdm"),
                 Arg(q, "as_fphm"), Arg(q, "as_kssj"), Arg(q, "as_jssj"), Convert.ToInt32(Arg(q, "as_end")) - begin, begin };
@@ -85,6 +90,8 @@ namespace InvoiceServer
                 + from + " order by f.kprq, f.fpdm, f.fphm limit @p9 offset @p10", args);
             foreach (string[] row in found)
             {
+                row[6] = ShowDate(row[6]);
+                row[7] = ShowDate(row[7]);
                 List<string> r = new List<string>(row);
                 r.Add((begin + rows.Count / 2 + 1).ToString());
                 rows.Add(r.ToArray());
@@ -94,9 +101,17 @@ namespace InvoiceServer
             return Ok(rows);
         }
 
+        /// <summary>A stored date as the replies give it, yyyy-MM-dd HH:mm:ss ("" stays "").</summary>
+        private static string ShowDate(string stored)
+        {
+            DateTime date;
+            return DateTime.TryParseExact(stored, "yyyyMMddHHmmss", CultureInfo.InvariantCulture, DateTimeStyles.None, out date)
+                ? date.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) : stored;
+        }
+
         /// <summary>
-        /// Oracle's to_date(text, mask), for the fragments of 21223: the date as 'yyyy-MM-dd HH:mm:ss', the form
-        /// fpxx keeps. A text shorter than its mask is read by the mask's head, as Oracle does; a text that does
+        /// Oracle's to_date(text, mask), for the fragments of 21223: the date as yyyyMMddHHmmss, the form fpxx
+        /// keeps. A text shorter than its mask is read by the mask's head, as Oracle does; a text that does
         /// not fit gives null.
         /// </summary>
         [SqliteFunction(Name = "TO_DATE", Arguments = 2, FuncType = FunctionType.Scalar)]
@@ -110,7 +125,7 @@ namespace InvoiceServer
                 if (value.Length < mask.Length) mask = mask.Substring(0, value.Length);
                 DateTime date;
                 if (!DateTime.TryParseExact(value, mask, CultureInfo.InvariantCulture, DateTimeStyles.None, out date)) return null;
-                return date.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+                return date.ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture);
             }
         }
     }

@@ -55,8 +55,8 @@ namespace Mars.Tests
         {
             string no = fphm.ToString("00000000");
             server.Execute("insert into fpxx (fpdm, fphm, fpzlbm, nsrbm, fpzt, fkfmc, hjje, kpr, kprq) values ('144031600111', @p0, '53', @p1, @p2, '某公司', @p3, '张三', @p4)",
-                no, Nsrbm, fpzt, hjje, DateTime.Today.AddDays(-daysAgo).AddHours(9).ToString("yyyy-MM-dd HH:mm:ss"));
-            server.Execute("insert into fpmx (iserial, fpdm, fphm, xmmc, je) values (1, '144031600111', @p0, '办公用品', @p1)", no, hjje);
+                no, Nsrbm, fpzt, hjje.ToString(), DateTime.Today.AddDays(-daysAgo).AddHours(9).ToString("yyyyMMddHHmmss"));
+            server.Execute("insert into fpmx (iserial, fpdm, fphm, xmmc, je) values (1, '144031600111', @p0, '办公用品', @p1)", no, hjje.ToString());
         }
 
         private T Show<T>(T screen) where T : UserControl
