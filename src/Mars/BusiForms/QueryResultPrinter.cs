@@ -40,7 +40,11 @@ namespace Mars.BusiForms
                 object value = row < 0 ? column.HeaderText : dgv.Rows[row].Cells[col].Value;
                 Rectangle box = new Rectangle(x, y, column.Width, height);
                 g.DrawRectangle(Pens.Black, box);
-                g.DrawString(value == null ? "" : value.ToString(), font, Brushes.Black, new RectangleF(x + 2, y + 4, column.Width - 4, height - 4));
+                // Mono's printing draws no text laid out in a rectangle or clipped, so the text goes at a
+                // point, cut to the width of its box.
+                string text = value == null ? "" : value.ToString();
+                while (text.Length > 0 && g.MeasureString(text, font).Width > column.Width - 2) text = text.Substring(0, text.Length - 1);
+                g.DrawString(text, font, Brushes.Black, x + 2, y + 4);
                 x += column.Width;
             }
         }
