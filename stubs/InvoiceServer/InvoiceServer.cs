@@ -40,6 +40,7 @@ namespace InvoiceServer
             AddQuotaHandlers();
             AddUpdateHandlers();
             AddUserCentreHandlers();
+            AddQueryHandlers();
         }
 
         /// <summary>Answers one message: the handler of its bussid, or an "err" reply.</summary>

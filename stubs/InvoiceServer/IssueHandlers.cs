@@ -16,7 +16,8 @@ namespace InvoiceServer
 
         private void AddIssueHandlers()
         {
-            Execute("CREATE TABLE IF NOT EXISTS fpxx (" + string.Join(" TEXT, ", FpxxColumns) + " TEXT, PRIMARY KEY (fpdm, fphm))");
+            // zfrq (the void date) and dkbz ("1" issued for the taxpayer by the tax office) are read by the queries 21223/21227.
+            Execute("CREATE TABLE IF NOT EXISTS fpxx (" + string.Join(" TEXT, ", FpxxColumns) + " TEXT, zfrq TEXT, dkbz TEXT DEFAULT '0', PRIMARY KEY (fpdm, fphm))");
             Execute("CREATE TABLE IF NOT EXISTS fpmx (" + string.Join(" TEXT, ", FpmxColumns) + " TEXT)");
             Execute("CREATE TABLE IF NOT EXISTS gmfpqx (nsrbm TEXT PRIMARY KEY, yxqz TEXT)");
             Handlers["11634"] = SaveInvoice;
@@ -52,7 +53,7 @@ namespace InvoiceServer
             List<object> args = new List<object>();
             for (int i = 0; i < FpxxColumns.Length; i++) args.Add(head[i + 1]);
             args[5] = nsrbm;
-            Execute("insert into fpxx values (" + Params(FpxxColumns.Length) + ")", args.ToArray());
+            Execute("insert into fpxx (" + string.Join(", ", FpxxColumns) + ") values (" + Params(FpxxColumns.Length) + ")", args.ToArray());
             foreach (string[] line in lines)
             {
                 args.Clear();
