@@ -14,3 +14,9 @@ namespace Brivonor.Communicate.UserControls { }
 namespace Brivonor.Bussiness.Management { }
 namespace Brivonor.Util.Helpers { }
 namespace Brivonor.Common { }
+namespace Brivonor.Bussiness.Bdlayout { }
+namespace Brivonor.Entity.Datagirdview { }
+namespace Brivonor.Bussiness.LogicFunction { }
+namespace Brivonor.Bussiness.DAL.QUERY { }
+namespace Brivonor.Bussiness.Util { }
+namespace Brivonor.Bussiness.CA.sb5 { }

@@ -1,4 +1,5 @@
 using System;
+using Brivonor.Entity.Model.CA;
 
 namespace Brivonor.Entity
 {
@@ -21,16 +22,7 @@ namespace Brivonor.Entity
         public string Init_retmsg;
         /// <summary>The server's signature of Init_retmsg.</summary>
         public string Init_casign;
-        /// <summary>The invoice record a reply read from the CA key stands for.</summary>
+        /// <summary>The head of an invoice record read from the CA key.</summary>
         public CaFpxx CaFpxx;
-    }
-
-    /// <summary>An invoice record on the CA key: its number (Fp_NO, kind flag at position 29), issue time, uploaded flag (Y/N).</summary>
-    [Serializable]
-    public class CaFpxx
-    {
-        public string Fp_NO;
-        public string Fp_Kpsj;
-        public string Fp_Upload_Flag;
     }
 }

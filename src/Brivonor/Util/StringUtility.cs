@@ -61,6 +61,18 @@ namespace Brivonor.Util
             }
         }
 
+        /// <summary>
+        /// The text with the characters that could break into SQL or markup taken out (quotes, semicolons,
+        /// percent, angle brackets, backslash); callers use it on entered codes and numbers.
+        /// </summary>
+        public static string ReplaceString(string value)
+        {
+            if (value == null) return "";
+            foreach (string c in new[] { "'", "\"", ";", "%", "<", ">", "\\", "--" })
+                value = value.Replace(c, "");
+            return value;
+        }
+
         /// <summary>False when a name holds a character the server's messages reserve: @, & or #.</summary>
         public static bool forString(string value)
         {
