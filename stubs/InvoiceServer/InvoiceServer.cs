@@ -37,6 +37,7 @@ namespace InvoiceServer
             AddLoginHandlers();
             AddIssueHandlers();
             AddReprintHandlers();
+            AddVoidHandlers();
         }
 
         /// <summary>Answers one message: the handler of its bussid, or an "err" reply.</summary>

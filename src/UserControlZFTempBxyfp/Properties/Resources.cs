@@ -1,0 +1,28 @@
+namespace UserControlZFTempBxyfp.Properties
+{
+    /// <summary>The void screen's pictures, from the resource set UserControlZFTempBxyfp.Properties.Resources (blank: the pictures are not in the first commit).</summary>
+    internal class Resources
+    {
+        private static System.Resources.ResourceManager resourceMan;
+
+        internal static System.Resources.ResourceManager ResourceManager
+        {
+            get
+            {
+                if (resourceMan == null)
+                    resourceMan = new System.Resources.ResourceManager("UserControlZFTempBxyfp.Properties.Resources", typeof(Resources).Assembly);
+                return resourceMan;
+            }
+        }
+
+        internal static System.Drawing.Bitmap bc
+        {
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("bc"); }
+        }
+
+        internal static System.Drawing.Bitmap 自开保险代理业发票
+        {
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("自开保险代理业发票"); }
+        }
+    }
+}
