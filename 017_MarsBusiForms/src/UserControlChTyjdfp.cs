@@ -156,7 +156,7 @@ namespace Mars.BusiForms
                     //冲红系统外票
                     if (lbl.Name.Equals("lblxtwpch"))
                     {
-                        WlfpBIZ.IUserControlShow(new UserControlKJTYJDFP(this.selfInfo, 1),1);
+                        WlfpBIZ.IUserControlShow(new UserControlKJGMFP(this.selfInfo, 1),1);
 
                     }
                     //保存

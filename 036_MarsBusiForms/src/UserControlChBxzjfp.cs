@@ -132,7 +132,7 @@ namespace Mars.BusiForms
                     Label lb = (Label)sender;
                     if (lb.Name.Equals("lblxtwpch"))
                     {
-                        WlfpBIZ.IUserControlShow(new UserControlKJBxyfp(selfInfo, 1), 1);
+                        WlfpBIZ.IUserControlShow(new UserControlKJGMFP(selfInfo, 1), 1);
                     }
                     if (lb.Name.Equals("lblSave"))
                     {

@@ -117,7 +117,7 @@ namespace Mars.BusiForms
 					Label label = (Label)sender;
 					if (label.Name.Equals("lblxtwpch"))
 					{
-						WlfpBIZ.IUserControlShow(new UserControlKJGjhyycbdlfp(selfInfo, 1), 1);
+						WlfpBIZ.IUserControlShow(new UserControlKJGMFP(selfInfo, 1), 1);
 					}
 					if (label.Name.Equals("lblSave"))
 					{

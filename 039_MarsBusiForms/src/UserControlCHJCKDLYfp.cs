@@ -154,7 +154,7 @@ namespace Mars.BusiForms
                     #region 营改增普通发票
                     if (l.Name.Equals("lblxtwpch"))
                     {
-                        WlfpBIZ.IUserControlShow(new UserControlKJJckdlfp(selfInfo, 1), 1);
+                        WlfpBIZ.IUserControlShow(new UserControlKJGMFP(selfInfo, 1), 1);
                     }
 
                     if (l.Name.Equals("lblSave"))

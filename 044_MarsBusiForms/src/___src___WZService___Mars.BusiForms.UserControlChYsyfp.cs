@@ -125,7 +125,7 @@ namespace Mars.BusiForms
                     Label temlab = (Label)sender;
                     if (temlab.Name.Equals("lblxtwpch"))//如果系统外冲红
                     {
-                        WlfpBIZ.IUserControlShow(new UserControlKJYSYFP(selfInfo, 1), 1);
+                        WlfpBIZ.IUserControlShow(new UserControlKJGMFP(selfInfo, 1), 1);
                     }
                     if (temlab.Name.Equals("lblSave"))
                     {

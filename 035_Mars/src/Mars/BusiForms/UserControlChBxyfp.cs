@@ -154,7 +154,7 @@ namespace Mars.BusiForms
                     Label la = (Label)sender;
                     if (la.Name.Equals("lblxtwpch"))
                     {
-                        WlfpBIZ.IUserControlShow(new UserControlKJYSYDLFP(selfInfo, 1), 1);
+                        WlfpBIZ.IUserControlShow(new UserControlKJGMFP(selfInfo, 1), 1);
                     }
                     if (la.Name.Equals("lblSave"))//冲红保存
                     {

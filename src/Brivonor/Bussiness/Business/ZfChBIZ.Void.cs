@@ -202,6 +202,7 @@ namespace Brivonor.Bussiness.Business
         /// </summary>
         public int InsertTyjdfp(wlfp_fpk_zhty zhty, List<wlfp_fpmx_zhty> list, int type, string fpdm, string fphm, string fpzh, string sdhbz)
         {
+            if (type == 0) return ChInsertTyjdfp(zhty, list);
             if (type == 3) return ZfBlanks(fphm, fpzh, hm => { zhty.FPHM = hm; return BdBIZ.KjZhtyfp(zhty, new List<Pmxx>(), zhty.USERID); });
             int n = ZfRun("update wlfp_fpk_zhty set FPZT = ?, BCRQ = ? where FPDM = ? and FPHM = ?", zhty.FPZT, zhty.BCRQ.ToString("yyyy-MM-dd HH:mm:ss"), fpdm, fphm);
             if (n == 0) n = BdBIZ.KjZhtyfp(zhty, new List<Pmxx>(), zhty.USERID);
@@ -216,6 +217,7 @@ namespace Brivonor.Bussiness.Business
         /// <summary>InsertTyjdfp for real-estate sale and construction invoices (their lines carry no sub-item).</summary>
         public int InsertBdcjafp(wlfp_fpk_bdcja bdcja, List<wlfp_fpmx_bdcja> list, int type, string fpdm, string fphm, string fpzh)
         {
+            if (type == 0) return ChInsertBdcjafp(bdcja, list);
             if (type == 3) return ZfBlanks(fphm, fpzh, hm => { bdcja.FPHM = hm; return BdBIZ.KjBdcjafp(bdcja, new List<wlfp_fpmx_bdcja>(), bdcja.USERID); });
             int n = ZfRun("update wlfp_fpk_bdcja set FPZT = ?, BCRQ = ? where FPDM = ? and FPHM = ?", bdcja.FPZT, bdcja.BCRQ.ToString("yyyy-MM-dd HH:mm:ss"), fpdm, fphm);
             if (n == 0) n = BdBIZ.KjBdcjafp(bdcja, list ?? new List<wlfp_fpmx_bdcja>(), bdcja.USERID);

@@ -1,0 +1,23 @@
+namespace UserControlChBxzjfp.Properties
+{
+    /// <summary>The reversal screen's pictures, from the resource set UserControlChBxzjfp.Properties.Resources (blank: the pictures are not in the first commit).</summary>
+    internal class Resources
+    {
+        private static System.Resources.ResourceManager resourceMan;
+
+        internal static System.Resources.ResourceManager ResourceManager
+        {
+            get
+            {
+                if (resourceMan == null)
+                    resourceMan = new System.Resources.ResourceManager("UserControlChBxzjfp.Properties.Resources", typeof(Resources).Assembly);
+                return resourceMan;
+            }
+        }
+
+        internal static System.Drawing.Bitmap bc
+        {
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("bc"); }
+        }
+    }
+}

@@ -1,0 +1,28 @@
+namespace UserControlChYlfp.Properties
+{
+    /// <summary>The reversal screen's pictures, from the resource set UserControlChYlfp.Properties.Resources (blank: the pictures are not in the first commit).</summary>
+    internal class Resources
+    {
+        private static System.Resources.ResourceManager resourceMan;
+
+        internal static System.Resources.ResourceManager ResourceManager
+        {
+            get
+            {
+                if (resourceMan == null)
+                    resourceMan = new System.Resources.ResourceManager("UserControlChYlfp.Properties.Resources", typeof(Resources).Assembly);
+                return resourceMan;
+            }
+        }
+
+        internal static System.Drawing.Bitmap bc
+        {
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("bc"); }
+        }
+
+        internal static System.Drawing.Bitmap 医疗发票
+        {
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("医疗发票"); }
+        }
+    }
+}
