@@ -38,6 +38,7 @@ namespace InvoiceServer
             AddIssueHandlers();
             AddReprintHandlers();
             AddVoidHandlers();
+            AddReversalHandlers();
         }
 
         /// <summary>Answers one message: the handler of its bussid, or an "err" reply.</summary>

@@ -31,6 +31,7 @@ namespace InvoiceServer
         /// </summary>
         private BussStruct SaveInvoice(BussStruct q)
         {
+            if (IsRed(q)) return SaveRed(q);
             string nsrbm = ClerkNsrbm(q);
             if (nsrbm == null) return Err("开票员不存在！");
             string[] head = null;

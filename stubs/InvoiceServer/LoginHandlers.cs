@@ -131,12 +131,12 @@ namespace InvoiceServer
 
         /// <summary>
         /// 61751 the clerk's invoicing rights (as_userid): one row per kind, [as_return, fpzlbm, zmdm,
-        /// kkje (amount left: hcje - ykpze), hcfsje, cdebsje, dzkpxe (limit of one invoice)].
+        /// kkje (amount left: hcje - ykpze), kkfsje (hcfsje - ychze), cdebsje, dzkpxe (limit of one invoice)].
         /// </summary>
         private BussStruct Kpyqx(BussStruct q)
         {
             List<string[]> rows = Query("as_return",
-                "select fpzlbm, zmdm, cast(cast(hcje as real)-cast(ykpze as real) as text), hcfsje, cdebsje, dzkpxe"
+                "select fpzlbm, zmdm, cast(cast(hcje as real)-cast(ykpze as real) as text), cast(cast(hcfsje as real)-cast(ychze as real) as text), cdebsje, dzkpxe"
                 + " from kprycqx where ccode=@p0 order by fpzlbm", Arg(q, "as_userid"));
             if (rows.Count == 0) return Err("开票员权限信息未找到！");
             return Ok(rows);

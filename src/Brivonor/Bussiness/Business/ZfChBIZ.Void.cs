@@ -132,10 +132,10 @@ namespace Brivonor.Bussiness.Business
             return t.Rows.Count == 0 ? null : ZfFill(zhty ?? new wlfp_fpk_zhty(), t.Rows[0]);
         }
 
-        /// <summary>The lines of fpdm-fphm in order, added to list.</summary>
+        /// <summary>The lines of fpdm-fphm in order, in a new list (the reversal screens ask again for the invoice they show).</summary>
         public List<wlfp_fpmx_zhty> select_ZHTYMX(string fpdm, string fphm, List<wlfp_fpmx_zhty> list, ClassUserInfo selfInfo, string name, string fpzlbm, int type)
         {
-            list = list ?? new List<wlfp_fpmx_zhty>();
+            list = new List<wlfp_fpmx_zhty>();
             foreach (DataRow r in ZfQuery("select * from wlfp_fpmx_zhty where FPDM = ? and FPHM = ? order by ISERIAL", fpdm, fphm).Rows)
                 list.Add(ZfFill(new wlfp_fpmx_zhty(), r));
             return list;
@@ -154,7 +154,7 @@ namespace Brivonor.Bussiness.Business
         /// <summary>select_ZHTYMX for real-estate sale and construction invoices.</summary>
         public List<wlfp_fpmx_bdcja> select_BDCJAMX(string fpdm, string fphm, List<wlfp_fpmx_bdcja> list, ClassUserInfo selfInfo, string name, string fpzlbm, int type)
         {
-            list = list ?? new List<wlfp_fpmx_bdcja>();
+            list = new List<wlfp_fpmx_bdcja>();
             foreach (DataRow r in ZfQuery("select * from wlfp_fpmx_bdcja where FPDM = ? and FPHM = ? order by ISERIAL", fpdm, fphm).Rows)
                 list.Add(ZfFill(new wlfp_fpmx_bdcja(), r));
             return list;
