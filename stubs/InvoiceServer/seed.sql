@@ -63,3 +63,5 @@ INSERT INTO kprycqx VALUES ('44030000000000101', '20', '50', '72', '20000', '200
 INSERT INTO kprycqx VALUES ('44030000000000101', '40', '50', '72', '20000', '20000', '0', '01', '', '0', '0', '10000');
 INSERT INTO kprycqx VALUES ('44030000000000101', '52', '50', '72', '20000', '20000', '0', '01', '', '0', '0', '10000');
 INSERT INTO kprycqx VALUES ('44030000000000101', '55', '50', '72', '20000', '20000', '0', '01', '', '0', '0', '10000');
+-- The reversal screens of the service trades (50) read the clerk's negative allowance on the kind.
+INSERT INTO kprycqx VALUES ('44030000000000101', '50', '50', '72', '20000', '20000', '0', '01', '', '0', '0', '10000');
