@@ -39,6 +39,8 @@ namespace InvoiceServer
             AddReprintHandlers();
             AddVoidHandlers();
             AddReversalHandlers();
+            AddQuotaHandlers();
+            AddUpdateHandlers();
         }
 
         /// <summary>Answers one message: the handler of its bussid, or an "err" reply.</summary>

@@ -1,5 +1,7 @@
 using System;
 using System.Text;
+using System.Drawing;
+using System.Windows.Forms;
 using System.Xml;
 using Brivonor.Bussiness.Controls;
 
@@ -71,6 +73,22 @@ namespace Brivonor.Bussiness.Business
             if (fen > 0) sb.Append(digits[fen]).Append('分');
             else sb.Append('整');
             return sb.ToString();
+        }
+
+        /// <summary>
+        /// Shows the version of screen as_name (loadXMLBBH(as_name, ai_type, as_default)) at the right
+        /// of the screen's header panel.
+        /// </summary>
+        public static void IUserControlAddBBH(Control uc, Control panel, string as_name, int ai_type, string as_default)
+        {
+            Label bbh = new Label();
+            bbh.Name = "lblBBH";
+            bbh.AutoSize = true;
+            bbh.BackColor = Color.Transparent;
+            bbh.Text = loadXMLBBH(as_name, ai_type, as_default);
+            bbh.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            bbh.Location = new Point(panel.Width - 100, 10);
+            panel.Controls.Add(bbh);
         }
     }
 }

@@ -10,6 +10,8 @@ namespace Brivonor.Bussiness.Controls
     public class InvoiceCacheDeal
     {
         public static volatile bool ib_stop = false;
+        /// <summary>The cached invoices still to upload, which the 营改增 switch waits for (-1: the key could not be read).</summary>
+        public static long YGZCASumCount;
         private ClassUserInfo selfInfo;
 
         public InvoiceCacheDeal(ClassUserInfo selfInfo)
