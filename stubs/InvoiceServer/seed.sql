@@ -61,6 +61,7 @@ INSERT INTO sysvar VALUES ('00', 'New_BRIVONORServerPort', '12366');
 INSERT INTO sysvar VALUES ('00', 'BRIVONORAutoUpdateTime', '0');
 INSERT INTO sysvar VALUES ('00', 'YGZStartTime', '2016-05-01 00:00:00');
 INSERT INTO sysvar VALUES ('00', 'YGZEndTime', '2016-05-01 00:00:00');
+INSERT INTO sysvar VALUES ('00', 'GMFPMBURL', 'http://127.0.0.1:12370/download/moban.xlsx');
 CREATE TABLE IF NOT EXISTS gmfpqx (nsrbm TEXT PRIMARY KEY, yxqz TEXT);
 INSERT INTO gmfpqx VALUES ('440300000000001', '2099-12-31');
 -- Stock and quotas of the kinds the void screens work on: real-estate sale (20), construction (40), medical (52), used car (55); stock of service trades (50).

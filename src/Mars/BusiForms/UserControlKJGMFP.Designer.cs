@@ -32,6 +32,10 @@ namespace Mars.BusiForms
         private static readonly string fpzlbm = "5B";
 
         private Label lblHead;
+        private Label lblHeadMX;
+        private Label lblHeadDJ;
+        private Label lblHeadSL;
+        private Label lblHeadJE;
         private Label lblHJ;
         private Label lblHJXX;
         private Label lblBZ;
@@ -91,6 +95,10 @@ namespace Mars.BusiForms
             this.txtSKDW = new System.Windows.Forms.TextBox();
             this.txtSBH = new System.Windows.Forms.TextBox();
             this.lblHead = new System.Windows.Forms.Label();
+            this.lblHeadMX = new System.Windows.Forms.Label();
+            this.lblHeadDJ = new System.Windows.Forms.Label();
+            this.lblHeadSL = new System.Windows.Forms.Label();
+            this.lblHeadJE = new System.Windows.Forms.Label();
             this.txtPM1 = new System.Windows.Forms.TextBox();
             this.txMx1 = new UserControlToolLib.MyTextBox();
             this.txtDJ1 = new System.Windows.Forms.TextBox();
@@ -388,8 +396,20 @@ namespace Mars.BusiForms
             this.lblHead.Name = "lblHead";
             this.lblHead.Location = new System.Drawing.Point(20, 205);
             this.lblHead.Size = new System.Drawing.Size(690, 16);
-            this.lblHead.Text = "项目名称                      明细                     单价          数量          金额";
+            this.lblHead.Text = "项目名称";
             this.lblHead.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.lblHeadMX.SetBounds(265, 205, 180, 16);
+            this.lblHeadMX.Text = "明细";
+            this.lblHeadMX.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.lblHeadDJ.SetBounds(450, 205, 80, 16);
+            this.lblHeadDJ.Text = "单价";
+            this.lblHeadDJ.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.lblHeadSL.SetBounds(535, 205, 70, 16);
+            this.lblHeadSL.Text = "数量";
+            this.lblHeadSL.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.lblHeadJE.SetBounds(610, 205, 100, 16);
+            this.lblHeadJE.Text = "金额";
+            this.lblHeadJE.BackColor = System.Drawing.Color.WhiteSmoke;
             this.txtPM1.Name = "txtPM1";
             this.txtPM1.Location = new System.Drawing.Point(20, 225);
             this.txtPM1.Size = new System.Drawing.Size(240, 21);
@@ -660,6 +680,10 @@ namespace Mars.BusiForms
             this.panelKJTYJDFP.Controls.Add(this.txtDJ1);
             this.panelKJTYJDFP.Controls.Add(this.txMx1);
             this.panelKJTYJDFP.Controls.Add(this.txtPM1);
+            this.panelKJTYJDFP.Controls.Add(this.lblHeadJE);
+            this.panelKJTYJDFP.Controls.Add(this.lblHeadSL);
+            this.panelKJTYJDFP.Controls.Add(this.lblHeadDJ);
+            this.panelKJTYJDFP.Controls.Add(this.lblHeadMX);
             this.panelKJTYJDFP.Controls.Add(this.lblHead);
             this.panelKJTYJDFP.Controls.Add(this.txtSBH);
             this.panelKJTYJDFP.Controls.Add(this.txtSKDW);
@@ -1091,6 +1115,8 @@ namespace Mars.BusiForms
         /// <summary>A double click on a lookup list picks the entry, as Enter does.</summary>
         private void lv_DoubleClick(object sender, EventArgs e)
         {
+            ListView lv = (ListView)sender;
+            if (lv.SelectedItems.Count > 0) lv.FocusedItem = lv.SelectedItems[0];
             ctl_KeyUp(sender, new KeyEventArgs(Keys.Enter));
         }
 
@@ -1255,8 +1281,8 @@ namespace Mars.BusiForms
             {
                 using (SaveFileDialog save = new SaveFileDialog())
                 {
-                    save.Filter = "Excel文件(*.xls)|*.xls";
-                    save.FileName = "moban.xls";
+                    save.Filter = "Excel文件(*.xlsx)|*.xlsx";
+                    save.FileName = "moban.xlsx";
                     if (save.ShowDialog() != DialogResult.OK) return;
                     string err = downloadHelper.Download(url, save.FileName);
                     MessageBox.Show(err == "" ? "模版已保存到" + save.FileName : "下载模版失败：" + err);
@@ -1269,6 +1295,13 @@ namespace Mars.BusiForms
                 if (open.ShowDialog() != DialogResult.OK) return;
                 filename = open.FileName;
             }
+            ImportExcel(filename);
+        }
+
+        /// <summary>Lists the invoices of the workbook's first sheet in dgvList, for the bulk upload.</summary>
+        private void ImportExcel(string file)
+        {
+            filename = file;
             try
             {
                 using (System.Data.OleDb.OleDbConnection conn = new System.Data.OleDb.OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + filename + ";Extended Properties='Excel 8.0;HDR=Yes;IMEX=1'"))
