@@ -64,14 +64,13 @@ namespace Brivonor.Bussiness.Business
             return ZfQuery("select FPHM as fphm from wlfp_fpk_bdcja where FPDM = ? and NSRBM = ? and USERID = ? and FPZT = '1' and HJJE >= 0 and KPRQ like ? order by FPHM", fpdm, nsrbm, ccode, time);
         }
 
-        /// <summary>1 when a code is chosen and the number has eight digits, else 0 after saying what is wrong.</summary>
+        /// <summary>
+        /// 1 when a code is chosen and the number has eight digits, else 0: silently while code or number
+        /// is still empty (as when a voided number leaves the list), after saying what is wrong otherwise.
+        /// </summary>
         public int YZ_FPGS(string fpdm, string fphm, string name, string fpzlbm, int type)
         {
-            if (fpdm.Trim() == "")
-            {
-                MessageBox.Show("请选择发票代码！");
-                return 0;
-            }
+            if (fpdm.Trim() == "" || fphm.Trim() == "") return 0;
             if (!ZfDigits(fphm))
             {
                 MessageBox.Show("发票号码必须为8位数字！");
