@@ -38,6 +38,8 @@ namespace InvoiceServer
             AddIssueHandlers();
             AddReprintHandlers();
             AddVoidHandlers();
+            AddQuotaHandlers();
+            AddUpdateHandlers();
         }
 
         /// <summary>Answers one message: the handler of its bussid, or an "err" reply.</summary>
