@@ -81,6 +81,8 @@ namespace Mars.Tests
             bs = new BussStruct { bussid = "87037", data = new[] { new[] { "as_userid", info.Nsrbm } } };
             fm_waiting w = null;
             new Brivonor.Bussiness.LogonDBDeal(info, ref w).SetPmxx(new BussSend(info).MsgSend(ref bs, false), info);
+            bs = new BussStruct { bussid = "51413", data = new[] { new[] { "as_userid", info.Kpy_ccode } } };
+            new Brivonor.Bussiness.LogonDBDeal(info, ref w).SetHcqx(new BussSend(info).MsgSend(ref bs, false), info);
             return info;
         }
 
@@ -123,6 +125,7 @@ namespace Mars.Tests
             DataTable local = WlfpBIZ.SelectMBMX("144031600511", "00000001");
             Assert.Equal(2, local.Rows.Count);
             Assert.Equal(25.0, Convert.ToDouble(local.Rows[0]["JE"]));
+            Assert.Equal(29.5, Convert.ToDouble(new OleDbHelper().GetDataSet("select YKPZE from kprycqx where CCODE = '44030000000000101' and FPZLBM = '5B'").Tables[0].Rows[0][0]));
         }
 
         [Fact]
@@ -180,6 +183,94 @@ namespace Mars.Tests
             finally
             {
                 receipts.Stop();
+            }
+        }
+
+        [Fact]
+        public void TheTitledInvoicesOfAWorkbookAreIssuedOneByOne()
+        {
+            Mars.BusiForms.UserControlKJGMFP screen = new Mars.BusiForms.UserControlKJGMFP(Clerk());
+            using (ScreenHost host = new ScreenHost(screen))
+            {
+                screen.GetType().GetMethod("ImportExcel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(screen, new object[] { Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "gmfp-upload.xlsx") });
+                Assert.Equal(2, ScreenHost.Field<DataGridView>(screen, "dgvList").Rows.Count);
+                ScreenHost.Click(screen, "button_upload_Click");
+                Assert.Equal(0, ScreenHost.Field<DataGridView>(screen, "dgvList").Rows.Count);
+            }
+            List<string[]> issued = server.Query("", "select fphm, fkfmc, hjje from fpxx where fpdm='144031600511' order by fphm");
+            Assert.Equal(2, issued.Count);
+            Assert.Equal("示例单位乙", issued[0][2]);
+            Assert.Equal("示例单位甲", issued[1][2]);
+        }
+
+        [Fact]
+        public void AnOutsideInvoiceIsReversedInRed()
+        {
+            Mars.BusiForms.UserControlKJGMFP screen = new Mars.BusiForms.UserControlKJGMFP(Clerk(), 1);
+            using (ScreenHost host = new ScreenHost(screen))
+            {
+                ScreenHost.Field<TextBox>(screen, "txtXTWFPDM").Text = "144031609999";
+                ScreenHost.Field<TextBox>(screen, "txtXTWFPHM").Text = "00000088";
+                TextBox payer = ScreenHost.Field<TextBox>(screen, "txtFKDW");
+                payer.Text = "示例单位甲";
+                payer.ForeColor = System.Drawing.Color.Black;
+                Item(screen, 1, "办公用品", "12.50", "2");
+                ScreenHost.Click(screen, "lblSave_Click");
+                Assert.Contains(host.Shown, t => t.Contains("红字发票已开具"));
+            }
+            List<string[]> red = server.Query("", "select hjje, hjdx, extprop1, extprop2 from fpxx where fpdm='144031600511' and fphm='00000001'");
+            Assert.Equal(new[] { "", "-25.00", "负贰拾伍圆整", "00000088", "144031609999" }, red[0]);
+            Assert.Equal("25.0", server.Query("", "select ychze from kprycqx where ccode='44030000000000101' and fpzlbm='5B'")[0][1]);
+            Assert.Equal(-25.0, Convert.ToDouble(WlfpBIZ.SelectMB("144031600511", "00000001").Rows[0]["HJJE"]));
+        }
+
+        private static void Press(Control screen, string handler, string control)
+        {
+            screen.GetType().GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(screen, new object[] { ScreenHost.Field<Control>(screen, control), EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void AnIssuedInvoiceSavedAsTemplateFillsTheNextOne()
+        {
+            Mars.BusiForms.UserControlKJGMFP screen = new Mars.BusiForms.UserControlKJGMFP(Clerk());
+            using (ScreenHost host = new ScreenHost(screen))
+            {
+                TextBox payer = ScreenHost.Field<TextBox>(screen, "txtFKDW");
+                payer.Text = "示例单位甲";
+                payer.ForeColor = System.Drawing.Color.Black;
+                Item(screen, 1, "办公用品", "12.50", "2");
+                Item(screen, 2, "日用百货", "3", "1.5");
+                ScreenHost.Click(screen, "lblSave_Click");
+                ScreenHost.Field<TextBox>(screen, "txtMBMC").Text = "月结";
+                Press(screen, "c_Click", "pictureBoxSaveMB");
+                Press(screen, "c_Click", "pictureBoxNEXT");
+                Assert.Equal("00000002", ScreenHost.Field<TextBox>(screen, "txtFPHM").Text);
+                Press(screen, "c_Click", "pictureBoxMyMB");
+                DataGridView templates = ScreenHost.Field<DataGridView>(screen, "dgvShowMB");
+                Assert.Equal(1, templates.Rows.Count);
+                templates.CurrentCell = templates.Rows[0].Cells[0];
+                Press(screen, "dgvShowMB_DoubleClick", "dgvShowMB");
+                Assert.Equal("示例单位甲", payer.Text);
+                Assert.Equal("日用百货", ScreenHost.Field<TextBox>(screen, "txtPM2").Text);
+                Assert.Equal("29.50", ScreenHost.Field<TextBox>(screen, "txtHJXX").Text);
+            }
+        }
+
+        [Fact]
+        public void AScannedTitleFillsThePayer()
+        {
+            Mars.BusiForms.UserControlKJGMFP screen = new Mars.BusiForms.UserControlKJGMFP(Clerk());
+            using (ScreenHost host = new ScreenHost(screen))
+            {
+                TextBox qr = ScreenHost.Field<TextBox>(screen, "txtEWM");
+                qr.Text = "$01" + Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("示例单位丙</>440300000000009")) + "$";
+                screen.GetType().GetMethod("ctl_KeyUp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(screen, new object[] { qr, new KeyEventArgs(Keys.Enter) });
+                Assert.Equal("示例单位丙", ScreenHost.Field<TextBox>(screen, "txtFKDW").Text);
+                Assert.Equal("", qr.Text);
             }
         }
 
