@@ -37,6 +37,8 @@ namespace InvoiceServer
             AddLoginHandlers();
             AddIssueHandlers();
             AddReprintHandlers();
+            AddVoidHandlers();
+            AddReversalHandlers();
             AddQuotaHandlers();
             AddUpdateHandlers();
             AddUserCentreHandlers();

@@ -102,3 +102,19 @@ INSERT INTO uc_app VALUES ('102', '财务助手', 'http://127.0.0.1:12370/apps/c
   '本地财务小工具', 'cwzs', '1.1', '1.0', '200', '', '0');
 INSERT INTO uc_app VALUES ('103', '涉税通·企业版', 'http://127.0.0.1:12370/apps/sst.zip', 'sst', 'http://127.0.0.1:12370/images/103.png', 'tp\othersoft\images\103.png', '10', '',
   '', '涉税通企业版', 'sst', '1.0', '', '100', 'sst_setup', '1');
+-- Stock and quotas of the kinds the void screens work on: real-estate sale (20), construction (40), medical (52), used car (55); stock of service trades (50).
+INSERT INTO fpzl VALUES ('20', '销售不动产统一发票');
+INSERT INTO fpzl VALUES ('40', '建筑业统一发票');
+INSERT INTO fpzl VALUES ('52', '医疗发票');
+INSERT INTO fpzl VALUES ('55', '二手车销售统一发票');
+INSERT INTO fplg VALUES ('440300000000001', '20', '144031600711', '01', '00000001', '00000100', '00000001', '2016-01-04');
+INSERT INTO fplg VALUES ('440300000000001', '40', '144031600811', '01', '00000001', '00000100', '00000001', '2016-01-04');
+INSERT INTO fplg VALUES ('440300000000001', '52', '144031600911', '01', '00000001', '00000100', '00000001', '2016-01-04');
+INSERT INTO fplg VALUES ('440300000000001', '55', '144031601011', '01', '00000001', '00000100', '00000001', '2016-01-04');
+INSERT INTO fplg VALUES ('440300000000001', '50', '144031601111', '01', '00000001', '00000100', '00000001', '2016-01-04');
+INSERT INTO kprycqx VALUES ('44030000000000101', '20', '50', '72', '20000', '20000', '0', '01', '', '0', '0', '10000');
+INSERT INTO kprycqx VALUES ('44030000000000101', '40', '50', '72', '20000', '20000', '0', '01', '', '0', '0', '10000');
+INSERT INTO kprycqx VALUES ('44030000000000101', '52', '50', '72', '20000', '20000', '0', '01', '', '0', '0', '10000');
+INSERT INTO kprycqx VALUES ('44030000000000101', '55', '50', '72', '20000', '20000', '0', '01', '', '0', '0', '10000');
+-- The reversal screens of the service trades (50) read the clerk's negative allowance on the kind.
+INSERT INTO kprycqx VALUES ('44030000000000101', '50', '50', '72', '20000', '20000', '0', '01', '', '0', '0', '10000');

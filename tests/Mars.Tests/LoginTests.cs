@@ -43,7 +43,7 @@ namespace Mars.Tests
             server.Listen(port);
             servers = File.ReadAllText("xml/data.xml");
             // The login dialog offers the servers of xml/data.xml: this test's server in place of the seeded port.
-            File.WriteAllText("xml/data.xml", servers.Replace("port=\"12367\"", "port=\"" + port + "\""));
+            File.WriteAllText("xml/data.xml", System.Text.RegularExpressions.Regex.Replace(servers, "port=\"\\d+\"", "port=\"" + port + "\""));
             watcher = new Thread(CloseDialogs) { IsBackground = true };
             watcher.Start();
         }
