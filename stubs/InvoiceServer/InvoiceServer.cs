@@ -39,6 +39,7 @@ namespace InvoiceServer
             AddReprintHandlers();
             AddQuotaHandlers();
             AddUpdateHandlers();
+            AddSettingsHandlers();
         }
 
         /// <summary>Answers one message: the handler of its bussid, or an "err" reply.</summary>

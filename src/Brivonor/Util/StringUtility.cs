@@ -78,5 +78,25 @@ namespace Brivonor.Util
         {
             return value.IndexOfAny(new char[] { '@', '&', '#' }) < 0;
         }
+
+        /// <summary>False when a password holds what the server's messages reserve: @, #, &, | or "EOF".</summary>
+        public static bool isPswRulSpecialChar(string value)
+        {
+            return value.IndexOfAny(new char[] { '@', '#', '&', '|' }) < 0 && value.IndexOf("EOF", StringComparison.Ordinal) < 0;
+        }
+
+        /// <summary>True when a password is at least 8 long and mixes at least two of letters, digits and other characters.</summary>
+        public static bool isPswRule(string value)
+        {
+            if (value.Length < 8) return false;
+            bool letter = false, digit = false, other = false;
+            foreach (char c in value)
+            {
+                if (char.IsDigit(c)) digit = true;
+                else if (char.IsLetter(c)) letter = true;
+                else other = true;
+            }
+            return (letter ? 1 : 0) + (digit ? 1 : 0) + (other ? 1 : 0) >= 2;
+        }
     }
 }
