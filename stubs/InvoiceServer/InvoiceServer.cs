@@ -43,6 +43,7 @@ namespace InvoiceServer
             AddUpdateHandlers();
             AddUserCentreHandlers();
             AddQueryHandlers();
+            AddSettingsHandlers();
         }
 
         /// <summary>Answers one message: the handler of its bussid, or an "err" reply.</summary>

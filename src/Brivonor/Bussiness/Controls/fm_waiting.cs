@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace Brivonor.Bussiness.Controls
@@ -14,6 +15,7 @@ namespace Brivonor.Bussiness.Controls
         private readonly Label lblText = new Label();
         private readonly ProgressBar progress = new ProgressBar();
         private volatile bool closing;
+        private readonly ManualResetEvent down = new ManualResetEvent(true);
 
         public fm_waiting()
         {
@@ -58,6 +60,21 @@ namespace Brivonor.Bussiness.Controls
             else MessageBox.Show(text);
         }
 
+        /// <summary>
+        /// Shown on a thread of its own, the form takes its window down on that thread when it closes,
+        /// so that the caller's later Dispose leaves X11 alone (Mono crashes when two threads touch one window).
+        /// </summary>
+        public new DialogResult ShowDialog()
+        {
+            down.Reset();
+            try { return base.ShowDialog(); }
+            finally
+            {
+                if (IsHandleCreated) DestroyHandle();
+                down.Set();
+            }
+        }
+
         /// <summary>Closes the form, also when its window is not up yet (it then closes as soon as it is shown).</summary>
         public void CloseWindow()
         {
@@ -65,6 +82,7 @@ namespace Brivonor.Bussiness.Controls
             // Waits until the form is down: under Mono a window another thread creates meanwhile can
             // deadlock with the form's own thread taking its window down.
             if (IsHandleCreated) Invoke(new Action(Close));
+            down.WaitOne(10000);
         }
 
         protected override void OnShown(EventArgs e)
