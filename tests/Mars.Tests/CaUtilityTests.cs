@@ -28,13 +28,7 @@ namespace Mars.Tests
             foreach (string f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UsbKey")))
                 File.Copy(f, Path.Combine(keyDir, Path.GetFileName(f)));
             Environment.SetEnvironmentVariable("MARS_USBKEY", keyDir);
-            server = new InvoiceServer.InvoiceServer(dataFile, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.sql"));
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            ClassUserInfo.ServerIP = IPAddress.Loopback;
-            ClassUserInfo.ServerPort = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            server.Listen(ClassUserInfo.ServerPort);
+            server = TestServer.Start(dataFile);
             CaUtility.selfInfo = new ClassUserInfo();
             CaUtility.selfInfo.Kpy_ccode = "440300000000001";
         }

@@ -30,13 +30,7 @@ namespace Mars.Tests
             DBClass.DataSource = Path.Combine(Path.GetTempPath(), "mars-" + Guid.NewGuid().ToString("N") + ".mdb");
             new OleDbHelper().RunSQL("insert into bm_wlfp_fpzl (FPZLBM, FPJC) values ('53', '通用机打发票')");
             new OleDbHelper().RunSQL("insert into nsrhcqx (NSRBM, FPZLBM) values ('" + Nsrbm + "', '53')");
-            server = new InvoiceServer.InvoiceServer(dataFile, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.sql"));
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            ClassUserInfo.ServerIP = IPAddress.Loopback;
-            ClassUserInfo.ServerPort = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            server.Listen(ClassUserInfo.ServerPort);
+            server = TestServer.Start(dataFile);
             selfInfo.Nsrbm = Nsrbm;
         }
 

@@ -29,13 +29,7 @@ namespace Mars.Tests
         {
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
             DBClass.DataSource = Path.Combine(Path.GetTempPath(), "mars-" + Guid.NewGuid().ToString("N") + ".mdb");
-            server = new InvoiceServer.InvoiceServer(dataFile, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.sql"));
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            ClassUserInfo.ServerIP = IPAddress.Loopback;
-            ClassUserInfo.ServerPort = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            server.Listen(ClassUserInfo.ServerPort);
+            server = TestServer.Start(dataFile);
         }
 
         public void Dispose()
