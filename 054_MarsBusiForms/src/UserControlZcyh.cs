@@ -549,7 +549,7 @@ namespace Mars.BusiForms
             this.lblNowReg.Click += new EventHandler(this.lblNowReg_Click);
             base.AutoScaleDimensions = new SizeF(6f, 12f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            this.AutoSize = true;
+            this.AutoSize = false; // Mono keeps a Dock=Fill panel at its own size in an AutoSize form; Minimum/MaximumSize fix the size anyway
             base.ClientSize = new Size(0x268, 0x159);
             base.Controls.Add(this.panelMain);
             base.Controls.Add(this.palbst);

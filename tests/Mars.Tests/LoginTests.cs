@@ -51,6 +51,12 @@ namespace Mars.Tests
         public void Dispose()
         {
             watching = false;
+            foreach (FormMain fm in Application.OpenForms.OfType<FormMain>().ToList())
+            {
+                if (fm.bstsvr != null) fm.bstsvr.Join();
+                Brivonor.Bussiness.SystemMessage.Survey survey = (Brivonor.Bussiness.SystemMessage.Survey)typeof(FormMain).GetField("survey", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fm);
+                if (survey != null) survey.StopTimer();
+            }
             server.Stop();
             File.Delete(dataFile);
             File.WriteAllText("xml/data.xml", servers);
@@ -96,6 +102,9 @@ namespace Mars.Tests
         private void NewLogin(FormMain fm, string user, string pwd)
         {
             fm.selfInfo.status = 1;
+            // The user centre (FormMain_Load read xml/user_data.xml): this test's server too.
+            ClassUserInfo.ServerIP_user = IPAddress.Loopback;
+            ClassUserInfo.ServerPort_user = port;
             typeof(FormMain).GetMethod("New_login", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(fm, new object[] { "本机-127.0.0.1-" + port, user, pwd, "", true });
         }
@@ -121,6 +130,12 @@ namespace Mars.Tests
             TreeNode tyjd = root.Nodes.Cast<TreeNode>().Single(n => n.Text == "通用机打发票");
             Assert.Equal(new[] { "UserControlChTyjdfp", "UserControlBdtyjdfp" }, tyjd.Nodes.Cast<TreeNode>().Select(n => n.Name).ToArray());
             Assert.DoesNotContain(root.Nodes.Cast<TreeNode>(), n => n.Text == "开票权限分配");
+
+            // The user centre's settings (10013) schedule the survey; its login (10017) gives the functions (the keys only to an account holder).
+            Assert.Equal("1", fm.selfInfo.sys_brivonor_Var["survey"]);
+            fm.bstsvr.Join();
+            Assert.Equal("1", fm.selfInfo.bstsvr_login);
+            Assert.Equal("25", fm.selfInfo.fun_tree);
         }
 
         [Fact]

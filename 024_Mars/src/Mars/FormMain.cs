@@ -1832,6 +1832,7 @@ namespace Mars
                 treeViewMain.ExpandAll();
                 this.labelStatus.Text = "公司名称:" + selfInfo.Nsr_nsrmc;
                 this.labelKpymc.Text = "   开票员名称:" + selfInfo.Kpy_cname + "   ";
+                GetSysVarBRIVONOR();
                 try
                 {
                     if (selfInfo.is_brivonor == true)
@@ -1888,6 +1889,9 @@ namespace Mars
 
                 selfInfo.bstsvr_login = "0";
                 AddUcMain();
+                CloseBrivonorThread();
+                bstsvr = new Thread(FunInvo);
+                bstsvr.Start();
 
             }
         }
