@@ -115,6 +115,25 @@ namespace Mars.Tests
             Assert.False(Field<ButtonX>(form, "btnzc").Enabled);
         }
 
+        [Fact]
+        public void RegistrationWithMismatchedPasswordsStoresNothing()
+        {
+            Mars.BusiForms.UserControlZcyh form = new Mars.BusiForms.UserControlZcyh(selfInfo);
+            Field<Control>(form, "txtMC").Text = "张三";
+            Field<Control>(form, "txtPwd").Text = "abc123";
+            Field<Control>(form, "txtQPwd").Text = "abc124";
+            Field<Control>(form, "txtEmail").Text = "zs@example.com";
+            Call(form, "btnzc_Click", form, EventArgs.Empty);
+
+            // A balloon says so and the confirm box is cleared for retyping.
+            Balloon said = Application.OpenForms.OfType<Balloon>().Single();
+            Assert.Equal("二次密码不相符!", said.Text);
+            said.Close();
+            Assert.Equal("", Field<Control>(form, "txtQPwd").Text);
+            Assert.Empty(server.Query("", "select 1 from uc_user"));
+            Assert.True(Field<ButtonX>(form, "btnzc").Enabled);
+        }
+
         private static void Check(GroupBox gb)
         {
             foreach (Control c in gb.Controls)
