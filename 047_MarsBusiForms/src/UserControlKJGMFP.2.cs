@@ -622,8 +622,9 @@ namespace Mars.BusiForms
             try
             {
                 J_D = 0;
-                // The list is hidden whenever it doesn't itself hold focus.
-                if ((!(lvShowPMXX.Focused)) || ((!(lvShowPMXX.Focused)) && (!(pm.Focused))))
+                // The list is hidden whenever it doesn't itself hold focus (Mono raises Leave before the
+                // list holds it, when the list is already the ActiveControl).
+                if ((!(lvShowPMXX.Focused || ActiveControl == lvShowPMXX)) || ((!(lvShowPMXX.Focused || ActiveControl == lvShowPMXX)) && (!(pm.Focused))))
                 {
                     lvShowPMXX.Visible = false;
                 }

@@ -1811,8 +1811,8 @@ namespace Mars.BusiForms
             {
                 J_D = 0;
                 // The list stays open only while it has focus, so moving from a name box into the
-                // list keeps it.
-                if (!lvShowPMXX.Focused || (!lvShowPMXX.Focused && !pm.Focused))
+                // list keeps it (Mono raises Leave before the list holds focus, when it is already the ActiveControl).
+                if (!(lvShowPMXX.Focused || ActiveControl == lvShowPMXX) || (!(lvShowPMXX.Focused || ActiveControl == lvShowPMXX) && !pm.Focused))
                 {
                     lvShowPMXX.Visible = false;
                 }

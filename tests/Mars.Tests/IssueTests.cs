@@ -219,10 +219,10 @@ namespace Mars.Tests
             Assert.Equal(-25.0, Convert.ToDouble(WlfpBIZ.SelectMB("144031600511", "00000001").Rows[0]["HJJE"]));
         }
 
-        private static void Press(Control screen, string handler, string control)
+        private static void Press(Control screen, string handler, string control, EventArgs e = null)
         {
             screen.GetType().GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(screen, new object[] { ScreenHost.Field<Control>(screen, control), EventArgs.Empty });
+                .Invoke(screen, new object[] { ScreenHost.Field<Control>(screen, control), e ?? EventArgs.Empty });
             Application.DoEvents();
         }
 
@@ -336,6 +336,26 @@ namespace Mars.Tests
             Assert.Equal(20.5, Convert.ToDouble(mx.Rows[1]["JE"]));
             Assert.Equal(0, WlfpBIZ.DeleteMB("144031600511", "00000003", "440300000000001"));
             Assert.Equal(1, WlfpBIZ.DeleteMB("144031600511", "00000003", "44030000000000101"));
+        }
+
+        [Fact]
+        public void AnItemIsPickedFromTheListByKeyboard()
+        {
+            foreach (Control screen in new Control[] { new Mars.BusiForms.UserControlKJGMFP(Clerk()), new Mars.BusiForms.UserControlKJJP(Clerk()) })
+                using (new ScreenHost(screen))
+                {
+                    ListView list = ScreenHost.Field<ListView>(screen, "lvShowPMXX");
+                    TextBox pm = (TextBox)list.Parent.Controls["txtPM1"];
+                    pm.Focus();
+                    pm.Text = "01";
+                    Application.DoEvents();
+                    Press(screen, "ctl_KeyUp", "txtPM1", new KeyEventArgs(Keys.Down));
+                    Assert.True(list.Visible);
+                    list.Items[0].Selected = true;
+                    list.FocusedItem = list.Items[0];
+                    Press(screen, "ctl_KeyUp", "lvShowPMXX", new KeyEventArgs(Keys.Enter));
+                    Assert.Equal("办公用品", pm.Text);
+                }
         }
 
         [Theory]
