@@ -84,6 +84,7 @@ INSERT INTO uc_sysvar VALUES ('00', 'BSTHYTS_TIME', '30');
 INSERT INTO uc_sysvar VALUES ('00', 'BSTHYTS', '您的会员还有|天到期');
 INSERT INTO uc_sysvar VALUES ('00', 'End_interval', '3600000');
 INSERT INTO uc_sysvar VALUES ('00', 'survey_interval', '60000');
+INSERT INTO uc_sysvar VALUES ('00', 'WebServiceUrl', 'http://127.0.0.1:12371/SKDService.asmx');
 INSERT INTO uc_sysvar VALUES ('01', 'PayKey', 'PAYKEY01');
 INSERT INTO uc_sysvar VALUES ('01', 'PublicKey', 'PUBKEY01');
 INSERT INTO uc_sysvar VALUES ('01', 'PayHttp', 'http://127.0.0.1:12370/pay');

@@ -1747,6 +1747,7 @@ namespace Mars
                     Thread.Sleep(1);
                     _log.Debug("缓存开票线程启动完成");
                 }
+                GetSysVarBRIVONOR();
                 loginSucced(null);
 
                 #endregion
