@@ -181,6 +181,27 @@ namespace Mars.Tests
         }
 
         [Fact]
+        public void AReceiptOfNoughtIsRefused()
+        {
+            ClassUserInfo clerk = Clerk();
+            DataSet ds = new DataSet();
+            ds.Tables.Add("SKD").Columns.AddRange(new[] { new DataColumn("SKDBH"), new DataColumn("FKFMC"), new DataColumn("SKRQ"), new DataColumn("KPR"), new DataColumn("BZ") });
+            ds.Tables[0].Rows.Add("SK0", "示例单位丙", "2026-12-13", "张三", "");
+            ds.Tables.Add("SKDMX").Columns.AddRange(new[] { new DataColumn("SKDBH"), new DataColumn("XMMC"), new DataColumn("DJ"), new DataColumn("SL"), new DataColumn("JE") });
+            ds.Tables[1].Rows.Add("SK0", "办公用品", "0", "1", "0");
+            Mars.Business.UploadDataBiz upbiz = new Mars.Business.UploadDataBiz();
+            upbiz.AddTable();
+            upbiz.InsertSDK_FPK_ZHTY(ds, clerk);
+            Mars.BusiForms.frmtyjdfp form = new Mars.BusiForms.frmtyjdfp(clerk, new System.Collections.ArrayList { "SK0" });
+            using (ScreenHost host = new ScreenHost(form))
+            {
+                ScreenHost.Click(form, "lblSave_Click");
+                Assert.Contains(host.Shown, t => t.Contains("【金额】必须大于0"));
+            }
+            Assert.Empty(server.Query("", "select * from fpxx"));
+        }
+
+        [Fact]
         public void TheTitledInvoicesOfAWorkbookAreIssuedOneByOne()
         {
             Mars.BusiForms.UserControlKJGMFP screen = new Mars.BusiForms.UserControlKJGMFP(Clerk());

@@ -228,6 +228,7 @@ namespace Mars.BusiForms
                         TextBox txtSl = (TextBox)this.panelKJTYJDFP.Controls.Find("txtSL" + pmIndex, false)[0];
                         TextBox txtHjje = (TextBox)this.panelKJTYJDFP.Controls.Find("txtJE" + pmIndex, false)[0];
                         txPmmc.Text = list[i].Pmmc;
+                        txPmmc.ForeColor = Color.Black;
                         txtJe.Text = list[i].Number + "";
                         txtSl.Text = list[i].Price + "";
                         txtHjje.Text = list[i].Je + "";
