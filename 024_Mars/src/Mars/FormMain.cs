@@ -1747,7 +1747,6 @@ namespace Mars
                     Thread.Sleep(1);
                     _log.Debug("缓存开票线程启动完成");
                 }
-                GetSysVarBRIVONOR();
                 loginSucced(null);
 
                 #endregion
