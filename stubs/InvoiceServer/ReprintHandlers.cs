@@ -21,7 +21,7 @@ namespace InvoiceServer
         /// 90239 (as_userid, as_fpdm, as_fphm, as_getinfo): the invoice of the clerk's taxpayer,
         /// [as_return, "1"], [as_fpxx, the head in 11634's column order, dates as yyyy-MM-dd HH:mm:ss],
         /// then an [as_fpmx, ...] row per line; [as_return, "0", message] when there is none, and
-        /// [as_return, "2", message] when it is void or red-reversed (fpzt 2, 3).
+        /// [as_return, "2", message] when it is void or blank void (fpzt 2, 3).
         /// </summary>
         private BussStruct GetInvoice(BussStruct q)
         {

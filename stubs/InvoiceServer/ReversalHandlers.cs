@@ -8,7 +8,8 @@
 //   an issued invoice (fpzt 1) not yet reversed and not smaller. An original outside the system
 //   (UserControlKJGMFP's outside-system reversal) is checked against the allowance only.
 //   11639 with a positive total stores a used-car invoice as issued. 90239 hands a used-car
-//   invoice's line back with its car and parties at the positions they were sent in.
+//   invoice's line back with its car and parties at the positions they were sent in (037's own
+//   11639 row puts them where 056, 028 and 037 read them), blanks up to column 41 when none were.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -98,14 +99,18 @@ namespace InvoiceServer
             return Ok(new List<string[]> { new[] { "as_return", "ok" } });
         }
 
-        /// <summary>90239's reply with a used-car invoice's car and parties after its line's usual columns.</summary>
+        /// <summary>
+        /// 90239's reply with a used-car invoice's car and parties after its line's usual columns (20 on), where
+        /// 056, 028 and 037 all read them: 21 jqbm, 22 skm, 23 cpzh, 24 djzh, 25 cllx, 26-30 the auction house,
+        /// 31-35 the market, 36 bz, 37 fkdwdh, 38 skdwdh, 39 clsbdm, 40 cpxh, 41 glsmc (blank when not stored).
+        /// </summary>
         private BussStruct WithCarLine(BussStruct r)
         {
             if (r.data == null || r.data.Length < 3 || r.data[1][0] != "as_fpxx" || r.data[2][0] != "as_fpmx") return r;
             List<string[]> esc = Query("", "select vals from fpmx_esc where fpdm=@p0 and fphm=@p1", r.data[1][1], r.data[1][2]);
-            if (esc.Count == 0) return r;
             List<string> line = new List<string>(r.data[2]);
-            line.AddRange(esc[0][1].Split('\u0001'));
+            if (esc.Count > 0) line.AddRange(esc[0][1].Split('\u0001'));
+            while (r.data[1][3] == "55" && line.Count < 42) line.Add("");
             r.data[2] = line.ToArray();
             return r;
         }

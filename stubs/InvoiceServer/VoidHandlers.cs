@@ -45,7 +45,7 @@ namespace InvoiceServer
             return Void(nsrbm, nsrbm, Arg(q, "as_fpdm"), Arg(q, "as_fpqh"), Arg(q, "as_fpzh"), Arg(q, "as_fpzt"), "", Arg(q, "as_zfrq"));
         }
 
-        /// <summary>Voids fpdm numbers qh to zh of taxpayer nsrbm: all of them or none.</summary>
+        /// <summary>Voids fpdm numbers qh to zh of taxpayer nsrbm: all of them or none (an issued one not red and not reversed: no negative invoice names it in extprop2/extprop1).</summary>
         private BussStruct Void(string nsrbm, string userid, string fpdm, string qh, string zh, string fpzt, string kpr, string zfrq)
         {
             long from, to;
@@ -60,6 +60,7 @@ namespace InvoiceServer
                     if (head.Count == 0) return Err("服务器上没有找到发票" + fpdm + "-" + fphm + "！");
                     if (head[0][1] == "2" || head[0][1] == "3") return Err("发票" + fpdm + "-" + fphm + "已作废，不能重复作废！");
                     if (head[0][1] != "1" || double.Parse(head[0][3]) < 0) return Err("发票" + fpdm + "-" + fphm + "为红字发票或已冲红，不能作废！");
+                    if (Query("", "select 1 from fpxx where extprop2=@p0 and extprop1=@p1 and cast(hjje as real)<0", fpdm, fphm).Count > 0) return Err("发票" + fpdm + "-" + fphm + "已冲红，不能作废！");
                     found.Add(new[] { fphm, head[0][2] });
                 }
                 foreach (string[] f in found)

@@ -61,6 +61,8 @@ namespace Mars.Tests
             List<string> head = new List<string> { "as_fpxx", fpdm, fphm, fpzlbm, "14403000000", "深圳市南山区税务局", "440300000000001", "1", "示例单位甲" };
             while (head.Count < 47) head.Add(" ");
             head[17] = je.ToString();
+            head[19] = head[20] = head[26] = head[46] = "0";
+            head[24] = head[25] = kprq.ToString("yyyyMMddHHmmss");
             head[27] = "44030000000000101";
             rows.Add(head.ToArray());
             rows.Add(new[] { "as_fpmx", "1", fpdm, fphm, "办公用品", "0101", " ", " ", "1", je.ToString(), " ", je.ToString(), " ", "0", "0", " ", " ", " ", "01", "0.00" });
@@ -114,6 +116,20 @@ namespace Mars.Tests
             Assert.Equal("2", LocalState("wlfp_fpk_zhty", "144031600511", "00000001"));
             Assert.Equal(before + 30m, clerk.sdhAuth.Id_kkje[Array.IndexOf(clerk.sdhAuth.Is_fpzlbm, "5B")]);
             Assert.Equal("0", server.Query("", "select cast(ykpze as real) from kprycqx where ccode='44030000000000101' and fpzlbm='5B'")[0][1]);
+        }
+
+        [Fact]
+        public void TheUsedCarScreenVoidsAnIssuedInvoiceAsTheServerReturnsIt()
+        {
+            Issued("55", "144031601011", "00000001", 8000m, Sys_Timer.CurTime);
+            Mars.BusiForms.UserControlZfescfp screen = new Mars.BusiForms.UserControlZfescfp(Clerk());
+            using (ScreenHost host = new ScreenHost(screen))
+            {
+                Void(screen, "00000001");
+                Assert.Contains(host.Shown, t => t.Contains("发票作废成功"));
+            }
+            Assert.Equal("2", ServerState("144031601011", "00000001"));
+            Assert.Equal("2", LocalState("wlfp_fpk_zhty", "144031601011", "00000001"));
         }
 
         [Fact]
@@ -187,6 +203,21 @@ namespace Mars.Tests
                 new[] { "as_fphm", "00000001" }, new[] { "as_fpzt", "2" }, new[] { "as_kpr", "张三" }, new[] { "as_zfrq", "20261213120000" } } };
             Assert.Equal("ok", new BussSend(new ClassUserInfo()).MsgSend(ref bs, false).retmsg);
             Assert.Contains("已作废", new BussSend(new ClassUserInfo()).MsgSend(ref bs, false).retmsg);
+        }
+
+        [Fact]
+        public void AnInvoiceAlreadyReversedIsRefused()
+        {
+            Issued("51", "144031600211", "00000001", 5m, Sys_Timer.CurTime);
+            server.Execute("insert into fpxx (fpdm, fphm, fpzlbm, nsrbm, fpzt, hjje, extprop1, extprop2) values ('144031600211', '00000002', '51', '440300000000001', '1', '-5', '00000001', '144031600211')");
+            Mars.BusiForms.UserControlZfJP screen = new Mars.BusiForms.UserControlZfJP(Clerk());
+            using (ScreenHost host = new ScreenHost(screen))
+            {
+                Void(screen, "00000001");
+                Assert.Contains(host.Shown, t => t.Contains("发票作废失败") && t.Contains("已冲红，不能作废"));
+            }
+            Assert.Equal("1", ServerState("144031600211", "00000001"));
+            Assert.Equal("1", LocalState("wlfp_fpk_zhty", "144031600211", "00000001"));
         }
     }
 }

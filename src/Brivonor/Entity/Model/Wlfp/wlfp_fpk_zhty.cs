@@ -4,7 +4,7 @@ namespace Brivonor.Entity.Model.Wlfp
 {
     /// <summary>
     /// The head of a general (综合通用) invoice, one row of the local table wlfp_fpk_zhty and the
-    /// "as_fpxx" row of bussid 11634. FPZT: 1 issued, 2 void, 3 red-reversed.
+    /// "as_fpxx" row of bussid 11634. FPZT: 1 issued (red when HJJE < 0), 2 void, 3 blank void.
     /// </summary>
     public class wlfp_fpk_zhty
     {
