@@ -48,6 +48,7 @@ namespace Mars.BusiForms
             this.dicFpzl.Add("51", "通用机打发票(卷式有奖)");
             this.dicFpzl.Add("52", "通用机打发票(单联)");
             this.dicFpzl.Add("53", "通用机打发票(3联)");
+            this.dicFpzl.Add("5B", "冠名发票");
             this.dicFpzl.Add("60", "广告业");
             this.showPage(this.CountPages, this.CurrPage);
         }

@@ -97,7 +97,8 @@ namespace InvoiceServer
         }
 
         /// <summary>
-        /// 51413 cache quotas (as_userid; the taxpayer's own account gets all its clerks'): one row per
+        /// 51413 cache quotas (as_userid; the taxpayer's own account gets all its clerks', a clerk its own and
+        /// its taxpayer's, which the client keeps as nsrhcqx, the kinds the query screens list): one row per
         /// clerk and kind, [as_return, ccode, fpzlbm, hczs, hcsj, hcje, hcfsje, cdebsje, zmdm, qxyf, ykpze, ychze].
         /// </summary>
         private BussStruct Hcqx(BussStruct q)
@@ -105,7 +106,8 @@ namespace InvoiceServer
             string userid = Arg(q, "as_userid");
             List<string[]> rows = Query("as_return",
                 "select ccode, fpzlbm, hczs, hcsj, hcje, hcfsje, cdebsje, zmdm, qxyf, ykpze, ychze from kprycqx"
-                + " where ccode=@p0 or ccode in (select ccode from kpy where nsrbm=@p0) order by ccode, fpzlbm", userid);
+                + " where ccode=@p0 or ccode in (select ccode from kpy where nsrbm=@p0) or ccode in (select nsrbm from kpy where ccode=@p0)"
+                + " order by ccode, fpzlbm", userid);
             if (rows.Count == 0) rows.Add(new[] { "as_return", " " });
             return Ok(rows);
         }

@@ -64,7 +64,7 @@ namespace InvoiceServer
                 }
                 foreach (string[] f in found)
                 {
-                    Execute("update fpxx set fpzt='2', bcrq=@p0 where fpdm=@p1 and fphm=@p2", zfrq, fpdm, f[0]);
+                    Execute("update fpxx set fpzt='2', bcrq=@p0, zfrq=@p0 where fpdm=@p1 and fphm=@p2", zfrq, fpdm, f[0]);
                     // The lines leave the issuing clerk's month amount, as 11634 counted them.
                     foreach (string[] line in Query("", "select je, zmdm from fpmx where fpdm=@p0 and fphm=@p1", fpdm, f[0]))
                         Execute("update kprycqx set ykpze = cast(ykpze as real) - abs(cast(@p0 as real)) where ccode=(select userid from fpxx where fpdm=@p3 and fphm=@p4) and fpzlbm=@p1"
@@ -94,7 +94,8 @@ namespace InvoiceServer
                 args[25] = "0";
                 args[26] = userid;
                 args[45] = "0";
-                Execute("insert into fpxx (" + string.Join(", ", FpxxColumns) + ") values (" + Params(FpxxColumns.Length) + ")", args.ToArray());
+                args.Add(zfrq);
+                Execute("insert into fpxx (" + string.Join(", ", FpxxColumns) + ", zfrq) values (" + Params(FpxxColumns.Length + 1) + ")", args.ToArray());
             }
             Execute("update fplg set dqhm=@p0 where nsrbm=@p1 and fpdm=@p2 and cast(qshm as integer)<=@p3 and cast(zzhm as integer)>=@p3 and cast(dqhm as integer)<=@p3",
                 (to + 1).ToString().PadLeft(zh.Length, '0'), nsrbm, fpdm, to);

@@ -115,6 +115,9 @@ namespace Mars.Tests
             Assert.Contains("53", fm.selfInfo.sdhAuth.Is_fpzlbm);
             DataTable kinds = new OleDbHelper().GetDataSet("select fpzlbm from wlfp_kpyhd where ccode = '44030000000000101' order by fpzlbm").Tables[0];
             Assert.Equal(held, kinds.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+            // The query screens list the taxpayer's kinds (nsrhcqx) to its clerk.
+            DataTable listed = new Mars.BusiForms.QueryFpBIZ().GetFPZL(fm.selfInfo.Nsrbm).Tables[0];
+            Assert.Equal(new[] { "51", "53", "5B" }, listed.Rows.Cast<DataRow>().Select(r => r["fpzlbm"].ToString()).OrderBy(k => k).ToArray());
 
             TreeNode root = fm.treeViewMain.Nodes[0];
             Assert.Equal("张三", root.Text);

@@ -30,6 +30,8 @@ namespace Mars.Tests
             DBClass.DataSource = Path.Combine(Path.GetTempPath(), "mars-" + Guid.NewGuid().ToString("N") + ".mdb");
             new OleDbHelper().RunSQL("insert into bm_wlfp_fpzl (FPZLBM, FPJC) values ('53', '通用机打发票')");
             new OleDbHelper().RunSQL("insert into nsrhcqx (NSRBM, FPZLBM) values ('" + Nsrbm + "', '53')");
+            new OleDbHelper().RunSQL("insert into bm_wlfp_fpzl (FPZLBM, FPJC) values ('5B', '冠名发票')");
+            new OleDbHelper().RunSQL("insert into nsrhcqx (NSRBM, FPZLBM) values ('" + Nsrbm + "', '5B')");
             server = TestServer.Start(dataFile);
             selfInfo.Nsrbm = Nsrbm;
         }
@@ -86,6 +88,11 @@ namespace Mars.Tests
             Find<Button>(screen, "btnNext").PerformClick();
             Assert.Equal(3, grid.Rows.Count);
             Assert.Equal("/2 页", Find<Label>(screen, "lblCurrPage").Text);
+
+            server.Execute("update fpxx set fpzlbm='5B' where fphm='00000001'");
+            Find<ComboBox>(screen, "cboFPLX").SelectedValue = "5B";
+            Find<Button>(screen, "btnQuery").PerformClick();
+            Assert.Equal("冠名发票", grid.Rows[0].Cells["fpzl"].Value);
 
             Find<DateTimePicker>(screen, "dateTimePicker1").Value = DateTime.Today.AddDays(-45);
             Find<Button>(screen, "btnQuery").PerformClick();

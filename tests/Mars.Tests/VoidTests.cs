@@ -112,6 +112,8 @@ namespace Mars.Tests
             }
             Assert.Equal("2", ServerState("144031600511", "00000001"));
             Assert.Equal("2", LocalState("wlfp_fpk_zhty", "144031600511", "00000001"));
+            // The void date, which the queries' status 作废 filters on.
+            Assert.StartsWith(Sys_Timer.CurTime.ToString("yyyyMMdd"), server.Query("", "select zfrq from fpxx where fpdm='144031600511' and fphm='00000001'")[0][1]);
             Assert.Equal(before + 30m, clerk.sdhAuth.Id_kkje[Array.IndexOf(clerk.sdhAuth.Is_fpzlbm, "5B")]);
             Assert.Equal("0", server.Query("", "select cast(ykpze as real) from kprycqx where ccode='44030000000000101' and fpzlbm='5B'")[0][1]);
         }

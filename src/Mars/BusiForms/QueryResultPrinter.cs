@@ -52,7 +52,10 @@ namespace Mars.BusiForms
                 Rectangle r = new Rectangle(x, y, c.Width, RowHeight);
                 object v = row < 0 ? c.HeaderText : dgv.Rows[row].Cells[c.Index].FormattedValue;
                 g.DrawRectangle(Pens.Black, r);
+                // The outlines are not cut at the box as DrawString would cut its text: the clip does.
+                g.SetClip(r);
                 PageText.Draw(g, v == null ? "" : v.ToString(), Size, r, sf);
+                g.ResetClip();
                 x += c.Width;
             }
         }
