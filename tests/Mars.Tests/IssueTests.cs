@@ -114,6 +114,7 @@ namespace Mars.Tests
                 Assert.DoesNotContain(host.Shown, t => t.Contains("失败") || t.Contains("异常"));
             }
             Assert.Equal("29.50", server.Query("", "select hjje from fpxx where fpdm='144031600511' and fphm='00000001'")[0][1]);
+            Assert.Equal("", server.Query("", "select bz from fpxx where fpdm='144031600511' and fphm='00000001'")[0][1].Trim());
             Assert.Equal(2, server.Query("", "select * from fpmx where fpdm='144031600511' and fphm='00000001'").Count);
             Assert.Equal("29.5", server.Query("", "select ykpze from kprycqx where ccode='44030000000000101' and fpzlbm='5B'")[0][1]);
             DataTable local = WlfpBIZ.SelectMBMX("144031600511", "00000001");
