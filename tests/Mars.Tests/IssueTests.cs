@@ -183,12 +183,25 @@ namespace Mars.Tests
         [Fact]
         public void AReceiptOfNoughtIsRefused()
         {
+            IssueReceipt("办公用品", "0", "【金额】必须大于0");
+        }
+
+        [Fact]
+        public void AReceiptItemApprovedForAnotherKindIsRefused()
+        {
+            // 日用百货 is the taxpayer's item on roll tickets (51) only.
+            IssueReceipt("日用百货", "5", "未找到该张发票对应的品目名称:日用百货");
+        }
+
+        /// <summary>Issues a one-line receipt of item at amount je through frmtyjdfp, which must refuse it with message.</summary>
+        private void IssueReceipt(string item, string je, string message)
+        {
             ClassUserInfo clerk = Clerk();
             DataSet ds = new DataSet();
             ds.Tables.Add("SKD").Columns.AddRange(new[] { new DataColumn("SKDBH"), new DataColumn("FKFMC"), new DataColumn("SKRQ"), new DataColumn("KPR"), new DataColumn("BZ") });
             ds.Tables[0].Rows.Add("SK0", "示例单位丙", "2026-12-13", "张三", "");
             ds.Tables.Add("SKDMX").Columns.AddRange(new[] { new DataColumn("SKDBH"), new DataColumn("XMMC"), new DataColumn("DJ"), new DataColumn("SL"), new DataColumn("JE") });
-            ds.Tables[1].Rows.Add("SK0", "办公用品", "0", "1", "0");
+            ds.Tables[1].Rows.Add("SK0", item, je, "1", je);
             Mars.Business.UploadDataBiz upbiz = new Mars.Business.UploadDataBiz();
             upbiz.AddTable();
             upbiz.InsertSDK_FPK_ZHTY(ds, clerk);
@@ -196,7 +209,7 @@ namespace Mars.Tests
             using (ScreenHost host = new ScreenHost(form))
             {
                 ScreenHost.Click(form, "lblSave_Click");
-                Assert.Contains(host.Shown, t => t.Contains("【金额】必须大于0"));
+                Assert.Contains(host.Shown, t => t.Contains(message));
             }
             Assert.Empty(server.Query("", "select * from fpxx"));
         }

@@ -129,16 +129,16 @@ namespace Mars.Business
             return list;
         }
 
-        /// <summary>Whether pmmc is one of the taxpayer's items.</summary>
+        /// <summary>Whether pmmc is one of the taxpayer's items on invoice kind fpzlbm.</summary>
         public bool IsPmmc(string nsrbm, string pmmc, string fpzlbm)
         {
-            return Table("select PM_BM from bm_pm where NSRBM = ? and MC = ?", nsrbm, pmmc).Rows.Count > 0;
+            return Table("select PM_BM from bm_pm where NSRBM = ? and MC = ? and FPZLBM = ?", nsrbm, pmmc, fpzlbm).Rows.Count > 0;
         }
 
-        /// <summary>The item's code (type 1) or sub-item code (otherwise); "" when it is not one of the taxpayer's items.</summary>
+        /// <summary>The item's code (type 1) or sub-item code (otherwise); "" when it is not one of the taxpayer's items on kind fpzlbm.</summary>
         public string GetPMBM(string nsrbm, string pmmc, string fpzlbm, int type)
         {
-            DataTable dt = Table("select PM_BM, ZMDM from bm_pm where NSRBM = ? and MC = ?", nsrbm, pmmc);
+            DataTable dt = Table("select PM_BM, ZMDM from bm_pm where NSRBM = ? and MC = ? and FPZLBM = ?", nsrbm, pmmc, fpzlbm);
             return dt.Rows.Count == 0 ? "" : dt.Rows[0][type == 1 ? 0 : 1].ToString();
         }
 
