@@ -174,6 +174,11 @@ namespace Mars.Tests
                 Assert.True(upbiz.IsUpload("SK20261201001", clerk.Nsrbm, clerk.Kpy_ccode));
                 DataRow reported = receipts.Data.Tables["SKD"].Select("SKDBH = 'SK20261201001'")[0];
                 Assert.Equal("144031600111-00000001", reported["TAXNO"].ToString());
+                // Once the invoice is void, the poller tells the service the receipt is withdrawn.
+                new OleDbHelper().RunSQL("update wlfp_fpk_zhty set FPZT = '2' where FPDM = '144031600111' and FPHM = '00000001'");
+                upbiz.GetWebData(clerk, url);
+                Assert.Equal("2", reported["ZT"].ToString());
+                Assert.Equal("已作废", upbiz.GetSDK_FPK_ZHTY(clerk.Nsrbm, clerk.Kpy_ccode).Select("收款单编号 = 'SK20261201001'")[0]["状态"]);
             }
             finally
             {

@@ -14,7 +14,7 @@ namespace Mars.Business
     /// <summary>
     /// The receipts (收款单) taken from the receipts web service, kept locally until each is issued as a
     /// general machine-printed invoice (53) and reported back: sdk_fpk_zhty (a receipt: BM its number,
-    /// SCBZ 0 new, 1 issued, 2 reported back) and sdk_fpmx_zhty (its lines).
+    /// SCBZ 0 new, 1 issued, 2 reported back, 3 void and 4 reversal reported) and sdk_fpmx_zhty (its lines).
     /// </summary>
     public class UploadDataBiz
     {
@@ -71,7 +71,7 @@ namespace Mars.Business
         public DataTable GetSDK_FPK_ZHTY(string nsrbm, string ccode)
         {
             return Table("select BM as 收款单编号, FKFMC as 付款单位, HJJE as 金额, SKRQ as 收款日期, BZ as 备注,"
-                + " IIF(SCBZ = '0', '未开票', IIF(SCBZ = '1', '已开票', '已回传')) as 状态, FPDM as 发票代码, FPHM as 发票号码"
+                + " IIF(SCBZ = '0', '未开票', IIF(SCBZ = '1', '已开票', IIF(SCBZ = '2', '已回传', IIF(SCBZ = '3', '已作废', '已冲红')))) as 状态, FPDM as 发票代码, FPHM as 发票号码"
                 + " from sdk_fpk_zhty where NSRBM = ? and CCODE = ? order by SCBZ, BM", nsrbm, ccode);
         }
 
@@ -150,7 +150,7 @@ namespace Mars.Business
 
         /// <summary>
         /// Marks the receipt: flag 1 issued as invoice fpdm/fphm (with payer, amount and capital words),
-        /// flag 2 reported back to the web service. False when there is no such receipt.
+        /// flag 2 reported back to the web service, 3 its void and 4 its reversal reported. False when there is no such receipt.
         /// </summary>
         public bool Update_Sdk_UploadSign(string bm, string nsrbm, string ccode, string fpdm, string fphm, string fkfmc, string hjje, string hjdx, int flag)
         {
@@ -160,24 +160,32 @@ namespace Mars.Business
             return Run("update sdk_fpk_zhty set SCBZ = ? where BM = ? and NSRBM = ? and FPDM = ? and FPHM = ?", flag.ToString(), bm, nsrbm, fpdm, fphm) > 0;
         }
 
-        /// <summary>Reports the issued receipts not reported yet (SCBZ 1) back to the web service at url (SetSKDTaxNO).</summary>
+        /// <summary>
+        /// Reports back to the web service at url: the issued receipts not reported yet (SCBZ 1, SetSKDTaxNO; then 2),
+        /// then those reported whose invoice was voided since (DelSKD; then 3) or red-reversed (RedSKD; then 4).
+        /// </summary>
         public void GetWebData(ClassUserInfo selfInfo, string url)
         {
             if (string.IsNullOrEmpty(url)) return;
             UploadDataBusiness web = new UploadDataBusiness();
-            foreach (DataRow r in Table("select BM, FPDM, FPHM, FKFMC from sdk_fpk_zhty where NSRBM = ? and SCBZ = '1'", selfInfo.Nsrbm).Rows)
-            {
-                string single = r["BM"] + "|" + r["FPDM"] + "|" + r["FPHM"] + "|" + r["FKFMC"];
-                try
+            string[] found = {
+                "select s.BM, s.FPDM, s.FPHM, s.FKFMC from sdk_fpk_zhty s where s.NSRBM = ? and s.SCBZ = '1'",
+                "select s.BM, s.FPDM, s.FPHM, s.FKFMC from sdk_fpk_zhty s, wlfp_fpk_zhty f where s.NSRBM = ? and s.SCBZ = '2' and f.FPDM = s.FPDM and f.FPHM = s.FPHM and f.FPZT = '2'",
+                "select s.BM, s.FPDM, s.FPHM, s.FKFMC from sdk_fpk_zhty s, wlfp_fpk_zhty f where s.NSRBM = ? and s.SCBZ = '2' and f.EXTPROP2 = s.FPDM and f.EXTPROP1 = s.FPHM and f.HJJE < 0" };
+            for (int type = 1; type <= 3; type++)
+                foreach (DataRow r in Table(found[type - 1], selfInfo.Nsrbm).Rows)
                 {
-                    if (web.IS_ReturnSuccess(1, url, single))
-                        Update_Sdk_UploadSign(r["BM"].ToString(), selfInfo.Nsrbm, selfInfo.Kpy_ccode, r["FPDM"].ToString(), r["FPHM"].ToString(), "", "", "", 2);
+                    string single = r["BM"] + "|" + r["FPDM"] + "|" + r["FPHM"] + "|" + r["FKFMC"];
+                    try
+                    {
+                        if (web.IS_ReturnSuccess(type, url, single))
+                            Update_Sdk_UploadSign(r["BM"].ToString(), selfInfo.Nsrbm, selfInfo.Kpy_ccode, r["FPDM"].ToString(), r["FPHM"].ToString(), "", "", "", type + 1);
+                    }
+                    catch (Exception)
+                    {
+                        return;
+                    }
                 }
-                catch (Exception)
-                {
-                    return;
-                }
-            }
         }
 
         private static DataTable Table(string sql, params object[] args)
