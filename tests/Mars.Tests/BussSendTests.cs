@@ -10,7 +10,6 @@ using Xunit;
 namespace Mars.Tests
 {
     /// <summary>BussSend against the InvoiceServer stand-in, run in this process on a free port.</summary>
-    [Collection("InvoiceServer")]
     public class BussSendTests : IDisposable
     {
         private readonly string dataFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");

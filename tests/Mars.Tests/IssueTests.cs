@@ -18,24 +18,8 @@ using Xunit;
 namespace Mars.Tests
 {
     /// <summary>Issuing invoices: the server's 11634 and 1200001, the local copy, templates, the capital-words total.</summary>
-    [Collection("LocalDatabase")]
-    public class IssueTests : IDisposable
+    public class IssueTests : ServerTest
     {
-        private readonly string dataFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
-        private readonly InvoiceServer.InvoiceServer server;
-
-        public IssueTests()
-        {
-            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
-            DBClass.DataSource = Path.Combine(Path.GetTempPath(), "mars-" + Guid.NewGuid().ToString("N") + ".mdb");
-            server = TestServer.Start(dataFile);
-        }
-
-        public void Dispose()
-        {
-            server.Stop();
-            File.Delete(dataFile);
-        }
 
         /// <summary>An 11634 message as the screens build it: head, then lines with separator rows between.</summary>
         private static BussStruct Issue(string fpzlbm, string fpdm, string fphm, params string[] amounts)

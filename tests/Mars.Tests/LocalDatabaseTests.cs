@@ -15,7 +15,6 @@ namespace Mars.Tests
     /// The BIZ classes on a local database file of their own (each test a new one, made from
     /// xml/wlfp.sql on first open). DBClass.DataSource is shared, so these tests run one by one.
     /// </summary>
-    [Collection("LocalDatabase")]
     public class LocalDatabaseTests
     {
         private readonly OleDbHelper dao = new OleDbHelper();

@@ -19,7 +19,6 @@ namespace Mars.Tests
     /// and a local database file of its own. A watcher thread answers the dialogs the chain opens and
     /// keeps what they said: a message box is closed, the login dialog gets retryPassword.
     /// </summary>
-    [Collection("LocalDatabase")]
     public class LoginTests : IDisposable
     {
         private readonly string dataFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");

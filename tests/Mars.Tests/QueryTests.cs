@@ -15,32 +15,25 @@ namespace Mars.Tests
     /// The invoice query screens, shown in a form, against the InvoiceServer stand-in (in this process)
     /// and a local database of their own that lists the taxpayer's invoice kinds.
     /// </summary>
-    [Collection("LocalDatabase")]
-    public class QueryTests : IDisposable
+    public class QueryTests : ServerTest
     {
         private const string Nsrbm = "440300000000001";
-        private readonly string dataFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
-        private readonly InvoiceServer.InvoiceServer server;
         private readonly ClassUserInfo selfInfo = new ClassUserInfo();
         private readonly Form form = new Form();
 
         public QueryTests()
         {
-            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
-            DBClass.DataSource = Path.Combine(Path.GetTempPath(), "mars-" + Guid.NewGuid().ToString("N") + ".mdb");
             new OleDbHelper().RunSQL("insert into bm_wlfp_fpzl (FPZLBM, FPJC) values ('53', '通用机打发票')");
             new OleDbHelper().RunSQL("insert into nsrhcqx (NSRBM, FPZLBM) values ('" + Nsrbm + "', '53')");
             new OleDbHelper().RunSQL("insert into bm_wlfp_fpzl (FPZLBM, FPJC) values ('5B', '冠名发票')");
             new OleDbHelper().RunSQL("insert into nsrhcqx (NSRBM, FPZLBM) values ('" + Nsrbm + "', '5B')");
-            server = TestServer.Start(dataFile);
             selfInfo.Nsrbm = Nsrbm;
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             form.Dispose();
-            server.Stop();
-            File.Delete(dataFile);
+            base.Dispose();
         }
 
         /// <summary>Stores invoice 144031600111/fphm of kind 53, issued daysAgo days ago, with one item of the amount.</summary>

@@ -18,26 +18,10 @@ namespace Mars.Tests
     /// Quotas and over-quota tax: the screens' code and BIZ classes against the InvoiceServer stand-in
     /// (in this process) and a local database of their own.
     /// </summary>
-    [Collection("LocalDatabase")]
-    public class QuotaTests : IDisposable
+    public class QuotaTests : ServerTest
     {
         private const string Nsr = "440300000000001", Clerk = "44030000000000101";
-        private readonly string dataFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
-        private readonly InvoiceServer.InvoiceServer server;
         private readonly OleDbHelper dao = new OleDbHelper();
-
-        public QuotaTests()
-        {
-            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
-            DBClass.DataSource = Path.Combine(Path.GetTempPath(), "mars-" + Guid.NewGuid().ToString("N") + ".mdb");
-            server = TestServer.Start(dataFile);
-        }
-
-        public void Dispose()
-        {
-            server.Stop();
-            File.Delete(dataFile);
-        }
 
         private static ClassUserInfo Session(string ccode)
         {

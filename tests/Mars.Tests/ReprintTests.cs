@@ -16,24 +16,8 @@ using Xunit;
 namespace Mars.Tests
 {
     /// <summary>Reprinting: an invoice found locally or fetched from the server's 90239, a void one refused, 11630's goods list in pages.</summary>
-    [Collection("LocalDatabase")]
-    public class ReprintTests : IDisposable
+    public class ReprintTests : ServerTest
     {
-        private readonly string dataFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
-        private readonly InvoiceServer.InvoiceServer server;
-
-        public ReprintTests()
-        {
-            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
-            DBClass.DataSource = Path.Combine(Path.GetTempPath(), "mars-" + Guid.NewGuid().ToString("N") + ".mdb");
-            server = TestServer.Start(dataFile);
-        }
-
-        public void Dispose()
-        {
-            server.Stop();
-            File.Delete(dataFile);
-        }
 
         /// <summary>Issues fpdm-fphm of kind fpzlbm on the server (11634) as the issuing screens send it.</summary>
         private static void Issue(string fpzlbm, string fpdm, string fphm)

@@ -20,25 +20,9 @@ using Xunit;
 namespace Mars.Tests
 {
     /// <summary>Red reversal: an invoice of this month reversed through the screens, ZfChBIZ and the server's 11634/11633/11639.</summary>
-    [Collection("LocalDatabase")]
-    public class ReversalTests : IDisposable
+    public class ReversalTests : ServerTest
     {
-        private readonly string dataFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
-        private readonly InvoiceServer.InvoiceServer server;
         private const string Clerk = "44030000000000101";
-
-        public ReversalTests()
-        {
-            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
-            DBClass.DataSource = Path.Combine(Path.GetTempPath(), "mars-" + Guid.NewGuid().ToString("N") + ".mdb");
-            server = TestServer.Start(dataFile);
-        }
-
-        public void Dispose()
-        {
-            server.Stop();
-            File.Delete(dataFile);
-        }
 
         private static ClassUserInfo Session(string sdhbz = "0")
         {

@@ -26,20 +26,14 @@ namespace Mars.Tests
     /// beside the program (Application.StartupPath, here the test host's folder), so these tests put
     /// a copy there and take it away again.
     /// </summary>
-    [Collection("LocalDatabase")]
-    public class SettingsTests : IDisposable
+    public class SettingsTests : ServerTest
     {
         private const string Nsr = "440300000000001", Clerk = "44030000000000101";
-        private readonly string dataFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
-        private readonly InvoiceServer.InvoiceServer server;
         private readonly string screensavers = Path.Combine(Application.StartupPath, "xml/Screensavers.xml");
         private readonly bool madeXmlFolder;
 
         public SettingsTests()
         {
-            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
-            DBClass.DataSource = Path.Combine(Path.GetTempPath(), "mars-" + Guid.NewGuid().ToString("N") + ".mdb");
-            server = TestServer.Start(dataFile);
             madeXmlFolder = !Directory.Exists(Path.GetDirectoryName(screensavers));
             Directory.CreateDirectory(Path.GetDirectoryName(screensavers));
             File.Copy("xml/Screensavers.xml", screensavers, true);
@@ -48,10 +42,9 @@ namespace Mars.Tests
             File.Copy("xml/recordid.xml", "xml/recordid.xml.keep", true);
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            server.Stop();
-            File.Delete(dataFile);
+            base.Dispose();
             File.Delete(screensavers);
             if (madeXmlFolder && !Directory.EnumerateFileSystemEntries(Path.GetDirectoryName(screensavers)).Any())
                 Directory.Delete(Path.GetDirectoryName(screensavers));

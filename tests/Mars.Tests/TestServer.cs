@@ -3,6 +3,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using Brivonor.Bussiness.Controls;
+using Brivonor.Communicate;
 
 namespace Mars.Tests
 {
@@ -19,6 +20,26 @@ namespace Mars.Tests
             l.Stop();
             server.Listen(ClassUserInfo.ServerPort);
             return server;
+        }
+    }
+
+    /// <summary>A test class on its own server stand-in and its own local database file.</summary>
+    public abstract class ServerTest : IDisposable
+    {
+        protected readonly string dataFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+        protected readonly InvoiceServer.InvoiceServer server;
+
+        protected ServerTest()
+        {
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            DBClass.DataSource = Path.Combine(Path.GetTempPath(), "mars-" + Guid.NewGuid().ToString("N") + ".mdb");
+            server = TestServer.Start(dataFile);
+        }
+
+        public virtual void Dispose()
+        {
+            server.Stop();
+            File.Delete(dataFile);
         }
     }
 }

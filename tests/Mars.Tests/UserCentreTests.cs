@@ -19,7 +19,6 @@ using Xunit;
 namespace Mars.Tests
 {
     /// <summary>The user centre's screens against the InvoiceServer stand-in's user-centre listener, run in this process.</summary>
-    [Collection("LocalDatabase")]
     public class UserCentreTests : IDisposable
     {
         private readonly string dataFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");

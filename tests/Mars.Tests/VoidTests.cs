@@ -19,24 +19,8 @@ using Xunit;
 namespace Mars.Tests
 {
     /// <summary>Voiding: an issued invoice, a blank one and a blank range through the void screens, the server's 76129/72109/1200004 and ZfChBIZ.</summary>
-    [Collection("LocalDatabase")]
-    public class VoidTests : IDisposable
+    public class VoidTests : ServerTest
     {
-        private readonly string dataFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
-        private readonly InvoiceServer.InvoiceServer server;
-
-        public VoidTests()
-        {
-            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
-            DBClass.DataSource = Path.Combine(Path.GetTempPath(), "mars-" + Guid.NewGuid().ToString("N") + ".mdb");
-            server = TestServer.Start(dataFile);
-        }
-
-        public void Dispose()
-        {
-            server.Stop();
-            File.Delete(dataFile);
-        }
 
         private static ClassUserInfo Clerk()
         {

@@ -10,7 +10,6 @@ using Xunit;
 namespace Mars.Tests
 {
     /// <summary>The 营改增 switch's server call (12113) against the InvoiceServer stand-in.</summary>
-    [Collection("InvoiceServer")]
     public class YgzUpdateTests : IDisposable
     {
         private readonly string dataFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
