@@ -158,11 +158,18 @@ namespace Mars.Tests
                 Assert.True(upbiz.IsUpload("SK20261201001", clerk.Nsrbm, clerk.Kpy_ccode));
                 DataRow reported = receipts.Data.Tables["SKD"].Select("SKDBH = 'SK20261201001'")[0];
                 Assert.Equal("144031600111-00000001", reported["TAXNO"].ToString());
-                // Once the invoice is void, the poller tells the service the receipt is withdrawn.
+                // Once the invoice is void, the poller tells the service the receipt is withdrawn; once a
+                // negative invoice names one, that it was reversed.
                 new OleDbHelper().RunSQL("update wlfp_fpk_zhty set FPZT = '2' where FPDM = '144031600111' and FPHM = '00000001'");
+                upbiz.Update_Sdk_UploadSign("SK20261201002", clerk.Nsrbm, clerk.Kpy_ccode, "144031600111", "00000002", "示例单位丁", "80", "捌拾圆整", 1);
+                upbiz.Update_Sdk_UploadSign("SK20261201002", clerk.Nsrbm, clerk.Kpy_ccode, "144031600111", "00000002", "", "", "", 2);
+                new OleDbHelper().RunSQL("insert into wlfp_fpk_zhty (FPDM, FPHM, FPZT, HJJE, EXTPROP1, EXTPROP2) values ('144031600111', '00000003', '1', -80, '00000002', '144031600111')");
                 upbiz.GetWebData(clerk, url);
                 Assert.Equal("2", reported["ZT"].ToString());
-                Assert.Equal("已作废", upbiz.GetSDK_FPK_ZHTY(clerk.Nsrbm, clerk.Kpy_ccode).Select("收款单编号 = 'SK20261201001'")[0]["状态"]);
+                Assert.Equal("3", receipts.Data.Tables["SKD"].Select("SKDBH = 'SK20261201002'")[0]["ZT"].ToString());
+                DataTable list = upbiz.GetSDK_FPK_ZHTY(clerk.Nsrbm, clerk.Kpy_ccode);
+                Assert.Equal("已作废", list.Select("收款单编号 = 'SK20261201001'")[0]["状态"]);
+                Assert.Equal("已冲红", list.Select("收款单编号 = 'SK20261201002'")[0]["状态"]);
             }
             finally
             {
