@@ -12,7 +12,7 @@ using Xunit;
 namespace Mars.Tests
 {
     /// <summary>
-    /// The invoice query screens, shown in a form, against the InvoiceServer stand-in (in this process)
+    /// The invoice query screens and an invoice viewer, shown in a form, against the InvoiceServer stand-in (in this process)
     /// and a local database of their own that lists the taxpayer's invoice kinds.
     /// </summary>
     public class QueryTests : ServerTest
@@ -109,6 +109,23 @@ namespace Mars.Tests
             Assert.Equal("17", Find<DataGridView>(screen, "dgvList").Rows[1].Cells["xh"].Value);
             Assert.Equal("33.00", Find<TextBox>(screen, "txtJEGJ").Text);
             Assert.Equal("153.00", Find<TextBox>(screen, "txtTHjje").Text);
+        }
+
+        [Fact]
+        public void TheViewerShowsAnInvoiceKeptLocally()
+        {
+            new OleDbHelper().RunSQL("insert into wlfp_fpk_zhty (FPDM, FPHM, FPZLBM, FPZT, NSRBM, FKFMC, SKFMC, HJJE, HJDX, KPR, KPRQ) values ('144031600111', '00000009', '53', '1', '" + Nsrbm + "', '示例单位甲', '深圳市示例商贸有限公司', 25, '贰拾伍圆整', '张三', '2026-12-01 09:00:00')");
+            new OleDbHelper().RunSQL("insert into wlfp_fpmx_zhty (FPDM, FPHM, ISERIAL, XMMC, DJ, MJ, JE) values ('144031600111', '00000009', 1, '办公用品', 12.5, 2, 25)");
+            FormZhtyfp viewer = new FormZhtyfp(selfInfo, "144031600111", "00000009");
+            using (ScreenHost host = new ScreenHost(viewer))
+            {
+                Assert.Empty(host.Shown);
+                Assert.Equal("示例单位甲", ScreenHost.Field<Label>(viewer, "lblFKFMC").Text);
+                Assert.Equal("贰拾伍圆整", ScreenHost.Field<Label>(viewer, "lblHJDX").Text);
+                ListViewItem line = ScreenHost.Field<ListView>(viewer, "lsvPM").Items[0];
+                Assert.Equal("办公用品", line.Text);
+                Assert.Equal("25", line.SubItems[3].Text);
+            }
         }
     }
 }

@@ -1,8 +1,12 @@
-// Namespaces that UserControlFpYchAndHcje names in its usings but takes nothing from.
+// Namespaces that UserControlFpYchAndHcje (Plugin, ControlUtil) and SalesRealEstateInvoiceForm (Client) name in their usings but take nothing from.
 namespace Brivonor.Util.Plugin
 {
 }
 
 namespace Brivonor.Util.ControlUtil
+{
+}
+
+namespace Brivonor.Util.Client
 {
 }

@@ -281,7 +281,7 @@ namespace Brivonor.Bussiness.Business
         }
 
         /// <summary>The entity's properties from the row's columns of the same name ("" and 0 for nulls).</summary>
-        private static T ZfFill<T>(T o, DataRow r)
+        internal static T ZfFill<T>(T o, DataRow r)
         {
             foreach (System.Reflection.PropertyInfo p in typeof(T).GetProperties())
             {
@@ -293,7 +293,7 @@ namespace Brivonor.Bussiness.Business
             return o;
         }
 
-        private static DataTable ZfQuery(string sql, params object[] args)
+        internal static DataTable ZfQuery(string sql, params object[] args)
         {
             using (OleDbConnection conn = DBClass.GetConnection())
             {
