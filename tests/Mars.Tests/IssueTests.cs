@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Windows.Forms;
@@ -68,7 +69,7 @@ namespace Mars.Tests
         {
             Control panel = ScreenHost.Field<Control>(screen, panelName);
             TextBox pm = (TextBox)panel.Controls["txtPM" + row];
-            DataRow hit = WlfpBIZ.IGetPMXX("440300000000001", "", "", "批发和零售业", 2026, 12, "0").Select("mc = '" + name + "'")[0];
+            DataRow hit = WlfpBIZ.IGetPMXX("440300000000001", "", ScreenHost.Field<ComboBox>(screen, "cboFPDM").Text, "批发和零售业", 2026, 12, "0").Select("mc = '" + name + "'")[0];
             panel.Controls["txtZMDM" + row].Text = hit["zmdm"].ToString();
             panel.Controls["txtPMBM" + row].Text = hit["PM_BM"].ToString();
             pm.Text = name;
@@ -89,8 +90,8 @@ namespace Mars.Tests
                 TextBox payer = ScreenHost.Field<TextBox>(screen, "txtFKDW");
                 payer.Text = "示例单位甲";
                 payer.ForeColor = System.Drawing.Color.Black;
-                Item(screen, 1, "办公用品", "12.50", "2");
-                Item(screen, 2, "日用百货", "3", "1.5");
+                Item(screen, 1, "文具", "12.50", "2");
+                Item(screen, 2, "文具", "3", "1.5");
                 Assert.Equal("29.50", ScreenHost.Field<TextBox>(screen, "txtHJXX").Text);
                 Assert.Equal("贰拾玖圆伍角整", ScreenHost.Field<TextBox>(screen, "txtHJDX").Text);
                 ScreenHost.Click(screen, "lblSave_Click");
@@ -116,7 +117,7 @@ namespace Mars.Tests
                 TextBox payer = ScreenHost.Field<TextBox>(screen, "txtFKDW");
                 payer.Text = "示例单位乙";
                 payer.ForeColor = System.Drawing.Color.Black;
-                Item(screen, 1, "办公用品", "8", "3", "panelKJJP");
+                Item(screen, 1, "日用百货", "8", "3", "panelKJJP");
                 Item(screen, 2, "日用百货", "2.5", "4", "panelKJJP");
                 ScreenHost.Click(screen, "lblSave_Click");
                 Assert.DoesNotContain(host.Shown, t => t.Contains("失败") || t.Contains("异常"));
@@ -124,6 +125,20 @@ namespace Mars.Tests
             Assert.Equal("34.00", server.Query("", "select hjje from fpxx where fpdm='144031600211' and fphm='00000001'")[0][1]);
             Assert.Equal("示例单位乙", WlfpBIZ.SelectMB("144031600211", "00000001").Rows[0]["FKFMC"].ToString());
             Assert.Equal(2, WlfpBIZ.SelectMBMX("144031600211", "00000001").Rows.Count);
+        }
+
+        [Fact]
+        public void TheRollTicketScreenOffersOnlyTheItemsOfItsKind()
+        {
+            Mars.BusiForms.UserControlKJJP screen = new Mars.BusiForms.UserControlKJJP(Clerk());
+            using (ScreenHost host = new ScreenHost(screen))
+            {
+                ScreenHost.Field<ComboBox>(screen, "cboHYFL").SelectedItem = "批发和零售业";
+                screen.GetType().GetMethod("SetLvShowPMXXData", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(screen, new object[] { "0" });
+                // 办公用品 (53) and 文具 (5B) are the taxpayer's items on other kinds.
+                ListView items = ScreenHost.Field<ListView>(screen, "lvShowPMXX");
+                Assert.Equal("日用百货", Assert.Single(items.Items.Cast<ListViewItem>()).Text);
+            }
         }
 
         [Fact]
@@ -240,7 +255,7 @@ namespace Mars.Tests
                 TextBox payer = ScreenHost.Field<TextBox>(screen, "txtFKDW");
                 payer.Text = "示例单位甲";
                 payer.ForeColor = System.Drawing.Color.Black;
-                Item(screen, 1, "办公用品", "12.50", "2");
+                Item(screen, 1, "文具", "12.50", "2");
                 ScreenHost.Click(screen, "lblSave_Click");
                 Assert.Contains(host.Shown, t => t.Contains("红字发票已开具"));
             }
@@ -266,8 +281,8 @@ namespace Mars.Tests
                 TextBox payer = ScreenHost.Field<TextBox>(screen, "txtFKDW");
                 payer.Text = "示例单位甲";
                 payer.ForeColor = System.Drawing.Color.Black;
-                Item(screen, 1, "办公用品", "12.50", "2");
-                Item(screen, 2, "日用百货", "3", "1.5");
+                Item(screen, 1, "文具", "12.50", "2");
+                Item(screen, 2, "文具", "3", "1.5");
                 ScreenHost.Click(screen, "lblSave_Click");
                 ScreenHost.Field<TextBox>(screen, "txtMBMC").Text = "月结";
                 Press(screen, "c_Click", "pictureBoxSaveMB");
@@ -279,7 +294,7 @@ namespace Mars.Tests
                 templates.CurrentCell = templates.Rows[0].Cells[0];
                 Press(screen, "dgvShowMB_DoubleClick", "dgvShowMB");
                 Assert.Equal("示例单位甲", payer.Text);
-                Assert.Equal("日用百货", ScreenHost.Field<TextBox>(screen, "txtPM2").Text);
+                Assert.Equal("文具", ScreenHost.Field<TextBox>(screen, "txtPM2").Text);
                 Assert.Equal("29.50", ScreenHost.Field<TextBox>(screen, "txtHJXX").Text);
             }
         }
@@ -312,7 +327,7 @@ namespace Mars.Tests
                 TextBox payer = ScreenHost.Field<TextBox>(screen, "txtFKDW");
                 payer.Text = "示例单位甲";
                 payer.ForeColor = System.Drawing.Color.Black;
-                Item(screen, 1, "办公用品", "0", "2");
+                Item(screen, 1, "文具", "0", "2");
                 ScreenHost.Click(screen, "lblSave_Click");
                 Assert.Contains(host.Shown, t => t.Contains("【金额】必须大于0"));
             }
@@ -385,7 +400,7 @@ namespace Mars.Tests
                     list.Items[0].Selected = true;
                     list.FocusedItem = list.Items[0];
                     Press(screen, "ctl_KeyUp", "lvShowPMXX", new KeyEventArgs(Keys.Enter));
-                    Assert.Equal("办公用品", pm.Text);
+                    Assert.Equal(screen is Mars.BusiForms.UserControlKJJP ? "日用百货" : "文具", pm.Text);
                 }
         }
 

@@ -245,10 +245,10 @@ namespace Brivonor.Bussiness.Business
                 nsrbm, "%" + text.Trim() + "%");
         }
 
-        /// <summary>The taxpayer's items of industry hymc: columns mc, zmdm, PM_BM.</summary>
+        /// <summary>The taxpayer's items of industry hymc approved for the kind of code fpdm: columns mc, zmdm, PM_BM.</summary>
         public static DataTable IGetPMXX(string nsrbm, string ccode, string fpdm, string hymc, int year, int month, string sdhbz)
         {
-            return Table("select MC as mc, ZMDM as zmdm, PM_BM from bm_pm where NSRBM = ? and HY_MC = ? order by PM_BM", nsrbm, hymc);
+            return Table("select MC as mc, ZMDM as zmdm, PM_BM from bm_pm where NSRBM = ? and HY_MC = ? and FPZLBM = ? order by PM_BM", nsrbm, hymc, KindOf(fpdm));
         }
 
         /// <summary>The templates the clerk made on code fpdm: columns FPDM, FPHM, MBMC.</summary>
