@@ -71,7 +71,7 @@ namespace InvoiceServer
                     line[11], Arg(q, "as_userid"), fpzlbm, line[18]);
             }
             Execute("update fplg set dqhm=@p0 where nsrbm=@p1 and fpzlbm=@p2 and fpdm=@p3 and cast(qshm as integer)<=@p4 and cast(zzhm as integer)>=@p4"
-                + " and cast(dqhm as integer)<=@p4", (hm + 1).ToString().PadLeft(fphm.Length, '0'), nsrbm, fpzlbm, fpdm, hm);
+                + " and cast(dqhm as integer)<=@p4", NextUnused(fpdm, hm, fphm.Length), nsrbm, fpzlbm, fpdm, hm);
             return Ok(new List<string[]> { new[] { "as_return", "ok" } });
         }
 

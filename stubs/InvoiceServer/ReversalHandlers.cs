@@ -95,7 +95,7 @@ namespace InvoiceServer
             Execute("update kprycqx set " + (hjje < 0 ? "ychze = cast(ychze as real) + @p0" : "ykpze = cast(ykpze as real) + @p0")
                 + " where ccode=@p1 and fpzlbm=@p2 and zmdm=(select min(zmdm) from kprycqx where ccode=@p1 and fpzlbm=@p2)", (double)Math.Abs(hjje), ccode, fpzlbm);
             Execute("update fplg set dqhm=@p0 where nsrbm=@p1 and fpzlbm=@p2 and fpdm=@p3 and cast(qshm as integer)<=@p4 and cast(zzhm as integer)>=@p4"
-                + " and cast(dqhm as integer)<=@p4", (hm + 1).ToString().PadLeft(fphm.Length, '0'), nsrbm, fpzlbm, fpdm, hm);
+                + " and cast(dqhm as integer)<=@p4", NextUnused(fpdm, hm, fphm.Length), nsrbm, fpzlbm, fpdm, hm);
             return Ok(new List<string[]> { new[] { "as_return", "ok" } });
         }
 

@@ -3,8 +3,8 @@
 //   72109   voids a range of blank invoices;
 //   1200004 the titled-invoice (冠名发票) screen's void, issued ("2") or blank ("3"), single or range.
 // An issued invoice (fpxx, fpzt 1) turns void (fpzt 2) and its lines leave the clerk's month amount;
-// a blank number of the taxpayer's stock (fplg) is stored in fpxx as blank-void (fpzt 3) and the
-// range's next number (dqhm) moves past it, as issuing does.
+// a blank number of the taxpayer's stock (fplg) is stored in fpxx as blank-void (fpzt 3); when it is the
+// range's next number (dqhm), that moves on to the lowest unused number, as issuing does.
 using System.Collections.Generic;
 using Brivonor.Entity;
 
@@ -98,9 +98,16 @@ namespace InvoiceServer
                 args.Add(zfrq);
                 Execute("insert into fpxx (" + string.Join(", ", FpxxColumns) + ", zfrq) values (" + Params(FpxxColumns.Length + 1) + ")", args.ToArray());
             }
-            Execute("update fplg set dqhm=@p0 where nsrbm=@p1 and fpdm=@p2 and cast(qshm as integer)<=@p3 and cast(zzhm as integer)>=@p3 and cast(dqhm as integer)<=@p3",
-                (to + 1).ToString().PadLeft(zh.Length, '0'), nsrbm, fpdm, to);
+            Execute("update fplg set dqhm=@p0 where nsrbm=@p1 and fpdm=@p2 and cast(qshm as integer)<=@p3 and cast(zzhm as integer)>=@p3 and cast(dqhm as integer) between @p4 and @p3",
+                NextUnused(fpdm, to, zh.Length), nsrbm, fpdm, to, from);
             return Ok(new List<string[]> { new[] { "as_return", "ok" } });
+        }
+
+        /// <summary>The lowest number of fpdm above hm that no stored invoice uses, len digits.</summary>
+        private string NextUnused(string fpdm, long hm, int len)
+        {
+            while (Query("", "select 1 from fpxx where fpdm=@p0 and cast(fphm as integer)=@p1", fpdm, ++hm).Count > 0) { }
+            return hm.ToString().PadLeft(len, '0');
         }
     }
 }

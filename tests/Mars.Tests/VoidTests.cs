@@ -126,10 +126,16 @@ namespace Mars.Tests
             {
                 Void(screen, "00000003", true);
                 Assert.Contains(host.Shown, t => t.Contains("发票作废成功"));
+                // Ahead of the next number (00000001), that stays the number offered; a void of the next ones moves it past all used.
+                TextBox next = new TextBox();
+                WlfpBIZ.ILoadFPHM("44030000000000101", "144031600211", next);
+                Assert.Equal("00000001", next.Text);
+                Void(screen, "00000001", true, "00000002");
+                WlfpBIZ.ILoadFPHM("44030000000000101", "144031600211", next);
+                Assert.Equal("00000004", next.Text);
             }
             Assert.Equal("3", ServerState("144031600211", "00000003"));
             Assert.Equal("3", LocalState("wlfp_fpk_zhty", "144031600211", "00000003"));
-            Assert.Equal("00000004", server.Query("", "select dqhm from fplg where fpdm='144031600211'")[0][1]);
         }
 
         [Fact]
