@@ -107,8 +107,12 @@ namespace Mars.Tests
         [Fact]
         public void TheUsedCarScreenVoidsAnIssuedInvoiceAsTheServerReturnsIt()
         {
+            ClassUserInfo clerk = Clerk();
+            BussStruct bs = new BussStruct { bussid = "51413", data = new[] { new[] { "as_userid", clerk.Kpy_ccode } } };
+            fm_waiting w = null;
+            new Brivonor.Bussiness.LogonDBDeal(clerk, ref w).SetHcqx(new BussSend(clerk).MsgSend(ref bs, false), clerk);
             Issued("55", "144031601011", "00000001", 8000m, Sys_Timer.CurTime);
-            Mars.BusiForms.UserControlZfescfp screen = new Mars.BusiForms.UserControlZfescfp(Clerk());
+            Mars.BusiForms.UserControlZfescfp screen = new Mars.BusiForms.UserControlZfescfp(clerk);
             using (ScreenHost host = new ScreenHost(screen))
             {
                 Void(screen, "00000001");
@@ -116,6 +120,8 @@ namespace Mars.Tests
             }
             Assert.Equal("2", ServerState("144031601011", "00000001"));
             Assert.Equal("2", LocalState("wlfp_fpk_zhty", "144031601011", "00000001"));
+            // The amount goes back to the local month quota as to the server's.
+            Assert.Equal(0.0, Convert.ToDouble(new OleDbHelper().GetDataSet("select YKPZE from kprycqx where CCODE = '44030000000000101' and FPZLBM = '55'").Tables[0].Rows[0][0]));
         }
 
         [Fact]
