@@ -107,8 +107,12 @@ namespace Mars.Tests
         [Fact]
         public void TheUsedCarScreenVoidsAnIssuedInvoiceAsTheServerReturnsIt()
         {
+            ClassUserInfo clerk = Clerk();
+            BussStruct bs = new BussStruct { bussid = "51413", data = new[] { new[] { "as_userid", clerk.Kpy_ccode } } };
+            fm_waiting w = null;
+            new Brivonor.Bussiness.LogonDBDeal(clerk, ref w).SetHcqx(new BussSend(clerk).MsgSend(ref bs, false), clerk);
             Issued("55", "144031601011", "00000001", 8000m, Sys_Timer.CurTime);
-            Mars.BusiForms.UserControlZfescfp screen = new Mars.BusiForms.UserControlZfescfp(Clerk());
+            Mars.BusiForms.UserControlZfescfp screen = new Mars.BusiForms.UserControlZfescfp(clerk);
             using (ScreenHost host = new ScreenHost(screen))
             {
                 Void(screen, "00000001");
@@ -116,6 +120,8 @@ namespace Mars.Tests
             }
             Assert.Equal("2", ServerState("144031601011", "00000001"));
             Assert.Equal("2", LocalState("wlfp_fpk_zhty", "144031601011", "00000001"));
+            // The amount goes back to the local month quota as to the server's.
+            Assert.Equal(0.0, Convert.ToDouble(new OleDbHelper().GetDataSet("select YKPZE from kprycqx where CCODE = '44030000000000101' and FPZLBM = '55'").Tables[0].Rows[0][0]));
         }
 
         [Fact]
@@ -126,10 +132,16 @@ namespace Mars.Tests
             {
                 Void(screen, "00000003", true);
                 Assert.Contains(host.Shown, t => t.Contains("发票作废成功"));
+                // Ahead of the next number (00000001), that stays the number offered; a void of the next ones moves it past all used.
+                TextBox next = new TextBox();
+                WlfpBIZ.ILoadFPHM("44030000000000101", "144031600211", next);
+                Assert.Equal("00000001", next.Text);
+                Void(screen, "00000001", true, "00000002");
+                WlfpBIZ.ILoadFPHM("44030000000000101", "144031600211", next);
+                Assert.Equal("00000004", next.Text);
             }
             Assert.Equal("3", ServerState("144031600211", "00000003"));
             Assert.Equal("3", LocalState("wlfp_fpk_zhty", "144031600211", "00000003"));
-            Assert.Equal("00000004", server.Query("", "select dqhm from fplg where fpdm='144031600211'")[0][1]);
         }
 
         [Fact]
