@@ -11,6 +11,7 @@ using Brivonor.Bussiness.Controls;
 using Brivonor.Bussiness.print;
 using Brivonor.Communicate;
 using Brivonor.Entity;
+using Brivonor.Entity.Model.Wlfp;
 using Xunit;
 
 namespace Mars.Tests
@@ -121,6 +122,27 @@ namespace Mars.Tests
                 Assert.Equal(23, goods.Count);
                 Assert.Equal("商品23", goods[22].Spmc);
             }
+        }
+
+        [Fact]
+        public void TheKindsOwnBoxesComeFromTheColumnsTheirViewersRead()
+        {
+            wlfp_fpk_zhty fp = new wlfp_fpk_zhty { FPDM = "144031601111", FPHM = "00000001", FPZLBM = "52", FPZT = "1", NSRBM = "440300000000001", KPRQ = DateTime.Now,
+                BCRQ = DateTime.Now, FKFMC = "李梅", FKFZJLX = "女", FKFZJHM = "35", WSPZH = "上海", JFD = "鹿特丹", FKDWDZ = "付款方地址", SKDWDZ = "收款方地址",
+                KPR = "张三", USERNAME = "操作员", YSGJ = "海运", ZHG = "BD-001", XHG = "PD-002", SL = 300m, SE = 12.5m,
+                EXTPROP1 = "EXT-1", EXTPROP2 = "EXT-2", EXTPROP4 = "HT-2026-04", EXTPROP5 = "王五" };
+            BdBIZ.KjZhtyfp(fp, new List<Pmxx>(), "44030000000000101");
+            Assert.Equal("女", BdBIZ.GetFpxx_ylfp(fp.FPDM, fp.FPHM, fp.NSRBM, "", "52").Fkfdmmc);
+            fp.FPZLBM = "50";
+            BdBIZ.KjZhtyfp(fp, new List<Pmxx>(), "44030000000000101");
+            InvoiceModelImp_gjhyycbdlfp ship = BdBIZ.GetFpxx_gjhyycbdl(fp.FPDM, fp.FPHM, fp.NSRBM, "", "50");
+            Assert.Equal(new[] { "上海", "鹿特丹" }, new[] { ship.Qyd, ship.Mdd });
+            Assert.Equal("张三", BdBIZ.GetFpxx_gjhyyfp(fp.FPDM, fp.FPHM, fp.NSRBM, "", "50").Zd);
+            InvoiceModelImp_jckdly agency = BdBIZ.GetFpxx_jckdly(fp.FPDM, fp.FPHM, fp.NSRBM, "", "50");
+            Assert.Equal(new[] { "HT-2026-04", "鹿特丹", "上海", "海运", "王五" }, new[] { agency.Wmhth, agency.Dhka, agency.Jgtk, agency.Ysfs, agency.Jbr });
+            InvoiceModelImp_bxyfp bx = BdBIZ.GetFpxx_bxyfp(fp.FPDM, fp.FPHM, fp.NSRBM, "", "50");
+            Assert.Equal(new[] { "BD-001", "PD-002", "300.00", "12.50", "上海" }, new[] { bx.Bxdh, bx.Pdh, bx.Dsccsxx, bx.Znj, bx.Sksycbyz });
+            Assert.Equal("上海", BdBIZ.GetFpxx_tempbxyfp(fp.FPDM, fp.FPHM, fp.NSRBM, "", "50").Fksy);
         }
     }
 }

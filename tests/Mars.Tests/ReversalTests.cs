@@ -221,5 +221,21 @@ namespace Mars.Tests
                 Assert.False(ScreenHost.Field<Panel>(screen, "panelMain").Enabled);
             }
         }
+
+        [Fact]
+        public void AnImportExportAgencyReversalKeepsEachLinesHeldAmountLocally()
+        {
+            Issued("11634", "50", "144031601111", "00000001", 30m);
+            new OleDbHelper().RunSQL("update wlfp_fpk_zhty set EXTPROP3 = '[190040]进出口代理业'");
+            new OleDbHelper().RunSQL("update wlfp_fpmx_zhty set EXTPROP1 = 12.5");
+            Mars.BusiForms.UserControlCHJCKDLYfp screen = new Mars.BusiForms.UserControlCHJCKDLYfp(Session());
+            using (ScreenHost host = new ScreenHost(screen))
+            {
+                ScreenHost.Field<ComboBox>(screen, "cboYFPDM").SelectedItem = "144031601111";
+                Reverse(screen, "00000001", "00000002");
+                Assert.Contains(host.Shown, t => t.Contains("冲红成功"));
+            }
+            Assert.Equal(-12.5m, Convert.ToDecimal(Local("select EXTPROP1 from wlfp_fpmx_zhty where FPHM='00000002'").Rows[0][0]));
+        }
     }
 }

@@ -14,8 +14,8 @@ namespace Brivonor.Bussiness.Business
     /// wlfp_fpk_bdcja/wlfp_fpmx_bdcja for real-estate sale and construction) that the reprint screens
     /// list, load into their print models, store when fetched from the CA key or the server, and count
     /// reprints of. Only issued invoices (FPZT 1) can be reprinted; void and red ones are not listed.
-    /// The kind's own fields are kept in the columns the server's as_fpxx row carries: EXTPROP3 the
-    /// industry, EXTPROP1/2/4/5 and the transport columns (GSDJH ... HBLX) the form's further boxes.
+    /// The kind's own fields are read from the head's columns that the kind's 005 viewer and reversal
+    /// screen use: EXTPROP3 the industry, the others the form's further boxes.
     /// </summary>
     public class BdBIZ
     {
@@ -79,7 +79,7 @@ namespace Brivonor.Bussiness.Business
             InvoiceModelImp_ylfp m = Fill(new InvoiceModelImp_ylfp(), r);
             m.Date_year = m.Kprq;
             m.Fkfdm = S(r, "FKFZJHM");
-            m.Fkfdmmc = S(r, "FKFMC");
+            m.Fkfdmmc = S(r, "FKFZJLX");
             m.Kpyname = S(r, "KPR");
             m.Hjjedx = S(r, "HJDX");
             m.Hjjexx = Je(r, "HJJE");
@@ -93,7 +93,7 @@ namespace Brivonor.Bussiness.Business
             if (r == null) return null;
             InvoiceModelImp_tempbxyfp m = Fill(new InvoiceModelImp_tempbxyfp(), r);
             m.Fkr = S(r, "FKFMC");
-            m.Fksy = S(r, "EXTPROP1");
+            m.Fksy = S(r, "WSPZH");
             m.Fkjedx = S(r, "HJDX");
             m.Fkjexx = Je(r, "HJJE");
             m.Skrmc = S(r, "SKFMC");
@@ -110,11 +110,11 @@ namespace Brivonor.Bussiness.Business
             if (r == null) return null;
             InvoiceModelImp_bxyfp m = Fill(new InvoiceModelImp_bxyfp(), r);
             m.Fkr = S(r, "FKFMC");
-            m.Bxdh = S(r, "EXTPROP1");
-            m.Pdh = S(r, "EXTPROP2");
-            m.Sksycbyz = S(r, "EXTPROP4");
-            m.Dsccsxx = S(r, "EXTPROP5");
-            m.Znj = S(r, "WSPZH");
+            m.Bxdh = S(r, "ZHG");
+            m.Pdh = S(r, "XHG");
+            m.Sksycbyz = S(r, "WSPZH");
+            m.Dsccsxx = Je(r, "SL");
+            m.Znj = Je(r, "SE");
             m.Bxfjedx = m.Hjdx = S(r, "HJDX");
             m.Bxfjexx = m.Hjxx = Je(r, "HJJE");
             m.Bxgsmc = m.Bxgsqz = S(r, "SKFMC");
@@ -137,10 +137,10 @@ namespace Brivonor.Bussiness.Business
             m.Zh = S(r, "EXTPROP5");
             m.Cchc = S(r, "YSGJ");
             m.Dlgrq = S(r, "SHKHSJ");
-            m.Qyd = S(r, "JFD");
+            m.Qyd = S(r, "WSPZH");
             m.Zcg = S(r, "ZHG");
             m.Xcg = S(r, "XHG");
-            m.Mdd = S(r, "FKDWDZ");
+            m.Mdd = S(r, "JFD");
             m.Hblxxx = S(r, "HBLX");
             m.Hjdx = S(r, "HJDX");
             m.Hjxx = Je(r, "HJJE");
@@ -164,7 +164,7 @@ namespace Brivonor.Bussiness.Business
             m.Tdh = S(r, "WSPZH");
             m.Zhg = S(r, "ZHG");
             m.Xhg = S(r, "XHG");
-            m.Zd = S(r, "SKDWDZ");
+            m.Zd = S(r, "KPR");
             m.Shkhsj = S(r, "SHKHSJ");
             m.Jfd = S(r, "JFD");
             m.Lx = S(r, "HBLX");
@@ -183,14 +183,14 @@ namespace Brivonor.Bussiness.Business
             DataRow r = Head(fpdm, fphm, nsrbm, fpzlbm);
             if (r == null) return null;
             InvoiceModelImp_jckdly m = Fill(new InvoiceModelImp_jckdly(), r);
-            m.Wmhth = S(r, "EXTPROP1");
-            m.Dhka = S(r, "EXTPROP2");
-            m.Jgtk = S(r, "EXTPROP4");
-            m.Ysfs = S(r, "EXTPROP5");
+            m.Wmhth = S(r, "EXTPROP4");
+            m.Dhka = S(r, "JFD");
+            m.Jgtk = S(r, "WSPZH");
+            m.Ysfs = S(r, "YSGJ");
             m.Hjdx = S(r, "HJDX");
             m.Hjxx = Je(r, "HJJE");
             m.Skdw = S(r, "SKFMC");
-            m.Jbr = S(r, "USERNAME");
+            m.Jbr = S(r, "EXTPROP5");
             m.Kpr = S(r, "KPR");
             m.Pmxx = Lines(fpdm, fphm);
             return m;

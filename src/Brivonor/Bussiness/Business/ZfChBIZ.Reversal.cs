@@ -152,7 +152,7 @@ namespace Brivonor.Bussiness.Business
             List<Pmxx> lines = new List<Pmxx>();
             foreach (wlfp_fpmx_zhty m in list ?? new List<wlfp_fpmx_zhty>())
                 lines.Add(new Pmxx { Iserial = m.ISERIAL, Pmmc = m.XMMC, Pmdm = m.XMBH, Jsxm = m.JSXM, Bdclph = m.BDCLPH, Number = m.MJ, Price = m.DJ,
-                    Kxxz = m.KXXZ, Je = -Math.Abs(m.JE), EXTPROP1 = "0", Zmdm = m.ZMDM, Cdeje = -Math.Abs(m.CDEJE) });
+                    Kxxz = m.KXXZ, Je = -Math.Abs(m.JE), EXTPROP1 = m.EXTPROP1.ToString(CultureInfo.InvariantCulture), Zmdm = m.ZMDM, Cdeje = -Math.Abs(m.CDEJE) });
             int n = BdBIZ.KjZhtyfp(fpk, lines, fpk.USERID);
             if (n > -1) ChBook(fpk.USERID, fpk.FPZLBM, fpk.HJJE);
             return n;
