@@ -601,7 +601,7 @@ namespace Mars.BusiForms
             {
                 cboKphm.Items.Clear();
 
-                System.Data.DataTable dt_fphm = Brivonor.Bussiness.Business.BdBIZ.GetAllFphm(cboKpdm.Text.Trim(), selfInfo.Kpy_cname, selfInfo.Nsrbm);
+                System.Data.DataTable dt_fphm = Brivonor.Bussiness.Business.BdBIZ.GetAllFphm(cboKpdm.Text.Trim(), selfInfo.Kpy_ccode, selfInfo.Nsrbm);
                 if (dt_fphm != null && dt_fphm.Rows.Count > 0)
                 {
                     for (int i = 0; i < dt_fphm.Rows.Count; i++)

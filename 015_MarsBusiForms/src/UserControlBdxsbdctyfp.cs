@@ -660,7 +660,7 @@ namespace Mars.BusiForms
             if (e.KeyValue == 13)
             {
                 cboKphm.Items.Clear();
-                DataTable dt = BdBIZ.GetAllFphm(cboKpdm.Text.Trim(), this.selfInfo.Kpy_cname, this.selfInfo.Nsrbm);
+                DataTable dt = BdBIZ.GetAllFphm_bdcja(cboKpdm.Text.Trim(), this.selfInfo.Kpy_ccode, this.selfInfo.Nsrbm);
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     for (int i = 0; i < dt.Rows.Count; i++)

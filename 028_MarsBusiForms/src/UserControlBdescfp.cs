@@ -525,7 +525,7 @@ namespace Mars.BusiForms
             if (e.KeyValue == 13)
             {
                 cboKphm.Items.Clear();
-                System.Data.DataTable dataTable1 = Brivonor.Bussiness.Business.BdBIZ.GetAllFphm(cboKpdm.Text.Trim(), selfInfo.Kpy_cname, selfInfo.Nsrbm);
+                System.Data.DataTable dataTable1 = Brivonor.Bussiness.Business.BdBIZ.GetAllFphm(cboKpdm.Text.Trim(), selfInfo.Kpy_ccode, selfInfo.Nsrbm);
                 if (dataTable1 != null && dataTable1.Rows.Count > 0)
                 {
                     for (int i = 0; i < dataTable1.Rows.Count; i++)

@@ -248,7 +248,7 @@ namespace Mars.BusiForms
             if (e.KeyValue == (int)Keys.Enter)//发票代码回车事件代码
             {
                 cboKphm.Items.Clear();
-                DataTable dtxx = BdBIZ.GetAllFphm(cboKpdm.Text.Trim(), selfInfo.Kpy_cname, selfInfo.Nsrbm);
+                DataTable dtxx = BdBIZ.GetAllFphm_bdcja(cboKpdm.Text.Trim(), selfInfo.Kpy_ccode, selfInfo.Nsrbm);
                 if (dtxx != null && dtxx.Rows.Count > 0)
                 {
                     for (int i = 0; i < dtxx.Rows.Count; i++)

@@ -780,7 +780,7 @@ namespace Mars.BusiForms
             {
                 cboKphm.Items.Clear();
 
-                System.Data.DataTable dtKphm = BdBIZ.GetAllFphm(cboKpdm.Text.Trim(), selfInfo.Kpy_cname, selfInfo.Nsrbm);
+                System.Data.DataTable dtKphm = BdBIZ.GetAllFphm(cboKpdm.Text.Trim(), selfInfo.Kpy_ccode, selfInfo.Nsrbm);
                 if (dtKphm != null && dtKphm.Rows.Count > 0)
                 {
                     for (int i = 0; i < dtKphm.Rows.Count; i++)

@@ -585,12 +585,11 @@ namespace Mars.BusiForms
         {
             try
             {
-                // Enter loads the numbers for the typed code. This query passes Kpy_cname, where
-                // cboKpdm_SelectedIndexChanged passes Kpy_ccode.
+                // Enter loads the numbers for the typed code.
                 if (e.KeyValue == 13)
                 {
                     this.cboKphm.Items.Clear();
-                    DataTable allFphm = BdBIZ.GetAllFphm(this.cboKpdm.Text.Trim(), this.selfInfo.Kpy_cname, this.selfInfo.Nsrbm);
+                    DataTable allFphm = BdBIZ.GetAllFphm(this.cboKpdm.Text.Trim(), this.selfInfo.Kpy_ccode, this.selfInfo.Nsrbm);
                     if ((allFphm != null) && (allFphm.Rows.Count > 0))
                     {
                         for (int i = 0; i < allFphm.Rows.Count; i++)

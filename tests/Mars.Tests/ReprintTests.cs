@@ -2,8 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Windows.Forms;
 using Brivonor.Bussiness.Business;
 using Brivonor.Bussiness.BussPackage;
@@ -105,6 +107,24 @@ namespace Mars.Tests
                 Assert.Null(ScreenHost.Field<InvoiceModelImp_zhtyfp>(screen, "invoce"));
             }
             Assert.Equal(0, Local("select * from wlfp_fpk_zhty").Rows.Count);
+        }
+
+        [Fact]
+        public void EnterInTheCodeBoxListsTheClerksIssuedNumbers()
+        {
+            new OleDbHelper().RunSQL("insert into wlfp_fpk_zhty (FPDM, FPHM, FPZT, NSRBM, USERID) values ('144031600111', '00000003', '1', '440300000000001', '44030000000000101')");
+            new OleDbHelper().RunSQL("insert into wlfp_fpk_bdcja (FPDM, FPHM, FPZT, NSRBM, USERID) values ('144031600811', '00000004', '1', '440300000000001', '44030000000000101')");
+            Control[] screens = { new Mars.BusiForms.UserControlBdTempBxyfp(Clerk()), new Mars.BusiForms.UserControlBdescfp(Clerk()), new Mars.BusiForms.UserControlBdtyjdfp(Clerk()),
+                new Mars.BusiForms.UserControlBdysyfp(Clerk()), new Mars.BusiForms.UserControlBdxsbdctyfp(Clerk()), new Mars.BusiForms.UserControlBdOldjzytyfp(Clerk()) };
+            foreach (Control screen in screens)
+                using (ScreenHost host = new ScreenHost(screen))
+                {
+                    bool bdcja = screen is Mars.BusiForms.UserControlBdxsbdctyfp || screen is Mars.BusiForms.UserControlBdOldjzytyfp;
+                    ComboBox kpdm = ScreenHost.Field<ComboBox>(screen, "cboKpdm");
+                    kpdm.Text = bdcja ? "144031600811" : "144031600111";
+                    screen.GetType().GetMethod("cboKpdm_KeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { kpdm, new KeyEventArgs(Keys.Enter) });
+                    Assert.Equal(new object[] { bdcja ? "00000004" : "00000003" }, ScreenHost.Field<ComboBox>(screen, "cboKphm").Items.Cast<object>().ToArray());
+                }
         }
 
         [Fact]
