@@ -505,7 +505,7 @@ namespace Mars.BusiForms
         {
             this.lblfpdm.Text = "";
             this.lblfphm.Text = "";
-            this.lblkpr.Text = "";
+            this.lblkprq.Text = "";
             this.lblhy.Text = "";
             this.lbljddm.Text = "";
             this.lbljdhm.Text = "";
