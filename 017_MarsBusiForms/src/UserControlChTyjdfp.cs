@@ -447,7 +447,7 @@ namespace Mars.BusiForms
             fpk.FPZLBM = this.fpzlbm;
             fpk.FPZT = "1";
             fpk.BCRQ = Sys_Timer.CurTime;
-            fpk.KPRQ = fpk.KPRQ;
+            fpk.KPRQ = Sys_Timer.CurTime;
            
             string detail1 = this.cboYFPDM.Text.ToString().Trim();  //原发票代码
             string detail2 = this.cboYFPHM.Text.ToString().Trim();   //原发票号码

@@ -376,7 +376,7 @@ namespace Mars.BusiForms
             // Marks the new record with state "1".
             fpk.FPZT = "1";
             fpk.BCRQ = Sys_Timer.CurTime;
-            fpk.KPRQ = fpk.KPRQ;
+            fpk.KPRQ = Sys_Timer.CurTime;
             string YFPDM = cboYFPDM.Text.ToString().Trim();
             string YFPHM = cboYFPHM.Text.ToString().Trim();
             fpk.EXTPROP1 = YFPHM;                    //原发票 发票号码

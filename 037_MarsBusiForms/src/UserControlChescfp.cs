@@ -388,7 +388,7 @@ namespace Mars.BusiForms
             zhty.FPZLBM = fpzlbm;
             zhty.FPZT = "1";
             zhty.BCRQ = Sys_Timer.CurTime;
-            zhty.KPRQ = zhty.KPRQ;
+            zhty.KPRQ = Sys_Timer.CurTime;
 
             String yfpdmtext = cboYFPDM.Text.ToString().Trim(); //原发票代码
             String yfphmtext = cboYFPHM.Text.ToString().Trim(); //原发票号码

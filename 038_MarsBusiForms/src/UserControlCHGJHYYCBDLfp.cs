@@ -404,7 +404,7 @@ namespace Mars.BusiForms
 			fpk.FPZLBM = this.fpzlbm;
 			fpk.FPZT = "1";
 			fpk.BCRQ = Sys_Timer.CurTime;
-			fpk.KPRQ = fpk.KPRQ;
+			fpk.KPRQ = Sys_Timer.CurTime;
 			String dm = cboYFPDM.Text.ToString().Trim();
 			String hm = cboYFPHM.Text.ToString().Trim();
 			// The reversal keeps a link to the invoice it cancels by storing the original number

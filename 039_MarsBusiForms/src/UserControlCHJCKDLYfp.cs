@@ -433,7 +433,7 @@ namespace Mars.BusiForms
             fpk.FPZLBM = fpzlbm;// 发票种类编码
             fpk.FPZT = "1";// 发票状态
             fpk.BCRQ = Sys_Timer.CurTime;// 操作保存日期
-            fpk.KPRQ = fpk.KPRQ;//开票日期
+            fpk.KPRQ = Sys_Timer.CurTime;//开票日期
 
             string j = cboYFPDM.Text.ToString().Trim();
             string i = cboYFPHM.Text.ToString().Trim();
@@ -668,8 +668,8 @@ namespace Mars.BusiForms
 
                 int year = Sys_Timer.CurTime.Year;
                 int month = Sys_Timer.CurTime.Month;
-                // The month is not zero-padded, so July gives "-7*".
-                time = year + "-" + month + "*";
+                // The month is not zero-padded, so July gives "-7%".
+                time = year + "-" + month + "%";
                 if (selfInfo.Sdhbz.Equals("1"))
                 {
                     MessageBox.Show("您是双定户，没有发票冲红的权限！");

@@ -402,7 +402,7 @@ namespace Mars.BusiForms
             this.fpk.FPZT = "1";
             this.fpk.BCRQ = Sys_Timer.CurTime;
 
-            this.fpk.KPRQ = this.fpk.KPRQ;
+            this.fpk.KPRQ = Sys_Timer.CurTime;
 
             //赋值
             string s1 = this.cboYFPDM.Text.ToString().Trim();

@@ -399,7 +399,7 @@ namespace Mars.BusiForms
             fpk.FPZT = "1";
             fpk.BCRQ = Sys_Timer.CurTime;
             //开票日期
-            fpk.KPRQ = fpk.KPRQ;
+            fpk.KPRQ = Sys_Timer.CurTime;
             string yfpdm = cboYFPDM.Text.ToString().Trim();
             string yfphm = cboYFPHM.Text.ToString().Trim();
             fpk.EXTPROP1 = yfphm;

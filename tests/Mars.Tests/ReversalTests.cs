@@ -159,6 +159,24 @@ namespace Mars.Tests
         }
 
         [Fact]
+        public void AnAgencyInvoiceOfThisMonthIsListedAndItsReversalKeepsItsOwnDate()
+        {
+            Issued("11634", "50", "144031601111", "00000001", 300m);
+            string first = Sys_Timer.CurTime.ToString("yyyy-MM-01 00:00:00");
+            new OleDbHelper().RunSQL("update wlfp_fpk_zhty set EXTPROP3 = '[190040]进出口代理业', KPRQ = '" + first + "'");
+            Mars.BusiForms.UserControlCHJCKDLYfp screen = new Mars.BusiForms.UserControlCHJCKDLYfp(Session());
+            using (ScreenHost host = new ScreenHost(screen))
+            {
+                ScreenHost.Field<ComboBox>(screen, "cboYFPDM").SelectedItem = "144031601111";
+                Assert.True(ScreenHost.Field<ComboBox>(screen, "cboYFPHM").Items.Contains("00000001"));
+                Reverse(screen, "00000001", "00000002");
+                Assert.Contains(host.Shown, t => t.Contains("冲红成功"));
+            }
+            DateTime kprq = Convert.ToDateTime(Local("select KPRQ from wlfp_fpk_zhty where FPHM='00000002'").Rows[0][0]);
+            Assert.Equal(Server("select kprq from fpxx where fphm='00000002'")[0][1], kprq.ToString("yyyyMMddHHmmss"));
+        }
+
+        [Fact]
         public void AReversalPastTheAllowanceIsStoppedOnTheScreen()
         {
             Issued("11634", "51", "144031600211", "00000001", 900m);

@@ -438,7 +438,7 @@ namespace Mars.BusiForms
             fpk.FPZLBM = fpzlbm;
             fpk.FPZT = "1";
             fpk.BCRQ = Sys_Timer.CurTime;
-            fpk.KPRQ = fpk.KPRQ;
+            fpk.KPRQ = Sys_Timer.CurTime;
             string strYfpdm = cboYFPDM.Text.ToString().Trim();
             String strYfphm = cboYFPHM.Text.ToString().Trim();
             
