@@ -302,10 +302,11 @@ namespace Mars.BusiForms
             // is also sent back as as_tcount on later page requests.
             resultCount = Convert.ToInt32(bs_ret.data[0][1]);
 
-            // With no first record the method returns before the page count, the grid and both
-            // amount boxes are updated.
+            // With no first record the method shows one empty page and a zero total.
             if (bs_ret.data[1][1] == "")
             {
+                showPage(countPages, currPage);
+                txtTHjje.Text = "0.00";
                 return;
             }
             // Ceiling division: 31 results at 15 per page give 3 pages, 30 give 2.
