@@ -174,12 +174,13 @@ namespace Mars.BusiForms
             {
                 this.lsvKpyhc.Items.Clear();
                 string fpzlbm = this.cboFpzl.SelectedValue.ToString();
-                // The query below always uses kpy_ccode as it stands.
+                // Without a fixed clerk the query uses the clerk picked in cboKpy.
+                string ccode = kpy_ccode;
                 if (kpy_ccode == "")
                 {
-                    this.cboKpy.SelectedValue.ToString();
+                    ccode = this.cboKpy.SelectedValue.ToString();
                 }
-                DataTable dt = biz.SelectKpyHcqxByFpzl(fpzlbm, selfInfo.Nsrbm, kpy_ccode);
+                DataTable dt = biz.SelectKpyHcqxByFpzl(fpzlbm, selfInfo.Nsrbm, ccode);
                 if (dt.Rows.Count > 0)
                 {
                     for (int i = 0; i < dt.Rows.Count; i++)
