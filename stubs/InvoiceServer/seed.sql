@@ -23,7 +23,7 @@ INSERT INTO nsr VALUES ('440300000000001', '1000001', '深圳市示例商贸有�
   '5200', '批发和零售业', '4000000000000000001', '示例银行南山支行', '440300000000001', '深圳市南山区示例路1号', '0', '1', '1', '2099-12-31', '', '0');
 INSERT INTO casign VALUES ('<RSAKeyValue><Modulus>jgb34iL91Vntt3IgRWaLJYvHR3ZkYrsaYMxCZ6HCQSsgfpM1wD/4IDfDNWT6tnwFE2DyBKOXFhW0XWxtTIPSLAjIKb366fNeOguCtQ3t48KPtsbeyIK/lVuZvMp4I9olxxl96wvZmWeLcsba6SMkgjssYr43+SO1GW7w6+h/Z8M=</Modulus><Exponent>AQAB</Exponent><P>4HVGKp6wDlumEfaWYQKpCNHsiSPCBLAjpeZjubjIgDzy93yUtalwW16QkI6PB9mR4MaoBoA71cTyYLtpRCtECQ==</P><Q>ofxMxdIKUzkVOwFRm58M4GqeS6tZGz5P2EpPrwmK6iuN/Qhgnxn+gyLmC4vztBS4A3BBNjbACiPqLme3iUg4aw==</Q><DP>qKKzYtXyg/cLYDeZZ60t/jhps+cvn4IOZlgf2KshyGcCTDpHJ+zzQ1Ja3qCciVNHLE9Ucf3p9oOPbmmfft3asQ==</DP><DQ>jihoi/dgXlcrXaQzpXp5B34qO8g9pB4UXoIg2kFqq0XcD2NJwHdEmHuJHjsNfk3si//5CwYTlRKd02nsdctuzw==</DQ><InverseQ>zJS9kSJn/jEINlPR44fs8bUJsqCeLM0tykn+t0xC1wqHFiIeXVyN6dOAyCMYJqvnfl6bfmhO6aWhxhegPjKWkg==</InverseQ><D>hMnrFVkV7lYINc3Uck6vpkkL5rrAnLbGsN4I8A+DKZ8C4JUOWlL00FqSfueMqPVHYZjwbnntFs7wNbDcd/9/jhbP+mrt2g/6TjAkYhrcGLnqU1ocYkXTtk/mlsjuTpVKZ7zFsCaf6OD7nvLxtEynmwFivVnhmem7mOa+6Di/aiE=</D></RSAKeyValue>');
 INSERT INTO kpy VALUES ('440300000000001', '440300000000001', '管理员', '123456', '', '', '1');
-INSERT INTO kpy VALUES ('44030000000000101', '440300000000001', '张三', '111111', '', '', '0');
+INSERT INTO kpy VALUES ('44030000000000101', '440300000000001', '张三', '111111', '', '', '1');
 INSERT INTO fpzl VALUES ('50', '服务业发票');
 INSERT INTO fpzl VALUES ('51', '卷式发票');
 INSERT INTO fpzl VALUES ('53', '通用机打发票');
