@@ -1016,8 +1016,8 @@ namespace Mars.BusiForms
                     {
                         // Loading a template resets J_D so the focus handlers start fresh.
                         J_D = 0;
-                        string fpdm = dgvShowMB.Rows[dgvShowMB.CurrentRow.Index].Cells[0].Value.ToString();
-                        string fphm = dgvShowMB.Rows[dgvShowMB.CurrentRow.Index].Cells[1].Value.ToString();
+                        string fpdm = dgvShowMB.Rows[dgvShowMB.CurrentRow.Index].Cells[1].Value.ToString();
+                        string fphm = dgvShowMB.Rows[dgvShowMB.CurrentRow.Index].Cells[2].Value.ToString();
                         
                         dt.Clear();
                         dt = Brivonor.Bussiness.Business.WlfpBIZ.SelectMB(fpdm, fphm);
@@ -1493,8 +1493,7 @@ namespace Mars.BusiForms
                     cboHYFL.Enabled = true;
                 }
                 
-                // Month and day are written without zero padding.
-                txtKPRQ.Text = Brivonor.Util.Sys_Timer.CurTime.Year + "-" + Brivonor.Util.Sys_Timer.CurTime.Month + "-" + Brivonor.Util.Sys_Timer.CurTime.Day;
+                txtKPRQ.Text = Brivonor.Util.Sys_Timer.CurTime.ToString("yyyy-MM-dd");
                 txtSBH.Text = selfInfo.Nsr_sbh;
                 txtSKDW.Text = selfInfo.Nsr_nsrmc;
                 txtSKDW.ForeColor = Color.Black;
@@ -2317,10 +2316,9 @@ namespace Mars.BusiForms
         {
             try
             {
-                // Cells are read by index, so the grid's column order matters.
-                string CCODEColumn1 = dgvShowMB.Rows[dgvShowMB.CurrentRow.Index].Cells[0].Value.ToString();//发票代码
-                string CCODEColumn2 = dgvShowMB.Rows[dgvShowMB.CurrentRow.Index].Cells[1].Value.ToString();//发票号码
-                string CCODEColumn3 = dgvShowMB.Rows[dgvShowMB.CurrentRow.Index].Cells[2].Value.ToString();//发票模版
+                string CCODEColumn1 = dgvShowMB.Rows[dgvShowMB.CurrentRow.Index].Cells[1].Value.ToString();//发票代码
+                string CCODEColumn2 = dgvShowMB.Rows[dgvShowMB.CurrentRow.Index].Cells[2].Value.ToString();//发票号码
+                string CCODEColumn3 = dgvShowMB.Rows[dgvShowMB.CurrentRow.Index].Cells[0].Value.ToString();//发票模版
                 DialogResult dr = MessageBox.Show("您确定删除【" + CCODEColumn3 + "】模版？", "确认", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (dr == DialogResult.Yes)
                 {

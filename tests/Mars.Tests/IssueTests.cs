@@ -285,6 +285,34 @@ namespace Mars.Tests
         }
 
         [Fact]
+        public void ARollTicketTemplateFillsTheNextTicketAndIsDeletedByName()
+        {
+            Mars.BusiForms.UserControlKJJP screen = new Mars.BusiForms.UserControlKJJP(Clerk());
+            using (ScreenHost host = new ScreenHost(screen))
+            {
+                TextBox payer = ScreenHost.Field<TextBox>(screen, "txtFKDW");
+                payer.Text = "示例单位乙";
+                payer.ForeColor = System.Drawing.Color.Black;
+                Item(screen, 1, "办公用品", "8", "3", "panelKJJP");
+                ScreenHost.Click(screen, "lblSave_Click");
+                ScreenHost.Field<TextBox>(screen, "txtMBMC").Text = "JP1";
+                Press(screen, "c_Click", "pictureBoxSaveMB");
+                Press(screen, "c_Click", "pictureBoxNEXT");
+                Press(screen, "c_Click", "pictureBoxMyMB");
+                DataGridView templates = ScreenHost.Field<DataGridView>(screen, "dgvShowMB");
+                templates.CurrentCell = templates.Rows[0].Cells[0];
+                Press(screen, "ctl_DoubleClick", "dgvShowMB");
+                Assert.Equal("示例单位乙", payer.Text);
+                Press(screen, "c_Click", "pictureBoxMyMB");
+                templates.CurrentCell = templates.Rows[0].Cells[0];
+                Press(screen, "删除ToolStripMenuItem_Click", "dgvShowMB");
+                Assert.Contains(host.Shown, t => t.Contains("您确定删除【JP1】模版"));
+                Assert.Contains(host.Shown, t => t.Contains("删除成功"));
+            }
+            Assert.Equal(0, WlfpBIZ.SelectMyMBByCodeAndZlbm("44030000000000101", "144031600211").Rows.Count);
+        }
+
+        [Fact]
         public void AScannedTitleFillsThePayer()
         {
             Mars.BusiForms.UserControlKJGMFP screen = new Mars.BusiForms.UserControlKJGMFP(Clerk());
