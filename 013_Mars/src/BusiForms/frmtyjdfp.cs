@@ -229,8 +229,8 @@ namespace Mars.BusiForms
                         TextBox txtHjje = (TextBox)this.panelKJTYJDFP.Controls.Find("txtJE" + pmIndex, false)[0];
                         txPmmc.Text = list[i].Pmmc;
                         txPmmc.ForeColor = Color.Black;
-                        txtJe.Text = list[i].Number + "";
-                        txtSl.Text = list[i].Price + "";
+                        txtJe.Text = list[i].Price + "";
+                        txtSl.Text = list[i].Number + "";
                         txtHjje.Text = list[i].Je + "";
                         // A long item name takes several rows on the form, one row per 20 trimmed
                         // characters. For example, a 25-character name takes 2 rows, so the next
