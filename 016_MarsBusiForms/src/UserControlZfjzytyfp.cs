@@ -323,12 +323,12 @@ namespace Mars.BusiForms
                         // nothing is ready to void.
                         if (ZF_BZ == 1 && bdcja != null && list != null)
                         {
-                            // FPZT is set to "2" before the prompt. It is the value sent as
-                            // as_fpzt and written into the stock row.
-                            bdcja.FPZT = "2";
                             result = MessageBox.Show("确定要作废该发票吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                             if (result == DialogResult.Yes)
                             {
+                                // FPZT is set to "2" once confirmed. It is the value sent as
+                                // as_fpzt and written into the stock row.
+                                bdcja.FPZT = "2";
                                 #region 参数
                                 DateTime now = new DateTime();
                                 now = Sys_Timer.CurTime;

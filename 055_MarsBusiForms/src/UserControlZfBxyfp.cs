@@ -261,12 +261,12 @@ namespace Mars.BusiForms
                         //判断是否可以作废   //已经上传税控数据不允许发票作废
                         if (ZF_BZ == 1 && zhty != null && list != null)
                         {
-                             // Status "2" is the value sent as as_fpzt and the value kept in the
-                             // local record.
-                             zhty.FPZT = "2";//发票状态为已作废
                              dialogResult = MessageBox.Show("确定要作废该发票吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                              if (dialogResult == DialogResult.Yes)
                              {
+                                 // Status "2" is the value sent as as_fpzt and the value kept in the
+                                 // local record.
+                                 zhty.FPZT = "2";//发票状态为已作废
                                  //获取当前作废时间
                                  string zfsqlrq  = string.Format("{0:yyyyMMddHHmmss}", zfbiz.Getzfrq(Sys_Timer.CurTime));
                                  BussSend bsdata = new BussSend(ref selfInfo);

@@ -330,11 +330,11 @@ namespace Mars.BusiForms
                         /////正常作废
                         if (ZF_BZ == 1 && zhty != null)
                         {
-                            // Status "2" is what the server receives as as_fpzt for this void.
-                            zhty.FPZT = "2";
                             result = MessageBox.Show("确定要作废该发票吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                             if (result == DialogResult.Yes)
                             {
+                                // Status "2" is what the server receives as as_fpzt for this void.
+                                zhty.FPZT = "2";
                                 // Void time is taken through Getzfrq and sent as yyyyMMddHHmmss,
                                 // 14 digits. The blank-invoice paths below format
                                 // Sys_Timer.CurTime directly instead.

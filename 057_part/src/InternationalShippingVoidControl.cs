@@ -1023,14 +1023,14 @@ public class InternationalShippingVoidControl : UserControl {
                     //作废已开发票
                     if (ZF_BZ.Equals(1) && zhty != null && list != null)
                     {
-                        // The status "2" is written to the loaded record before the prompt. It is
-                        // the value sent as as_fpzt and later stored locally.
-                        zhty.FPZT = "2";
                         dr = MessageBox.Show("确定要作废该发票吗？", "提示", MessageBoxButtons.YesNo, 
                             MessageBoxIcon.Question);
 
                         if (dr == DialogResult.Yes)
                         {
+                            // The status "2" is written to the loaded record once confirmed. It is
+                            // the value sent as as_fpzt and later stored locally.
+                            zhty.FPZT = "2";
                             // The issued-invoice void takes its timestamp from Getzfrq, while the
                             // blank voids below format the current time directly. All three send
                             // 14 digits in yyyyMMddHHmmss form.

@@ -263,12 +263,12 @@ namespace Mars.BusiForms
                         // flag left from an earlier query when this reload came back without data.
                         if (ZF_BZ == 1 && zhty != null && list != null)
                         {
-                            // Status 2 is what goes out as as_fpzt and is handed to InsertTyjdfp.
-                            // It is set on the loaded object before the clerk confirms.
-                            zhty.FPZT = "2";
                             result = MessageBox.Show("确定要作废该发票吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                             if (result == DialogResult.Yes)
                             {
+                                // Status 2 is what goes out as as_fpzt and is handed to InsertTyjdfp.
+                                // It is set on the loaded object once the clerk confirms.
+                                zhty.FPZT = "2";
                                 // Void time as 14 digits, yyyyMMddHHmmss. This branch takes it
                                 // from Getzfrq; the range and blank branches format the clock
                                 // directly.

@@ -295,13 +295,11 @@ namespace Mars.BusiForms
                         //1.作废已开具发票
                         if (ZF_BZ == 1 && zhty != null && list != null)
                         {
-                            // Status "2" goes to the server as as_fpzt and into the as_fpxx row.
-                            // It is set before the prompt, so it is also set on zhty if the user
-                            // declines.
-                            zhty.FPZT = "2";
                             dr = MessageBox.Show("确定要作废该发票吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                             if (dr == DialogResult.Yes)
                             {
+                                // Status "2" goes to the server as as_fpzt and into the as_fpxx row.
+                                zhty.FPZT = "2";
                                 // The issued-invoice void takes its date from zfbiz.Getzfrq. The
                                 // blank voids below format Sys_Timer.CurTime directly.
                                 string zfrq = string.Format("{0:yyyyMMddHHmmss}", zfbiz.Getzfrq(Sys_Timer.CurTime));
@@ -717,10 +715,9 @@ namespace Mars.BusiForms
                 cboZFFPDM.Location = new Point(230, 3);
                 int year = Sys_Timer.CurTime.Year;
                 int month = Sys_Timer.CurTime.Month;
-                // Replaces the initial short-date value with year, "-", month and "%". The month
-                // is not zero-padded, so month 7 gives "-7%", not "-07%". This is the filter used
-                // to fill the number list.
-                time = year + "-" + month + "%";
+                // Replaces the initial short-date value with year, "-", the zero-padded month and
+                // "%". This is the filter used to fill the number list.
+                time = month < 10 ? year + "-0" + month + "%" : year + "-" + month + "%";
                 // Without any invoice codes the whole screen is disabled.
                 if (!zfbiz.LoadFPDM(fpzlbm, nsrbm, ccode, cboZFFPDM, cboZFFPDM, 2))
                 {

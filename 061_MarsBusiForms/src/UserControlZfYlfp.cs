@@ -325,15 +325,13 @@ namespace Mars.BusiForms
                         this.Getfpstate();
                         if (ZF_BZ == 1 && zhty != null && list != null) //正常作废
                         {
-                            // Status "2" is set before confirmation and is what goes out as
-                            // as_fpzt. If the clerk answers No, zhty keeps it until the next
-                            // lookup builds a new one.
-                            zhty.FPZT = "2";
                             //add 2014/08/20 弹出警示框
                             dr = MessageBox.Show("确定要作废该发票吗？", "提示",
                                    MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                             if (dr == System.Windows.Forms.DialogResult.Yes)
                             {
+                                // Status "2" is set once confirmed and is what goes out as as_fpzt.
+                                zhty.FPZT = "2";
                                 // The void date comes from Getzfrq applied to the current time,
                                 // while the blank paths format the clock directly.
                                 string bcrq = string.Format("{0:yyyyMMddHHmmss}", zfbiz.Getzfrq(Sys_Timer.CurTime));

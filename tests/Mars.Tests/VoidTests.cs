@@ -58,11 +58,14 @@ namespace Mars.Tests
                 "44030000000000101", fpzlbm, "0", kprq.Year, kprq.Month, 0);
         }
 
-        /// <summary>Picks code/number on a void screen (blank mode and end number when given) and presses 作废 (lblSave).</summary>
+        /// <summary>Picks code/number on a void screen (blank mode with its end number when given) and presses 作废 (lblSave).</summary>
         private static void Void(Control screen, string fphm, bool blank = false, string fpzh = "")
         {
-            if (blank) ScreenHost.Field<CheckBox>(screen, "chbZFLX").Checked = true;
-            ScreenHost.Field<TextBox>(screen, "txtZFFPZH").Text = fpzh;
+            if (blank)
+            {
+                ScreenHost.Field<CheckBox>(screen, "chbZFLX").Checked = true;
+                ScreenHost.Field<TextBox>(screen, "txtZFFPZH").Text = fpzh;
+            }
             ComboBox hm = ScreenHost.Field<ComboBox>(screen, "cboZFFPHM");
             if (hm.Items.Contains(fphm)) hm.SelectedItem = fphm;
             else hm.Text = fphm;
@@ -204,6 +207,60 @@ namespace Mars.Tests
             }
             Assert.Equal("1", ServerState("144031600211", "00000001"));
             Assert.Equal("1", LocalState("wlfp_fpk_zhty", "144031600211", "00000001"));
+        }
+
+        [Fact]
+        public void ANumberTypedInIsVoided()
+        {
+            string[][] kinds = { new[] { "51", "144031600211", "00000001" }, new[] { "55", "144031601011", "00000001" }, new[] { "52", "144031600911", "00000001" },
+                new[] { "50", "144031601111", "00000001" }, new[] { "50", "144031601111", "00000002" }, new[] { "50", "144031601111", "00000003" } };
+            foreach (string[] k in kinds) Issued(k[0], k[1], k[2], 5m, Sys_Timer.CurTime);
+            Control[] screens = { new Mars.BusiForms.UserControlZfJP(Clerk()), new Mars.BusiForms.UserControlZfescfp(Clerk()), new Mars.BusiForms.UserControlZfYlfp(Clerk()),
+                new Mars.BusiForms.UserControlZfBxyfp(Clerk()), new global::InternationalShippingVoidControl(Clerk()), new Mars.BusiForms.UserControlZFTempBxyfp(Clerk()) };
+            for (int i = 0; i < screens.Length; i++)
+                using (ScreenHost host = new ScreenHost(screens[i]))
+                {
+                    // Typed into the number box, not picked: the box picks it when the confirm box takes the focus.
+                    ComboBox hm = ScreenHost.Field<ComboBox>(screens[i], "cboZFFPHM");
+                    hm.Focus();
+                    ((TextBox)typeof(ComboBox).GetField("textbox_ctrl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(hm)).SelectedText = kinds[i][2];
+                    screens[i].GetType().GetMethod("zf_click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screens[i], new object[] { ScreenHost.Field<Label>(screens[i], "lblSave"), EventArgs.Empty });
+                    Assert.Contains(host.Shown, t => t.Contains("发票作废成功"));
+                    Assert.Equal("2", ServerState(kinds[i][1], kinds[i][2]));
+                    Assert.Equal("2", LocalState("wlfp_fpk_zhty", kinds[i][1], kinds[i][2]));
+                }
+        }
+
+        [Fact]
+        public void AnIssuedInvoiceIsVoidedAfterABlankRangeOnTheFreightScreen()
+        {
+            Issued("50", "144031601111", "00000003", 5m, Sys_Timer.CurTime);
+            Mars.BusiForms.UserControlZfYsyfp screen = new Mars.BusiForms.UserControlZfYsyfp(Clerk());
+            using (ScreenHost host = new ScreenHost(screen))
+            {
+                Void(screen, "00000010", true, "00000012");
+                Void(screen, "00000003");
+                Assert.DoesNotContain(host.Shown, t => t.Contains("00000003—00000012"));
+            }
+            Assert.Equal("3", ServerState("144031601111", "00000012"));
+            Assert.Equal("2", ServerState("144031601111", "00000003"));
+        }
+
+        [Fact]
+        public void TheInsuranceAgencyScreenOffersThisMonthsInvoicesInJuly()
+        {
+            Sys_Timer.Set_CurTime("2026-07-05 10:00:00");
+            try
+            {
+                Issued("50", "144031601111", "00000001", 5m, Sys_Timer.CurTime);
+                Mars.BusiForms.UserControlZFTempBxyfp screen = new Mars.BusiForms.UserControlZFTempBxyfp(Clerk());
+                using (new ScreenHost(screen))
+                    Assert.True(ScreenHost.Field<ComboBox>(screen, "cboZFFPHM").Items.Contains("00000001"));
+            }
+            finally
+            {
+                Sys_Timer.Set_CurTime(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            }
         }
     }
 }

@@ -255,12 +255,12 @@ namespace Mars.BusiForms
 
                         if (this.ZF_BZ == 1 && bdcja != null && list != null)
                         {
-                            // The status is set before the header rows are built, so both as_fpzt
-                            // and the local record carry "2".
-                            bdcja.FPZT = "2";
                             dr = MessageBox.Show("确定要作废该发票吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                             if (dr == DialogResult.Yes)
                             {
+                                // The status is set once the clerk confirms, before the header rows are
+                                // built, so both as_fpzt and the local record carry "2".
+                                bdcja.FPZT = "2";
                                 // The void date comes from zfbiz.Getzfrq here, while both blank
                                 // branches use the current time directly.
                                 string zfrq = string.Format("{0:yyyyMMddHHmmss}", zfbiz.Getzfrq(Brivonor.Util.Sys_Timer.CurTime));
