@@ -537,6 +537,7 @@ namespace Mars.BusiForms
                 chbZFLX.Checked = false;
                 lblfpzh.Visible = false;
                 txtZFFPZH.Visible = false;
+                txtZFFPZH.Text = TI_SHI_NULL;
                 picSave.Enabled = true;
                 lblSave.Enabled = true;
                 txtBZ.Text = "";
