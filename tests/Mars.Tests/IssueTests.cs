@@ -308,7 +308,7 @@ namespace Mars.Tests
                 TextBox payer = ScreenHost.Field<TextBox>(screen, "txtFKDW");
                 payer.Text = "示例单位乙";
                 payer.ForeColor = System.Drawing.Color.Black;
-                Item(screen, 1, "办公用品", "8", "3", "panelKJJP");
+                Item(screen, 1, "日用百货", "8", "3", "panelKJJP");
                 ScreenHost.Click(screen, "lblSave_Click");
                 ScreenHost.Field<TextBox>(screen, "txtMBMC").Text = "JP1";
                 Press(screen, "c_Click", "pictureBoxSaveMB");
