@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
@@ -173,13 +174,13 @@ namespace Mars.Tests
                 Assert.Equal("2", ScreenHost.Field<Control>(form, "input1").Text);
             }
         }
-            /// <summary>Sets the clerk's screen saver: on, locking after 0 idle minutes, with this password.</summary>
-        private void ScreenSaver(string pwd)
+            /// <summary>Sets the clerk's screen saver: on, locking after time idle minutes, with this password.</summary>
+        private void ScreenSaver(string pwd, string time = "0")
         {
             XmlDocument x = new XmlDocument();
             x.Load(screensavers);
             XmlElement screen = x.CreateElement("screen");
-            foreach (string[] a in new[] { new[] { "nsrbm", Clerk }, new[] { "time", "0" }, new[] { "pwd", pwd }, new[] { "now", "0" }, new[] { "isScreenUsed", "1" } })
+            foreach (string[] a in new[] { new[] { "nsrbm", Clerk }, new[] { "time", time }, new[] { "pwd", pwd }, new[] { "now", "0" }, new[] { "isScreenUsed", "1" } })
                 screen.SetAttribute(a[0], a[1]);
             x.SelectSingleNode("//Screensaves").RemoveAll();
             x.SelectSingleNode("//Screensaves").AppendChild(screen);
@@ -209,8 +210,8 @@ namespace Mars.Tests
             return said;
         }
 
-        [Fact]
-        public void UnlockTakesTheScreenPasswordElseTheLoginPasswordElseThePin()
+        /// <summary>A main window logged in (status 1, PIN 8888 in its login dialog) whose idle check can lock it.</summary>
+        private static FormMain Lockable()
         {
             FormMain fm = new FormMain();
             GC.SuppressFinalize(fm);
@@ -225,7 +226,13 @@ namespace Mars.Tests
             ScreenHost.Field<Label>(fm, "labelStatus").Text = "公司名称:深圳市示例商贸有限公司";
             LastInputTime.GetLastInputTime();
             System.Threading.Thread.Sleep(20);
+            return fm;
+        }
 
+        [Fact]
+        public void UnlockTakesTheScreenPasswordElseTheLoginPasswordElseThePin()
+        {
+            FormMain fm = Lockable();
             ScreenSaver("lock123");
             Assert.Equal(new[] { "refused 111111", "unlocked by lock123" }, IdleLockThenTry(fm, "111111", "lock123"));
             Assert.True(fm.Visible);
@@ -235,6 +242,28 @@ namespace Mars.Tests
 
             fm.selfInfo.status = 2;
             Assert.Equal(new[] { "refused 111111", "unlocked by 8888" }, IdleLockThenTry(fm, "111111", "8888"));
+        }
+
+        [Fact]
+        public void IdleLockComesAfterTheSavedMinutesAndAfterTenOnlyWhenNoneAreSaved()
+        {
+            FormMain fm = Lockable();
+            // Eleven minutes without input: the idle clock put back.
+            Stopwatch idle = (Stopwatch)typeof(LastInputTime).GetField("idle", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            typeof(Stopwatch).GetField("elapsed", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(idle, 11 * 60 * Stopwatch.Frequency);
+            try
+            {
+                ScreenSaver("lock123", "30");
+                Assert.Empty(IdleLockThenTry(fm, "lock123", "lock123"));
+                ScreenSaver("lock123", "10");
+                Assert.Equal(new[] { "unlocked by lock123" }, IdleLockThenTry(fm, "lock123", "lock123"));
+                ScreenSaver("lock123", "");
+                Assert.Equal(new[] { "unlocked by lock123" }, IdleLockThenTry(fm, "lock123", "lock123"));
+            }
+            finally
+            {
+                idle.Restart();
+            }
         }
             [Fact]
         public void BindingTabOpensTheServicesLoginPanelWhichKeepsTheAccountInUserXml()

@@ -3090,7 +3090,7 @@ namespace Mars
                             UnlockProcess();
                         }
                     }
-                    if (time > 600000)
+                    else if (time > 600000)
                     {
                         SLockState = true;
                         LockProcess();
