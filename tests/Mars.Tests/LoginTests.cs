@@ -8,8 +8,11 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Brivonor.Bussiness.BussPackage;
+using Brivonor.Bussiness.CA;
 using Brivonor.Bussiness.Controls;
 using Brivonor.Communicate;
+using Brivonor.Entity;
 using Xunit;
 
 namespace Mars.Tests
@@ -27,6 +30,8 @@ namespace Mars.Tests
         private readonly List<string> dialogs = new List<string>();
         private volatile bool watching = true;
         private volatile string retryPassword;
+        /// <summary>The answers to 登录方式选择 (CA login, server unreachable), in turn.</summary>
+        private readonly Queue<DialogResult> ways = new Queue<DialogResult>();
         private readonly Thread watcher;
         private readonly string servers;
 
@@ -75,18 +80,22 @@ namespace Mars.Tests
                     lock (dialogs)
                         dialogs.Add(f is FormLogin ? "FormLogin" : (string)msgBox.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
                     FormLogin login = f as FormLogin;
-                    if (login == null) f.Invoke(new Action(f.Close));
+                    if (login == null && f.Text == "登录方式选择" && ways.Count > 0) f.Invoke(new Action(() => f.DialogResult = ways.Dequeue()));
+                    else if (login == null) f.Invoke(new Action(f.Close));
                     else f.Invoke(new Action(() => { login.txt2.Text = retryPassword; login.AcceptButton.PerformClick(); }));
                 }
             }
         }
 
         /// <summary>The main window as the program has it before the login: loaded (Load runs on the first Show), its start timer, which would open the login dialog, stopped.</summary>
-        private static FormMain Loaded()
+        private FormMain Loaded()
         {
             FormMain fm = Unfinalized();
             fm.Show();
             ((System.Windows.Forms.Timer)typeof(FormMain).GetField("timerstart", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fm)).Stop();
+            // The user centre (FormMain_Load read xml/user_data.xml): this test's server too.
+            ClassUserInfo.ServerIP_user = IPAddress.Loopback;
+            ClassUserInfo.ServerPort_user = port;
             return fm;
         }
 
@@ -98,14 +107,95 @@ namespace Mars.Tests
             return fm;
         }
 
-        private void NewLogin(FormMain fm, string user, string pwd)
+        private void NewLogin(FormMain fm, string user, string pwd, int status = 1, string pin = "", int at = 0)
         {
-            fm.selfInfo.status = 1;
-            // The user centre (FormMain_Load read xml/user_data.xml): this test's server too.
-            ClassUserInfo.ServerIP_user = IPAddress.Loopback;
-            ClassUserInfo.ServerPort_user = port;
+            fm.selfInfo.status = status;
             typeof(FormMain).GetMethod("New_login", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(fm, new object[] { "本机-127.0.0.1-" + port, user, pwd, "", true });
+                .Invoke(fm, new object[] { "本机-127.0.0.1-" + (at == 0 ? port : at), user, pwd, pin, true });
+        }
+
+        private static void Run(FormMain fm, string handler)
+        {
+            typeof(FormMain).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fm, new object[] { null, EventArgs.Empty });
+        }
+
+        private static void SetLoginDialog(FormMain fm, FormLogin login)
+        {
+            typeof(FormMain).GetField("f", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(fm, login);
+        }
+
+        private void Publish(int id)
+        {
+            server.Execute("insert into xtxx (xtxxdm, xxxslx, xxbt, xxnr, xscs, xxyxqq, xxyxqz) values (@p0, '01', '通知', '消息', '1', '2000-01-01 00:00:00', '2099-12-31 23:59:59')", id);
+        }
+
+        [Fact]
+        public void EachSystemMessageIsStoredOnceAndANewOneComesWithTheTimer()
+        {
+            Publish(7);
+            FormMain fm = Loaded();
+            FormLogin login = new FormLogin(fm.selfInfo);
+            login.txt1.Text = "44030000000000101";
+            SetLoginDialog(fm, login);
+            retryPassword = "111111";
+            // The start timer's tick: the login dialog, answered, then the system messages.
+            Run(fm, "timerstart_Tick");
+            System.Windows.Forms.Timer check = (System.Windows.Forms.Timer)typeof(FormMain).GetField("timerCheckOnlinState", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fm);
+            Assert.True(check.Enabled);
+            Assert.Equal(600000, check.Interval);
+            check.Stop();
+
+            Run(fm, "timerCheckOnlinState_Tick");
+            Publish(8);
+            Run(fm, "timerCheckOnlinState_Tick");
+            DataTable stored = new OleDbHelper().GetDataSet("select xtxxdm from wlfp_xtxxb order by xtxxdm").Tables[0];
+            Assert.Equal(new[] { "7", "8" }, stored.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+        }
+
+        [Fact]
+        public void CaLoginWithTheServerUnreachableTriesAgainOnYesAndGoesOfflineOnNo()
+        {
+            string keyDir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(keyDir);
+            foreach (string k in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UsbKey")))
+                File.Copy(k, Path.Combine(keyDir, Path.GetFileName(k)));
+            Environment.SetEnvironmentVariable("MARS_USBKEY", keyDir);
+            try
+            {
+                FormMain fm = Loaded();
+                // The key bound to the taxpayer's own clerk; a CA login online stores the login replies on it.
+                ClassUserInfo.ServerIP = IPAddress.Loopback;
+                ClassUserInfo.ServerPort = port;
+                CaUtility.OpenDevice();
+                CaUtility.Base_PinVerify("123456");
+                BussStruct bs = new BussStruct { bussid = "87223", datacol = new[] { new[] { "as_userid" } }, data = new[] { new[] { "as_userid", "440300000000001" } } };
+                BussStruct bound = new BussSend(fm.selfInfo).MsgSend(ref bs, true);
+                Assert.Equal("", CaUtility.Base_UpdateAuthData(87223, bound.Init_retmsg, bound.Init_casign));
+                FormLogin login = new FormLogin(fm.selfInfo);
+                login.rb_ca_online.Checked = true;
+                SetLoginDialog(fm, login);
+                NewLogin(fm, "", "", 2, "123456");
+
+                TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+                l.Start();
+                int closed = ((IPEndPoint)l.LocalEndpoint).Port;
+                l.Stop();
+                login.fs = "本机-127.0.0.1-" + closed;
+                login.pincode = "123456";
+                ways.Enqueue(DialogResult.Yes);
+                ways.Enqueue(DialogResult.No);
+                lock (dialogs) dialogs.Clear();
+                NewLogin(fm, "", "", 2, "123456", closed);
+
+                Assert.Equal(2, dialogs.Count(d => d.Contains("〖是〗：继续尝试登录到服务器")));
+                Assert.Equal(3, fm.selfInfo.status);
+                Assert.Equal("深圳市示例商贸有限公司", fm.selfInfo.Nsr_nsrmc);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("MARS_USBKEY", null);
+                Directory.Delete(keyDir, true);
+            }
         }
 
         [Fact]

@@ -865,7 +865,7 @@ namespace Mars
                         username = f.username;
                         pwd = f.pwd;
                         pincode = f.pincode;
-                        selfInfo.status = 3; 
+                        if (f.rb_ca_offline.Checked) selfInfo.status = 3;
 
                         New_login(fs, username, pwd, pincode, true);
                     }
@@ -2127,7 +2127,7 @@ namespace Mars
                                  };
             bs.data = new string[][]{
                                   new string[] { "as_userid", selfInfo.Kpy_ccode }, 
-                                  new string[] { "as_xtxxdm", "0" },                                 
+                                  new string[] { "as_xtxxdm", onemaxid },                             
                                   new string[] { "as_dmpre", "1"},
                                    new string[]{"as_onlygetmaxid","0"}
                               };
@@ -2188,6 +2188,7 @@ namespace Mars
             if (selfInfo.sysVar.TryGetValue("GetSysMsgInterval", out time))
                 timerCheckOnlinState.Interval = Convert.ToInt32(time) * 1000;
             CheckOnlineState();
+            timerCheckOnlinState.Start();
 
         }
 
