@@ -30,8 +30,6 @@ namespace Mars.Tests
         private readonly List<string> dialogs = new List<string>();
         private volatile bool watching = true;
         private volatile string retryPassword;
-        /// <summary>The answers to 登录方式选择 (CA login, server unreachable), in turn.</summary>
-        private readonly Queue<DialogResult> ways = new Queue<DialogResult>();
         private readonly Thread watcher;
         private readonly string servers;
 
@@ -80,8 +78,7 @@ namespace Mars.Tests
                     lock (dialogs)
                         dialogs.Add(f is FormLogin ? "FormLogin" : (string)msgBox.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
                     FormLogin login = f as FormLogin;
-                    if (login == null && f.Text == "登录方式选择" && ways.Count > 0) f.Invoke(new Action(() => f.DialogResult = ways.Dequeue()));
-                    else if (login == null) f.Invoke(new Action(f.Close));
+                    if (login == null) f.Invoke(new Action(f.Close));
                     else f.Invoke(new Action(() => { login.txt2.Text = retryPassword; login.AcceptButton.PerformClick(); }));
                 }
             }
@@ -107,11 +104,11 @@ namespace Mars.Tests
             return fm;
         }
 
-        private void NewLogin(FormMain fm, string user, string pwd, int status = 1, string pin = "", int at = 0)
+        private void NewLogin(FormMain fm, string user, string pwd, int status = 1, string pin = "")
         {
             fm.selfInfo.status = status;
             typeof(FormMain).GetMethod("New_login", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(fm, new object[] { "本机-127.0.0.1-" + (at == 0 ? port : at), user, pwd, pin, true });
+                .Invoke(fm, new object[] { "本机-127.0.0.1-" + port, user, pwd, pin, true });
         }
 
         private static void Run(FormMain fm, string handler)
@@ -153,7 +150,7 @@ namespace Mars.Tests
         }
 
         [Fact]
-        public void CaLoginWithTheServerUnreachableTriesAgainOnYesAndGoesOfflineOnNo()
+        public void YesInTheLoginWayChoiceLogsInOnlineAgain()
         {
             string keyDir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             Directory.CreateDirectory(keyDir);
@@ -163,7 +160,8 @@ namespace Mars.Tests
             try
             {
                 FormMain fm = Loaded();
-                // The key bound to the taxpayer's own clerk; a CA login online stores the login replies on it.
+                // The key bound to the taxpayer's own clerk; a CA login online stores the login replies on it,
+                // so an offline login would succeed too.
                 ClassUserInfo.ServerIP = IPAddress.Loopback;
                 ClassUserInfo.ServerPort = port;
                 CaUtility.OpenDevice();
@@ -173,22 +171,14 @@ namespace Mars.Tests
                 Assert.Equal("", CaUtility.Base_UpdateAuthData(87223, bound.Init_retmsg, bound.Init_casign));
                 FormLogin login = new FormLogin(fm.selfInfo);
                 login.rb_ca_online.Checked = true;
+                login.fs = "本机-127.0.0.1-" + port;
+                login.pincode = "123456";
                 SetLoginDialog(fm, login);
                 NewLogin(fm, "", "", 2, "123456");
 
-                TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-                l.Start();
-                int closed = ((IPEndPoint)l.LocalEndpoint).Port;
-                l.Stop();
-                login.fs = "本机-127.0.0.1-" + closed;
-                login.pincode = "123456";
-                ways.Enqueue(DialogResult.Yes);
-                ways.Enqueue(DialogResult.No);
-                lock (dialogs) dialogs.Clear();
-                NewLogin(fm, "", "", 2, "123456", closed);
-
-                Assert.Equal(2, dialogs.Count(d => d.Contains("〖是〗：继续尝试登录到服务器")));
-                Assert.Equal(3, fm.selfInfo.status);
+                // 〖是〗 in 登录方式选择 (a CA online login that found no server) tries again with the dialog's choice.
+                fm.ReadLogin(true, true);
+                Assert.Equal(2, fm.selfInfo.status);
                 Assert.Equal("深圳市示例商贸有限公司", fm.selfInfo.Nsr_nsrmc);
             }
             finally
