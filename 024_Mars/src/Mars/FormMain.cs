@@ -2860,7 +2860,7 @@ namespace Mars
                             decimal dec;
                             if (!selfInfo.sdhAuth.Id_dzkpxe.TryGetValue(selfInfo.sdhAuth.Is_fpzlbm[i], out dec)) dec = 0;
                             infomation += "[   " + selfInfo.sdhAuth.Is_fpzlbm[i] + "   ]<"
-                                    + Ykpze(selfInfo.sdhAuth.Is_fpzlbm[i], selfInfo.sdhAuth.Is_zmdm[i]).ToString("N").PadLeft(14) + "><"
+                                    + WlfpBIZ.Ykpze(selfInfo.Kpy_ccode, selfInfo.sdhAuth.Is_fpzlbm[i], selfInfo.sdhAuth.Is_zmdm[i]).ToString("N").PadLeft(14) + "><"
                                     + selfInfo.sdhAuth.Id_kkfsje[i].ToString("N").PadLeft(14) + "><"
                                     + dec.ToString("N").PadLeft(14) + ">\r\n";
                         }
@@ -2897,19 +2897,6 @@ namespace Mars
             {
                 _log.Error(ex);
                 MessageBox.Show(ex.ToString());
-            }
-        }
-
-        /// <summary>What the clerk issued this month on kind fpzlbm, sub-item zmdm (local kprycqx.YKPZE).</summary>
-        private decimal Ykpze(string fpzlbm, string zmdm)
-        {
-            using (System.Data.OleDb.OleDbConnection conn = DBClass.GetConnection())
-            {
-                conn.Open();
-                System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand("select sum(YKPZE) from kprycqx where CCODE = ? and FPZLBM = ? and ZMDM = ?", conn);
-                foreach (string v in new[] { selfInfo.Kpy_ccode, fpzlbm, zmdm }) cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("?", v));
-                using (System.Data.OleDb.OleDbDataReader r = cmd.ExecuteReader())
-                    return r.Read() && !(r[0] is DBNull) ? Convert.ToDecimal(r[0]) : 0;
             }
         }
 

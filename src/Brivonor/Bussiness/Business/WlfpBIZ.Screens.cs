@@ -287,6 +287,13 @@ namespace Brivonor.Bussiness.Business
             return Table("select * from wlfp_fpmx_zhty where FPDM = ? and FPHM = ? order by ISERIAL", fpdm, fphm);
         }
 
+        /// <summary>What clerk ccode issued this month on kind fpzlbm, sub-item zmdm (local kprycqx.YKPZE; F12).</summary>
+        public static decimal Ykpze(string ccode, string fpzlbm, string zmdm)
+        {
+            object v = Table("select sum(YKPZE) from kprycqx where CCODE = ? and FPZLBM = ? and ZMDM = ?", ccode, fpzlbm, zmdm).Rows[0][0];
+            return v is DBNull ? 0 : Convert.ToDecimal(v);
+        }
+
         private static DataTable Table(string sql, params object[] args)
         {
             DataTable dt = new DataTable();
