@@ -368,6 +368,7 @@ namespace Mars.BusiForms
                         item.Cdeje = Convert.ToDecimal(data[i][19].ToString());
                     }
                     item.Jsxm = data[i][6].ToString();
+                    item.EXTPROP1 = data[i][13].ToString();
                     // decimal.Parse throws on an empty or non-numeric price, which abandons the
                     // whole import before anything is saved.
                     item.Price = decimal.Parse(data[i][9].ToString());

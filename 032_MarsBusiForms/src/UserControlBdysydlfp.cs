@@ -421,6 +421,7 @@ namespace Mars.BusiForms
                     {
                         pm.Cdeje = Convert.ToDecimal(data[i][19].ToString());
                     }
+                    pm.EXTPROP1 = data[i][13].ToString();
                     // Tax item and price are taken only when column 6 holds text after trimming.
                     if (data[i][6].ToString().Trim().Length > 0 && data[i][6].ToString().Trim() != " ")
                     {

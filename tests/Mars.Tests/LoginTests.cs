@@ -129,7 +129,7 @@ namespace Mars.Tests
         [Fact]
         public void EachSystemMessageIsStoredOnceAndANewOneComesWithTheTimer()
         {
-            Publish(7);
+            Publish(9);
             FormMain fm = Loaded();
             FormLogin login = new FormLogin(fm.selfInfo);
             login.txt1.Text = "44030000000000101";
@@ -143,10 +143,12 @@ namespace Mars.Tests
             check.Stop();
 
             Run(fm, "timerCheckOnlinState_Tick");
-            Publish(8);
+            Publish(10);
             Run(fm, "timerCheckOnlinState_Tick");
             DataTable stored = new OleDbHelper().GetDataSet("select xtxxdm from wlfp_xtxxb order by xtxxdm").Tables[0];
-            Assert.Equal(new[] { "7", "8" }, stored.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+            Assert.Equal(new[] { "9", "10" }, stored.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+            // The id 77777 asks after: the highest stored one, not the greatest as text.
+            Assert.Equal("10", ClientSysMsgDeal.GetUserMaxId(fm.selfInfo.Nsrbm, fm.selfInfo.Kpy_ccode));
         }
 
         [Fact]
