@@ -492,7 +492,7 @@ namespace ClassLibrarySurveys
                     {
                         if (objctrl.Name == "checkBox32")
                         {
-                            item = item + "有:" + ReplaceSeq(txtComplain.Text.Trim()) + "&";
+                            item = item + objctrl.Text.Trim().Substring(0, 3) + "有:" + ReplaceSeq(txtComplain.Text.Trim()) + "&";
                         }
                         else
                         {
