@@ -66,7 +66,7 @@ namespace Mars.BusiForms
                 this.lblHJDX.Text = zhty.HJDX;
                 this.lblHJXX.Text = Convert.ToString(zhty.HJJE);
                 // The remark box stays hidden unless the remark has non-blank text.
-                if (zhty.BZ.ToString().Trim().Length > 0)
+                if (zhty.BZ != null && zhty.BZ.ToString().Trim().Length > 0)
                 {
                     this.txtBZ.Visible = true;
                     this.txtBZ.Text = zhty.BZ;
