@@ -194,7 +194,7 @@ namespace Mars.BusiForms
                     for (int j = 0; j < mxBean.Count; j++)
                     {
                         // Only slots 1 to 3 exist. Once row passes 3, Find returns an empty array
-                        // and [0] throws, which the catch below logs. Slots already filled stay on
+                        // and [0] throws, which the catch below logs and reports. Slots already filled stay on
                         // screen and the blanking loop is skipped.
                         TextBox txtTDH = (TextBox)this.panelGjhyysdl.Controls.Find("txtTDH" + row, false)[0]; //提单号
                         TextBox txtFYMX = (TextBox)this.panelGjhyysdl.Controls.Find("txtFYMX" + row, false)[0]; //费用明细
@@ -252,6 +252,7 @@ namespace Mars.BusiForms
             catch (Exception ee)
             {
                 _log.Error(ee);
+                MessageBox.Show(this, "发票信息未能完整显示：" + ee.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
