@@ -108,7 +108,7 @@ namespace Mars.BusiForms
             // i is the next free display row and j the data row. The two drift apart when a long
             // item name takes more than one row.
             int i = 1;
-            for (int j = 1; j <= dt.Rows.Count; j++)
+            for (int j = 1; j <= dt.Rows.Count && i <= 5; j++)
             {
                 TextBox TextBoxPm = (TextBox)panelKJJP.Controls.Find("txtPM" + i, false)[0];
                 TextBox TextBoxDj = (TextBox)panelKJJP.Controls.Find("txtDJ" + i, false)[0];
@@ -145,7 +145,7 @@ namespace Mars.BusiForms
                 {
                     i = i + 4;
                 }
-                else if (TextBoxPm.Text.Trim().Length >= TEXT_LEN * 4 + 1 && TextBoxPm.Text.Trim().Length <= TEXT_LEN * 5)
+                else if (TextBoxPm.Text.Trim().Length >= TEXT_LEN * 4 + 1)
                 {
                     i = i + 5;
                 }
@@ -458,8 +458,14 @@ namespace Mars.BusiForms
                             // because printDocument1 lives on selfInfo and is shared. Leaving it
                             // attached would add one more handler on every print.
                             selfInfo.printDocument1.PrintPage += new PrintPageEventHandler(printDocument1_PrintPage);
-                            selfInfo.printDocument1.Print();
-                            selfInfo.printDocument1.PrintPage -= new PrintPageEventHandler(printDocument1_PrintPage);
+                            try
+                            {
+                                selfInfo.printDocument1.Print();
+                            }
+                            finally
+                            {
+                                selfInfo.printDocument1.PrintPage -= new PrintPageEventHandler(printDocument1_PrintPage);
+                            }
                        }
                         else
                         {
