@@ -376,9 +376,9 @@ namespace Mars.Business.BIZ
             int a = -1;
             OleDbDataReader reader = null;
             // What is left is the taxpayer total minus the sum already given to operators for this
-            // invoice type and tax item. The join has only the type in common, so the taxpayer
-            // filter comes only from the caller's codes.
-            string sqlcmd = string.Format("SELECT (n.hczs-sum(k.hczs)) as zs,(n.hcje-sum(k.hcje)) as je,(n.hcfsje-sum(k.hcfsje)) as fsje FROM kprycqx k,nsrhcqx n where k.fpzlbm=n.fpzlbm and k.fpzlbm='{0}' and k.zmdm='{1}'",EscapeSql(fpzlbm),EscapeSql(zmdm));
+            // invoice type and tax item. Each allocation is paired with the taxpayer whose code
+            // starts its operator code.
+            string sqlcmd = string.Format("SELECT (n.hczs-sum(k.hczs)) as zs,(n.hcje-sum(k.hcje)) as je,(n.hcfsje-sum(k.hcfsje)) as fsje FROM kprycqx k,nsrhcqx n where k.fpzlbm=n.fpzlbm and k.ccode like n.nsrbm+'%' and k.fpzlbm='{0}' and k.zmdm='{1}' group by n.nsrbm,n.hczs,n.hcje,n.hcfsje",EscapeSql(fpzlbm),EscapeSql(zmdm));
             try
             {
 
@@ -397,7 +397,7 @@ namespace Mars.Business.BIZ
                 }
                 // Return codes: 0 when the count and both amounts all exceed what is left, 1 when
                 // the count exceeds, 2 when the amount exceeds, 3 when the other amount exceeds,
-                // -1 when none exceed or the query failed. For example, 10 left and 12 requested,
+                // -1 when none exceed, and 0 when the query failed. For example, 10 left and 12 requested,
                 // with both amounts within their limits, returns 1.
                 if (hczs > zs && hcje > je && hcfsje > fsje)
                 {
@@ -419,6 +419,7 @@ namespace Mars.Business.BIZ
             catch (Exception ex)
             {
                 _log.Error(ex);
+                a = 0;
 
             }
             finally
