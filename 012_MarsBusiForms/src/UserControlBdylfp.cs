@@ -452,11 +452,17 @@ namespace Mars.BusiForms
                         {
                             //打印发票
                             selfInfo.printDocument1.PrintPage += new PrintPageEventHandler(printDocument1_PrintPage);
-                            selfInfo.printDocument1.Print();
-                            // Print runs synchronously, so the handler can be removed right after
-                            // it. Without the removal, every further click would add one more
-                            // handler, and the page would be drawn once per handler.
-                            selfInfo.printDocument1.PrintPage -= new PrintPageEventHandler(printDocument1_PrintPage);
+                            try
+                            {
+                                selfInfo.printDocument1.Print();
+                            }
+                            finally
+                            {
+                                // Print runs synchronously, so the handler can be removed right after
+                                // it. Without the removal, every further click would add one more
+                                // handler, and the page would be drawn once per handler.
+                                selfInfo.printDocument1.PrintPage -= new PrintPageEventHandler(printDocument1_PrintPage);
+                            }
                         }
                         else
                         {
