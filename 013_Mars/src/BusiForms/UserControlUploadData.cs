@@ -88,7 +88,7 @@ namespace Mars.BusiForms
                 {
                     try
                     {
-                        w_waiting.Close();
+                        w_waiting.CloseWindow();
                     }
                     catch (Exception ex1)
                     {
@@ -104,7 +104,7 @@ namespace Mars.BusiForms
                 {
                     try
                     {
-                        w_waiting.Close();
+                        w_waiting.CloseWindow();
                     }
                     catch (Exception ex1)
                     {
@@ -259,7 +259,7 @@ namespace Mars.BusiForms
             {
                 // Index 1 is taken as the invoice code column, the same as Cells[1] in
                 // btnUpload_Click.
-                String fpbm = dataGridViewX1.SelectedCells[1].Value.ToString();
+                String fpbm = dataGridViewX1.CurrentRow.Cells[1].Value.ToString();
                 alst.Clear();
                 if(!upbiz.IsUpload(fpbm,selfInfo.Nsrbm,selfInfo.Kpy_ccode))
                 {
