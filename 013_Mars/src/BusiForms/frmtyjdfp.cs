@@ -772,8 +772,14 @@ namespace Mars.BusiForms
                 // printDocument1 belongs to the shared user info, so it would otherwise pile up
                 // handlers.
                 selfInfo.printDocument1.PrintPage += printDocument1_PrintPage;
-                selfInfo.printDocument1.Print();
-                selfInfo.printDocument1.PrintPage -= printDocument1_PrintPage;
+                try
+                {
+                    selfInfo.printDocument1.Print();
+                }
+                finally
+                {
+                    selfInfo.printDocument1.PrintPage -= printDocument1_PrintPage;
+                }
             }
             catch (InvalidPrinterException ex)
             {
