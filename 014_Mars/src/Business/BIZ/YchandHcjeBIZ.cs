@@ -67,7 +67,7 @@ namespace Mars.Business.BIZ
             try
             {
                 // The grouping is by zmdm alone, so one zm_mc is returned for each tax item.
-                dt = dao.GetDataSet("SELECT zmdm,zm_mc FROM bm_pm  where fpzlbm='" + Esc(fpzlbm) + "' and nsrbm='" + Esc(nsrbm) + "' group by zmdm").Tables[0];
+                dt = dao.GetDataSet("SELECT zmdm,max(zm_mc) as zm_mc FROM bm_pm  where fpzlbm='" + Esc(fpzlbm) + "' and nsrbm='" + Esc(nsrbm) + "' group by zmdm").Tables[0];
             }
             catch (Exception e)
             {
@@ -332,7 +332,7 @@ namespace Mars.Business.BIZ
             System.Data.OleDb.OleDbDataReader dr = null;
             // Remaining = taxpayer total minus the sum already granted to clerks for this invoice
             // type and tax item, e.g. a total of 100 with 30 and 20 granted leaves 50.
-            string sqlString = string.Format("SELECT (n.hczs-sum(k.hczs)) as zs,(n.hcje-sum(k.hcje)) as je,(n.hcfsje-sum(k.hcfsje)) as fsje FROM kprycqx k,nsrhcqx n where k.fpzlbm=n.fpzlbm and k.fpzlbm='{0}' and k.zmdm='{1}'",Esc(fpzlbm),Esc(zmdm));
+            string sqlString = string.Format("SELECT (n.hczs-sum(k.hczs)) as zs,(n.hcje-sum(k.hcje)) as je,(n.hcfsje-sum(k.hcfsje)) as fsje FROM kprycqx k,nsrhcqx n where k.fpzlbm=n.fpzlbm and k.ccode like n.nsrbm+'%' and k.fpzlbm='{0}' and k.zmdm='{1}' group by n.nsrbm,n.hczs,n.hcje,n.hcfsje",Esc(fpzlbm),Esc(zmdm));
             try
             {
                 dr = dao.ExecuteReader(sqlString);
@@ -370,6 +370,7 @@ namespace Mars.Business.BIZ
             catch (Exception e)
             {
                 _log.Error(e);
+                result = 0;
             }
             finally
             {
@@ -378,9 +379,8 @@ namespace Mars.Business.BIZ
                     dr.Close();
                 }
             }
-            // -1 is returned both when every requested value fits within what is left and when the
-            // query or a conversion throws, so callers cannot tell the two apart from the code
-            // alone.
+            // -1 is returned when every requested value fits within what is left; when the
+            // query or a conversion throws, 0 is returned so the allocation is not accepted.
             return result;
         }
 
