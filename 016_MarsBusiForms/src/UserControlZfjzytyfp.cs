@@ -691,8 +691,9 @@ namespace Mars.BusiForms
             }
             catch (Exception ex)
             {
-                // Errors here are only logged, with no message. ZF_BZ keeps whatever value it had
-                // reached.
+                // Errors here are only logged, with no message. ZF_BZ is reset to 0 so nothing is
+                // ready to void.
+                ZF_BZ = 0;
                 _log.Error(ex);
             }
 		}
