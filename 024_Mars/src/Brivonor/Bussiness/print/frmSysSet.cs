@@ -164,7 +164,7 @@ namespace Brivonor.Bussiness.print
 
                 }
 
-                string printName = mc.getPrintName();
+                string printName = mc != null ? mc.getPrintName() : new XmlControl().getPrintName();
 
                 #region   打印机类型加载
                 // The printer list is filled only when it is empty. The printer whose name matches
@@ -449,7 +449,7 @@ namespace Brivonor.Bussiness.print
 
                     int moveRight = 0;
                         int moveDown = 0;
-                        // If parsing fails, the offset stays 0 and setLM below still runs.
+                        // If parsing fails, an error is shown and nothing further is saved.
                         try
                         {
                             moveRight = Convert.ToInt32(input1.Text.Trim());
@@ -459,6 +459,7 @@ namespace Brivonor.Bussiness.print
                             MessageBox.Show("你输入的数据格式不正确！");
                             input1.Text = "";
                             input1.Focus();
+                            return;
                         }
 
 
@@ -471,6 +472,7 @@ namespace Brivonor.Bussiness.print
                             MessageBox.Show("你输入的数据格式不正确！");
                             input2.Text = "";
                             input2.Focus();
+                            return;
                         }
 					
 	                    // The offsets are in millimetres. A negative value moves the print left or
