@@ -292,7 +292,9 @@ namespace Mars
                 }
                 if (lxtxxbList02.Count > 0)
                 {
-                    ithread.Start();
+                    for (int i = 0; i < lxtxxbList02.Count; i++)
+                        fmain.iw_sysimpmsgshow.AddShowMsg(lxtxxbList02[i]);
+                    fmain.ShowSysImpMsgRun();
                     Thread.Sleep(1);
                 }
                 if ( lxtxxbList01.Count < 1 )
