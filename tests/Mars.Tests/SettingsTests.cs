@@ -305,5 +305,33 @@ namespace Mars.Tests
                 File.Delete("xml/user.xml.keep");
             }
         }
+
+        [Fact]
+        public void ReportHelperBindingKeepsTheAccountTheHelperStartsWith()
+        {
+            File.Copy("xml/user.xml", "xml/user.xml.keep", true);
+            try
+            {
+                F_Login login = new F_Login("4", "帐号绑定");
+                using (ScreenHost host = new ScreenHost(login))
+                {
+                    ScreenHost.Field<Control>(login, "txt_uname_4").Text = "dzbb-user";
+                    ScreenHost.Field<Control>(login, "txt_pwd_4").Text = "dzbb-pwd";
+                    ScreenHost.Click(login, "btn_login_4_Click");
+                    Assert.Contains(host.Shown, s => s.Contains("绑定成功!"));
+                }
+                XmlDocument user = new XmlDocument();
+                user.Load("xml/user.xml");
+                XmlElement dzbb = (XmlElement)user.SelectSingleNode("//user4");
+                Assert.Equal(new[] { "dzbb-user", "dzbb-pwd" }, new[] { "uname", "pword" }.Select(dzbb.GetAttribute));
+                // Bound: the helper is looked for ("2", not installed here) rather than refused as unbound ("1").
+                Assert.Equal("2", DownLoadFile.ThreeSoftBiz.StartFams("", @"\dzbb", "fams", ""));
+            }
+            finally
+            {
+                File.Copy("xml/user.xml.keep", "xml/user.xml", true);
+                File.Delete("xml/user.xml.keep");
+            }
+        }
     }
 }

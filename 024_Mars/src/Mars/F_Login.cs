@@ -43,7 +43,7 @@ namespace Mars
                                 this.Text = text;
                                 if (fg == "7")
                                 {
-                                    if (text.IndexOf("重点税源") > 0)
+                                    if (text.IndexOf("重点税源") >= 0)
                                     {
                                         cbo_xz_7.SelectedIndex = 0;
                                         lbl7.Text = "请输入您的重点税源帐号";
@@ -232,7 +232,7 @@ namespace Mars
             if (xnData.Attributes["id"].Value == "1")
             {
                 xnData.Attributes["dlfs"].Value = rb_ca_online.Checked == true ? "1" : "0";
-                xnData.Attributes["wlfs"].Value = this.cboFS.SelectedItem.ToString();
+                xnData.Attributes["wlfs"].Value = Convert.ToString(this.cboFS.SelectedItem);
                 xnData.Attributes["uname"].Value = txt_uname_1.Text.Trim();
                 xnData.Attributes["pword"].Value = "0";
                 xnData.Attributes["pin"].Value = "0";
@@ -345,6 +345,7 @@ namespace Mars
             XmlNode xnData = xd.DocumentElement.SelectNodes("user4")[0];
             if (xnData.Attributes["id"].Value == "4")
             {
+                xnData.Attributes["uname"].Value = txt_uname_4.Text.Trim();
                 xnData.Attributes["pword"].Value = txt_pwd_4.Text.Trim();
             }
             xd.Save("xml/user.xml");
@@ -436,19 +437,19 @@ namespace Mars
         {
             if (txt_uname_7.Text.Equals(""))
             {
-                BalloonTip("---温馨提示---", cbo_xz_7.SelectedItem.ToString() + "帐号不能为空", txt_uname_7);
+                BalloonTip("---温馨提示---", Convert.ToString(cbo_xz_7.SelectedItem) + "帐号不能为空", txt_uname_7);
                 return;
             }
             if (txt_pwd_7.Text.Equals(""))
             {
-                BalloonTip("---温馨提示---", cbo_xz_7.SelectedItem.ToString() + "密码不能为空", txt_pwd_7);
+                BalloonTip("---温馨提示---", Convert.ToString(cbo_xz_7.SelectedItem) + "密码不能为空", txt_pwd_7);
                 return;
             }
 
             //将数据存储到xml文档
             XmlDocument xd = new XmlDocument();
             xd.Load("xml/user.xml");
-            string cfid = getTaskGroup(cbo_xz_7.SelectedItem.ToString().Trim());
+            string cfid = getTaskGroup(Convert.ToString(cbo_xz_7.SelectedItem).Trim());
             string b = "9";
             if (cfid == "ZDSY")
                 b = "8";
@@ -528,14 +529,14 @@ namespace Mars
             XmlNode xnData = xd.DocumentElement.SelectNodes("user7")[0];
             if (xnData.Attributes["id"].Value == "7")
             {
+                xnData.Attributes["uname"].Value = txt_uname_8.Text.Trim();
+                xnData.Attributes["pword"].Value = txt_pwd_8.Text.Trim();
                 if (rad_wb_ca.Checked)
                 {
                     xnData.Attributes["dlfs"].Value = "1";
                 }
                 else
                 {
-                    xnData.Attributes["uname"].Value = txt_uname_8.Text.Trim();
-                    xnData.Attributes["pword"].Value = txt_pwd_8.Text.Trim();
                     xnData.Attributes["dlfs"].Value = "0";
                 }
 
