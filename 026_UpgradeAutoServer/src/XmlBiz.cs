@@ -32,6 +32,8 @@ namespace UpgradeAutoServer
                         if(cFileInfo.FileVersionStr == "1" || cFileInfo.FileVersionStr == "0")
                         {
                             //后两种版本为属性文件和删除文件
+                            cFileInfo.FileLocalDir = String.Empty;
+                            aList.Add(cFileInfo);
                             continue;
                         }
                         CheckLocalPath(cFileInfo.FileName);
@@ -74,6 +76,10 @@ namespace UpgradeAutoServer
                 }
             }
             String baseFull = Path.GetFullPath(String.IsNullOrEmpty(CommonValue.GLocalDir) ? "." : CommonValue.GLocalDir);
+            if (!baseFull.EndsWith(Path.DirectorySeparatorChar.ToString()))
+            {
+                baseFull += Path.DirectorySeparatorChar;
+            }
             String full = Path.GetFullPath(CommonValue.GLocalDir + aRelative);
             if (!full.StartsWith(baseFull, StringComparison.OrdinalIgnoreCase))
             {

@@ -116,6 +116,22 @@ namespace Mars.Tests
         }
 
         [Fact]
+        public void AnAttributeFileOfVersionOneFirstInTheServersListDownloadsEveryFile()
+        {
+            File.WriteAllText(Path.Combine(prog, "tp", "launch", "VersionInfo.xml"), VersionInfo("1.0", "1.0"));
+            File.WriteAllText(Path.Combine(prog, "a.txt"), "a 1.0");
+            File.WriteAllText(Path.Combine(prog, "b.txt"), "b 1.0");
+            File.WriteAllText(Path.Combine(served, "VersionInfo.xml"),
+                VersionInfo("1.0", "1.0").Replace("<filesinfo>", "<filesinfo><file name=\"attr.xml\" version=\"1\" relpath=\"\" />"));
+            File.WriteAllText(Path.Combine(served, "a.txt"), "a rebuilt");
+            File.WriteAllText(Path.Combine(served, "b.txt"), "b rebuilt");
+
+            Assert.Equal(0, RunAutoUpdate());
+            Assert.Equal("a rebuilt", File.ReadAllText(Path.Combine(prog, "a.txt")));
+            Assert.Equal("b rebuilt", File.ReadAllText(Path.Combine(prog, "b.txt")));
+        }
+
+        [Fact]
         public void AFileMissingOnTheServerFailsTheRunAndLeavesTheProgramFolder()
         {
             File.WriteAllText(Path.Combine(prog, "tp", "launch", "VersionInfo.xml"), VersionInfo("1.0", "1.0"));
