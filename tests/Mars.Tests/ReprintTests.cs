@@ -80,6 +80,20 @@ namespace Mars.Tests
         }
 
         [Fact]
+        public void AnInsuranceInvoiceWithALineOfNoNameIsFetchedWhole()
+        {
+            Issue("50", "144031601111", "00000002");
+            server.Execute("insert into fpmx values ('2', '144031601111', '00000002', ' ', ' ', '代收车船税', ' ', '0', '5.00', ' ', ' ', ' ', '0', ' ', ' ', ' ', ' ', '01', '0.00')");
+            Mars.BusiForms.UserControlBdbxyfp screen = new Mars.BusiForms.UserControlBdbxyfp(Clerk());
+            using (ScreenHost host = new ScreenHost(screen))
+            {
+                Look(screen, "144031601111", "00000002");
+                Assert.Contains(host.Shown, t => t.Contains("是否从服务器上下载"));
+            }
+            Assert.Equal(2, Local("select * from wlfp_fpmx_zhty where FPDM='144031601111' and FPHM='00000002'").Rows.Count);
+        }
+
+        [Fact]
         public void AnInvoiceKeptLocallyIsShownWithoutAskingTheServer()
         {
             Issue("51", "144031600211", "00000003");
