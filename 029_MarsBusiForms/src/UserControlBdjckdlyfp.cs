@@ -410,8 +410,14 @@ namespace Mars.BusiForms
                             // attached only for this print and removed afterwards, so repeated
                             // clicks don't stack handlers.
                             this.selfInfo.printDocument1.PrintPage += new PrintPageEventHandler(printDocument1_PrintPage);
-                            this.selfInfo.printDocument1.Print();
-                            this.selfInfo.printDocument1.PrintPage -= new PrintPageEventHandler(printDocument1_PrintPage);
+                            try
+                            {
+                                this.selfInfo.printDocument1.Print();
+                            }
+                            finally
+                            {
+                                this.selfInfo.printDocument1.PrintPage -= new PrintPageEventHandler(printDocument1_PrintPage);
+                            }
                         }
                         else
                         {
