@@ -125,7 +125,7 @@ namespace Mars.Tests
         public void CommonItemIsAddedFoundDisabledAndRemoved()
         {
             BusinessClassCyspmx biz = new BusinessClassCyspmx();
-            Assert.Equal("00000001", biz.GetCODE());
+            Assert.Equal("000001", biz.GetCODE());
             bm_wlfp_cyspmx item = new bm_wlfp_cyspmx { Code = "9", Nsrbm = "N1", Spmc = "钢管", Ggxh = "DN50", Dw = "米", Dj = 12.5M, Zk = 0M, Cflag = "1", Bz = " ", Pyzj = "GG" };
             biz.AddCyspmx(item);
             item.Code = "10";

@@ -191,15 +191,15 @@ namespace Mars.Business
                 dt = dao.GetDataSet("SELECT top 1 CODE FROM bm_wlfp_cyspmx ORDER BY (CODE+0) DESC").Tables[0];
                 if (dt.Rows.Count == 0)
                 {
-                    // The first code for an empty table is a fixed eight-character value.
-                    return "00000001";
+                    // The first code for an empty table is a fixed six-character value.
+                    return "000001";
                 }
                 // Example: a top code of "000123" gives 124, which is then left-padded to
                 // "000124".
                 int getCodeInt = int.Parse(dt.Rows[0][0].ToString()) + 1;
                 strbuilder.Append(getCodeInt.ToString());
-                // Zeros are added in front until the text is six characters long.
-                while (strbuilder.ToString().Length != 6)
+                // Zeros are added in front while the text is shorter than six characters.
+                while (strbuilder.ToString().Length < 6)
                 {
                     strbuilder.Insert(0, "0");
 
