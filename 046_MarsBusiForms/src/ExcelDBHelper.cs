@@ -131,9 +131,9 @@ namespace Mars.BusiForms
 		/// <param name="values">多条SQL语句</param>		
 		public int RunTransaction(ArrayList values)
 		{
-			// Starts at -1 and adds each affected-row count, so the result is one less than the
-			// total: two statements touching 3 and 2 rows return 4.
-			int result = -1;
+			// Starts at 0 and adds each affected-row count, so the result is the
+			// total: two statements touching 3 and 2 rows return 5.
+			int result = 0;
 			conn=GetConnection();
 			conn.Open();
             cmd = new OleDbCommand();
@@ -182,9 +182,9 @@ namespace Mars.BusiForms
             OleDbConnection conn = GetConnection();
             OleDbCommand cmd = new OleDbCommand(sql, conn);
 			conn.Open();
-			// The connection stays open after this returns; it is closed only by whatever closes
-			// the reader, since no close behaviour is requested here.
-			return cmd.ExecuteReader();
+			// The connection stays open after this returns; it is closed when the caller closes
+			// the reader, since close behaviour is requested here.
+			return cmd.ExecuteReader(CommandBehavior.CloseConnection);
 		}
 
 		/// <summary>
