@@ -427,7 +427,7 @@ namespace Mars.BusiForms
                 if (!text.Equals(TI_SHI))
                 {
                     lvShowWLDW.Items.Clear();
-                    wldwdt.Clear();
+                    if (wldwdt != null) wldwdt.Clear();
                     wldwdt = WlfpBIZ.IGetWLDW(selfInfo.Nsrbm, text);
                     // A null or empty result leaves the list empty.
                     if (wldwdt != null && wldwdt.Rows.Count > 0)
@@ -465,7 +465,7 @@ namespace Mars.BusiForms
                 if (!text.Equals(TI_SHI))
                 {
                     lvShowPMXX.Items.Clear();
-                    pmxxdt.Clear();
+                    if (pmxxdt != null) pmxxdt.Clear();
                     // Only mode 0 queries items. In red mode the cleared table yields an empty
                     // list.
                     if (optype == 0)
