@@ -433,7 +433,7 @@ namespace Mars.BusiForms
             // exception), and false only when the server replied "ok". Callers stop on true.
             try
             {
-                // GetALLPMXX swallows its own exceptions and can return a partial or empty list,
+                // GetALLPMXX swallows its own exceptions and then returns an empty list,
                 // so an empty list is rejected here before anything is sent.
                 if (lst == null || lst.Count < 1)
                 {
@@ -654,8 +654,9 @@ namespace Mars.BusiForms
             }
             catch (Exception ex)
             {
-                // Errors are shown only when WlfpBIZ.AAA is set. Otherwise the rows built so far
-                // are returned silently.
+                // Errors are shown only when WlfpBIZ.AAA is set. The rows built so far are
+                // dropped, so an empty list is returned.
+                lst.Clear();
                 if (WlfpBIZ.AAA)
                 {
                     MessageBox.Show(ex.Message);
