@@ -13,8 +13,8 @@ using Brivonor.Communicate;
 namespace Mars.Business.BIZ
 {
     /// <summary>
-    /// Every query method reuses the shared dt field and returns it, so a table handed out earlier
-    /// is cleared by the next call on the same instance.
+    /// Every query method assigns a fresh table to the shared dt field and returns it, so a table
+    /// handed out earlier is left intact by later calls on the same instance.
     /// </summary>
     public partial class KpyxxBIZ
     {
@@ -61,7 +61,7 @@ namespace Mars.Business.BIZ
             ccode.Append(sxh);
             try
             {
-                dt.Clear();
+                dt = new DataTable();
                 // The suffix is ordered numerically (MID(...)+0) rather than as text, so the
                 // highest three-digit sequence comes first; only codes longer than the taxpayer
                 // code are considered, which skips an entry whose code equals the prefix itself.
@@ -102,7 +102,7 @@ namespace Mars.Business.BIZ
         {
             try
             {
-                dt.Clear();
+                dt = new DataTable();
                 // Matches every clerk whose code starts with the given prefix, since clerk codes
                 // are built as the taxpayer code plus a sequence.
                 dt = dao.GetDataSet("SELECT CCODE,PWD,CNAME,IN_TIME,CFLAG FROM bm_wlfp_kpyxx where ccode like '" + SqlValue(sxh) + "%'").Tables[0];
@@ -122,8 +122,8 @@ namespace Mars.Business.BIZ
         {
             try
             {
-                dt.Clear();
-                // On error the cleared shared table is returned, so callers see an empty result
+                dt = new DataTable();
+                // On error a new empty table is returned, so callers see an empty result
                 // rather than an exception.
                 dt = dao.GetDataSet("select * from bm_wlfp_kpyxx where ccode='" + SqlValue(ccode) + "'").Tables[0];
             }
@@ -142,7 +142,7 @@ namespace Mars.Business.BIZ
         {
             try
             {
-                dt.Clear();
+                dt = new DataTable();
                 dt = dao.GetDataSet("SELECT k.CCODE,b.FPQC,k.HCZS,k.HCJE,k.HCFSJE,k.cdebsje FROM kprycqx AS k,bm_wlfp_fpzl AS b WHERE k.FPZLBM = b.FPZLBM AND k.CCODE = '" + SqlValue(ccode) + "'").Tables[0];
             }
             catch (Exception e)
