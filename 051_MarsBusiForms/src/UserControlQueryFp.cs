@@ -157,6 +157,10 @@ namespace Mars.BusiForms
                         _log.Error(exception);
                     }
                 }
+                else
+                {
+                    this.printAll = false;
+                }
             }
             catch (Exception exception2)
             {
