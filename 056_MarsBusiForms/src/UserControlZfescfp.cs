@@ -615,6 +615,7 @@ namespace Mars.BusiForms
                 if (result == 1)  //已开具
                 {
 
+                    zhty = null;
                     wlfp_fpk_escxsty escxsty = GetFpxxOnServer(selfInfo.Kpy_ccode,fpdm, fphm);
                     // BindData raises the mode to 1 once the fields are shown.
                     BindData(escxsty);

@@ -128,6 +128,27 @@ namespace Mars.Tests
         }
 
         [Fact]
+        public void TheUsedCarScreenDoesNotVoidTheInvoiceLookedUpBeforeOneTheServerRefuses()
+        {
+            ClassUserInfo clerk = Clerk();
+            BussStruct bs = new BussStruct { bussid = "51413", data = new[] { new[] { "as_userid", clerk.Kpy_ccode } } };
+            fm_waiting w = null;
+            new Brivonor.Bussiness.LogonDBDeal(clerk, ref w).SetHcqx(new BussSend(clerk).MsgSend(ref bs, false), clerk);
+            Issued("55", "144031601011", "00000001", 8000m, Sys_Timer.CurTime);
+            Issued("55", "144031601011", "00000002", 9000m, Sys_Timer.CurTime);
+            server.Execute("update fpxx set fpzt='2' where fpdm='144031601011' and fphm='00000002'");
+            Mars.BusiForms.UserControlZfescfp screen = new Mars.BusiForms.UserControlZfescfp(clerk);
+            using (ScreenHost host = new ScreenHost(screen))
+            {
+                ScreenHost.Field<ComboBox>(screen, "cboZFFPHM").SelectedItem = "00000001";
+                Application.DoEvents();
+                Void(screen, "00000002");
+                Assert.DoesNotContain(host.Shown, t => t.Contains("发票作废成功"));
+            }
+            Assert.Equal("1", ServerState("144031601011", "00000001"));
+        }
+
+        [Fact]
         public void TheRollScreenVoidsABlankInvoice()
         {
             Mars.BusiForms.UserControlZfJP screen = new Mars.BusiForms.UserControlZfJP(Clerk());
