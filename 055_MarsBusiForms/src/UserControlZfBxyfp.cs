@@ -662,6 +662,7 @@ namespace Mars.BusiForms
             }
             catch (Exception ex)
             {
+                ZF_BZ = 0;
                 _log.Error(ex);
                 return;
             }

@@ -1472,7 +1472,9 @@ public class InternationalShippingVoidControl : UserControl {
             // Any result from YZ_ZF_TISHI other than 0 or 1 resets the page.
             InitPage();
         }catch(Exception ex){
-            // Errors here are only logged, with no message to the user.
+            // Errors here are only logged, with no message to the user. ZF_BZ is reset to 0 so
+            // nothing is ready to void.
+            ZF_BZ = 0;
             _log.Error(ex);
         }
     }

@@ -637,8 +637,8 @@ namespace Mars.BusiForms
             }
             catch (Exception err)
             {
-                // Errors are only logged, and ZF_BZ, zhty and list keep the values they had before
-                // the call.
+                // Errors are only logged. ZF_BZ is reset to 0 so nothing is ready to void.
+                ZF_BZ = 0;
                 _log.Error(err);
             }
         }

@@ -694,7 +694,9 @@ namespace Mars.BusiForms
             }
             catch (Exception e)
             {
-                // Errors here are logged without any message to the clerk.
+                // Errors here are logged without any message to the clerk. ZF_BZ is reset to 0 so
+                // nothing is ready to void.
+                ZF_BZ = 0;
                 _log.Error(e);
             }
         }

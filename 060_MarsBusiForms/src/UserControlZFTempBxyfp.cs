@@ -620,8 +620,9 @@ namespace Mars.BusiForms
             }
             catch (Exception ex)
             {
-                // Failures here are only logged, with no message, and ZF_BZ keeps whatever value
-                // it had.
+                // Failures here are only logged, with no message. ZF_BZ is reset to 0 so nothing
+                // is ready to void.
+                ZF_BZ = 0;
                 _log.Error(ex);
             }
         }

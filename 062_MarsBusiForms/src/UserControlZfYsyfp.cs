@@ -519,6 +519,7 @@ namespace Mars.BusiForms
             }
             catch (Exception ex)
             {
+                ZF_BZ = 0;
                 _log.Error(ex);
             }
         }
