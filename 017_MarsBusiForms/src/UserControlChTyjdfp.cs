@@ -268,9 +268,7 @@ namespace Mars.BusiForms
                                     return;
                                 }
 
-                                // The local record is written only after the server accepted. A
-                                // result of -1 or lower leaves the screen as it is, with no
-                                // message.
+                                // The local record is written only after the server accepted.
                                 int k=chbiz.InsertTyjdfp(fpk,list,0,"","","","");
                                 if(k>-1)
                                 {
@@ -280,6 +278,12 @@ namespace Mars.BusiForms
                                     this.cboYFPHM.Items.Remove(yfphm);
                                     this.InitPage();
 
+                                }
+                                else
+                                {
+                                    System.Windows.Forms.MessageBox.Show("服务器已冲红，但本地保存失败！");
+                                    this.cboYFPHM.Items.Remove(yfphm);
+                                    this.InitPage();
                                 }
                             }
                         }

@@ -233,13 +233,17 @@ namespace Mars.BusiForms
                                 }
                                 //将冲红发票信息保存到本地数据库表中
                                 int xh = chbiz.InsertTyjdfp(fpk, list,0, "", "", "", "");
-                                // A negative result gives no message and leaves the page filled,
-                                // even though the server already accepted the reversal.
                                 if (xh > -1)
                                 {
                                     MessageBox.Show("冲红成功！");
                                     // Removes the reversed number so it cannot be picked again
                                     // from the list in this session.
+                                    cboYFPHM.Items.Remove(yfphm);
+                                    InitPage();
+                                }
+                                else
+                                {
+                                    MessageBox.Show("服务器已冲红，但本地保存失败！");
                                     cboYFPHM.Items.Remove(yfphm);
                                     InitPage();
                                 }

@@ -235,14 +235,19 @@ namespace Mars.BusiForms
                                 }
 
                                 // The local record is written only after the server has answered
-                                // "ok". A result below 0 leaves the form as it is, with no
-                                // message.
+                                // "ok".
                                 int k = escchbiz.InsertTyjdfp(zhty, 0, "", "", "", "");
                                 if (k > -1)
                                 {
                                     MessageBox.Show("冲红成功！");
                                     // Removing the reversed number keeps it from being picked
                                     // again in this session.
+                                    cboYFPHM.Items.Remove(yfphm);
+                                    InitPage();
+                                }
+                                else
+                                {
+                                    MessageBox.Show("服务器已冲红，但本地保存失败！");
                                     cboYFPHM.Items.Remove(yfphm);
                                     InitPage();
                                 }

@@ -282,6 +282,12 @@ namespace Mars.BusiForms
 										cboYFPHM.Items.Remove(this.yfphm);
 										InitPage();
 									}
+									else
+									{
+										MessageBox.Show("服务器已冲红，但本地保存失败！");
+										cboYFPHM.Items.Remove(this.yfphm);
+										InitPage();
+									}
 								}
 							}
 						}

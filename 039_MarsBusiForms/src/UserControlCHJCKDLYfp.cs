@@ -272,8 +272,7 @@ namespace Mars.BusiForms
                                 }
 
                                 // The local record is written only after the server has answered
-                                // "ok". A result of -1 or less shows no message and leaves the
-                                // page as it is.
+                                // "ok".
                                 int rtn = chbiz.InsertTyjdfp(fpk, list, 0, "", "", "", "");
                                 if (rtn > -1)
                                 {
@@ -281,6 +280,12 @@ namespace Mars.BusiForms
                                     // Removes the reversed original number from the drop-down so
                                     // it cannot be picked again. InitPage then clears fpk, list
                                     // and CH_BZ.
+                                    cboYFPHM.Items.Remove(yfphm);
+                                    InitPage();
+                                }
+                                else
+                                {
+                                    MessageBox.Show("服务器已冲红，但本地保存失败！");
                                     cboYFPHM.Items.Remove(yfphm);
                                     InitPage();
                                 }

@@ -240,8 +240,7 @@ namespace Mars.BusiForms
 
                                 //发票冲红归档
                                 int k = this.chbiz.InsertTyjdfp(this.fpk, this.list, 0, "", "", "", "");
-                                // The server save has already succeeded by now. A negative result
-                                // skips the success message and leaves the page as it is.
+                                // The server save has already succeeded by now.
                                 if (k > -1)
                                 {
                                     MessageBox.Show("冲红成功！");
@@ -250,6 +249,12 @@ namespace Mars.BusiForms
                                     this.cboYFPHM.Items.Remove(this.yfphm);
 
                                     //页面初始化
+                                    this.InitPage();
+                                }
+                                else
+                                {
+                                    MessageBox.Show("服务器已冲红，但本地保存失败！");
+                                    this.cboYFPHM.Items.Remove(this.yfphm);
                                     this.InitPage();
                                 }
                                 #endregion

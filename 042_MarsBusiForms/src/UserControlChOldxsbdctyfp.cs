@@ -212,6 +212,12 @@ namespace Mars.BusiForms
                                     cboYFPHM.Items.Remove(yfphm);
                                     InitPage();
                                 }
+                                else
+                                {
+                                    MessageBox.Show("服务器已冲红，但本地保存失败！");
+                                    cboYFPHM.Items.Remove(yfphm);
+                                    InitPage();
+                                }
 
                             }
                         }

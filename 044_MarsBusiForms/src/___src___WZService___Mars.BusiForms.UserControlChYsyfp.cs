@@ -238,14 +238,18 @@ namespace Mars.BusiForms
                                 }
 
                                 // The local record is written only after the server answered "ok".
-                                // A result of -1 or lower shows no message and leaves the page as
-                                // it is.
                                 int k = chbiz.InsertTyjdfp(fpk,list,0,"","","","");
                                 if (k>-1)
                                 {
                                     MessageBox.Show("冲红成功！");
                                     // The reversed number is dropped from the list so it cannot be
                                     // picked again. InitPage then clears fpk, list and CH_BZ.
+                                    this.cboYFPHM.Items.Remove(this.yfphm);
+                                    InitPage();
+                                }
+                                else
+                                {
+                                    MessageBox.Show("服务器已冲红，但本地保存失败！");
                                     this.cboYFPHM.Items.Remove(this.yfphm);
                                     InitPage();
                                 }
