@@ -1595,7 +1595,7 @@ namespace Mars.BusiForms
                 if (!text.Equals(TI_SHI))
                 {
                     lvShowWLDW.Items.Clear();
-                    wldwdt.Clear();
+                    if (wldwdt != null) wldwdt.Clear();
                     wldwdt = Brivonor.Bussiness.Business.WlfpBIZ.IGetWLDW(selfInfo.Nsrbm, text);
                     foreach (DataRow dr in wldwdt.Rows)
                     {
@@ -1629,7 +1629,7 @@ namespace Mars.BusiForms
                 if (!text.Equals(TI_SHI))
                 {
                     lvShowPMXX.Items.Clear();
-                    pmxxdt.Clear();
+                    if (pmxxdt != null) pmxxdt.Clear();
                     if (cboHYFL.SelectedIndex > -1)
                     {
                         // Items are listed per industry and for the current year and month.
@@ -1672,7 +1672,7 @@ namespace Mars.BusiForms
             try
             {
                 lvFPHD.Items.Clear();
-                fphddt.Clear();
+                if (fphddt != null) fphddt.Clear();
                 fphddt = Brivonor.Bussiness.Business.WlfpBIZ.SelectFPInfo(selfInfo.Kpy_ccode,this.Name);
                 if (fphddt != null && fphddt.Rows.Count > 0)
                 {
@@ -2410,6 +2410,7 @@ namespace Mars.BusiForms
             }
             catch (Exception ex)
             {
+                lst.Clear();
                 if (Brivonor.Bussiness.Business.WlfpBIZ.AAA)
                 {
                     MessageBox.Show(ex.Message);
