@@ -142,7 +142,7 @@ namespace Mars.BusiForms
                         // (searchAllChildren is false), so txtSRXM1..5, txtSRJE1..5, txtZCXM1..5
                         // and txtZCJE1..5 must keep these names and stay directly on panelJckdlfp.
                         // If num goes past 5, Find returns an empty array, indexing it throws, and
-                        // the catch below logs the error, leaving the rows filled so far.
+                        // the catch below logs and reports the error, leaving the rows filled so far.
                         TextBox tbSRXM = (TextBox)panelJckdlfp.Controls.Find("txtSRXM" + num, false)[0];
                         TextBox tbSRJE = (TextBox)panelJckdlfp.Controls.Find("txtSRJE" + num, false)[0];
                         // A single space, not an empty string, marks a line with no income item,
@@ -214,6 +214,7 @@ namespace Mars.BusiForms
             catch (Exception ex)
             {
                 _log.Error(ex);
+                MessageBox.Show(this, "发票信息未能完整显示：" + ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
