@@ -406,7 +406,7 @@ namespace Mars.BusiForms
                     Pmxx pmxx = new Pmxx();
 
                     pmxx.Iserial = Convert.ToInt32(data[i][1].ToString());
-                    if (data[i][4].ToString().Trim() != " ")
+                    if (data[i][4].ToString().Trim() != "")
                     {
                         pmxx.Pmmc = data[i][4].ToString();
 

@@ -407,7 +407,7 @@ namespace Mars.BusiForms
 
                     Pmxx pm = new Pmxx();
                     pm.Iserial = Convert.ToInt32(data[i][1].ToString());
-                    if (data[i][4].ToString().Trim() != " ")
+                    if (data[i][4].ToString().Trim() != "")
                     {
                         pm.Pmmc = data[i][4].ToString();
                         pm.Je = Convert.ToDecimal(data[i][11].ToString());

@@ -401,7 +401,7 @@ namespace Mars.BusiForms
                     {
                         Pmxx item = new Pmxx();
                         item.Iserial = Convert.ToInt32(data[i][1].ToString());
-                        if (data[i][4].ToString().Trim() != " ")
+                        if (data[i][4].ToString().Trim() != "")
                         {
                             item.Pmmc = data[i][4].ToString();
                             item.Je = Convert.ToDecimal(data[i][11].ToString());
