@@ -472,8 +472,14 @@ namespace Mars.BusiForms
                             // attached only for this print and removed afterwards. Leaving it
                             // attached would add one more handler on every reprint.
                             selfInfo.printDocument1.PrintPage += new PrintPageEventHandler(printDocument1_PrintPage);
-                            selfInfo.printDocument1.Print();
-                            selfInfo.printDocument1.PrintPage -= new PrintPageEventHandler(printDocument1_PrintPage);
+                            try
+                            {
+                                selfInfo.printDocument1.Print();
+                            }
+                            finally
+                            {
+                                selfInfo.printDocument1.PrintPage -= new PrintPageEventHandler(printDocument1_PrintPage);
+                            }
                         }
                         else
                         {

@@ -428,8 +428,14 @@ namespace Mars.BusiForms
                             // attached only for this job and removed after it, so later prints do
                             // not run it again.
                             selfInfo.printDocument1.PrintPage += new PrintPageEventHandler(this.printDocument1_PrintPage);
-                            selfInfo.printDocument1.Print();
-                            selfInfo.printDocument1.PrintPage -= new PrintPageEventHandler(this.printDocument1_PrintPage);
+                            try
+                            {
+                                selfInfo.printDocument1.Print();
+                            }
+                            finally
+                            {
+                                selfInfo.printDocument1.PrintPage -= new PrintPageEventHandler(this.printDocument1_PrintPage);
+                            }
                         }
                         else
                         {

@@ -656,8 +656,14 @@ namespace Mars.BusiForms
                             BdBIZ.ModifyFpbdByFpdmAndFphm(Sys_Timer.CurTime, invoce, selfInfo.Nsrbm, selfInfo.Kpy_ccode, selfInfo.Kpy_cname);
                             //打印票面
                             selfInfo.printDocument1.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(printDocument1_PrintPage);
-                            selfInfo.printDocument1.Print();
-                            selfInfo.printDocument1.PrintPage -= new System.Drawing.Printing.PrintPageEventHandler(printDocument1_PrintPage);
+                            try
+                            {
+                                selfInfo.printDocument1.Print();
+                            }
+                            finally
+                            {
+                                selfInfo.printDocument1.PrintPage -= new System.Drawing.Printing.PrintPageEventHandler(printDocument1_PrintPage);
+                            }
                         }
                         else
                         {
@@ -942,8 +948,14 @@ namespace Mars.BusiForms
 
                 //打印清单
                 selfInfo.printDocument1.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(PrintDocument1_PrintList);
-                selfInfo.printDocument1.Print();
-                selfInfo.printDocument1.PrintPage -= new System.Drawing.Printing.PrintPageEventHandler(PrintDocument1_PrintList);
+                try
+                {
+                    selfInfo.printDocument1.Print();
+                }
+                finally
+                {
+                    selfInfo.printDocument1.PrintPage -= new System.Drawing.Printing.PrintPageEventHandler(PrintDocument1_PrintList);
+                }
             }
             catch (System.Drawing.Printing.InvalidPrinterException ex)
             {

@@ -468,8 +468,14 @@ namespace Mars.BusiForms
                             // would make other screens print this invoice or stack duplicate
                             // handlers on later prints.
                             this.selfInfo.printDocument1.PrintPage += new PrintPageEventHandler(this.printDocument1_PrintPage);
-                            this.selfInfo.printDocument1.Print();
-                            this.selfInfo.printDocument1.PrintPage -= new PrintPageEventHandler(this.printDocument1_PrintPage);
+                            try
+                            {
+                                this.selfInfo.printDocument1.Print();
+                            }
+                            finally
+                            {
+                                this.selfInfo.printDocument1.PrintPage -= new PrintPageEventHandler(this.printDocument1_PrintPage);
+                            }
                         }
                         else
                         {

@@ -504,8 +504,14 @@ namespace Mars.BusiForms
                     // for this one print and removed afterwards. This keeps later prints from
                     // running it more than once.
                     selfInfo.printDocument1.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(printDocument1_PrintPage);
-                    selfInfo.printDocument1.Print();
-                    selfInfo.printDocument1.PrintPage -= new System.Drawing.Printing.PrintPageEventHandler(printDocument1_PrintPage);
+                    try
+                    {
+                        selfInfo.printDocument1.Print();
+                    }
+                    finally
+                    {
+                        selfInfo.printDocument1.PrintPage -= new System.Drawing.Printing.PrintPageEventHandler(printDocument1_PrintPage);
+                    }
                 }
                 else if (optype == 1)
                 {

@@ -2279,8 +2279,14 @@ namespace Mars.BusiForms
                 tips.ShowDialog();
                 //调用打印机服务
                 this.selfInfo.printDocument1.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.printDocument1_PrintPage);
-                this.selfInfo.printDocument1.Print();
-                this.selfInfo.printDocument1.PrintPage -= new System.Drawing.Printing.PrintPageEventHandler(this.printDocument1_PrintPage);
+                try
+                {
+                    this.selfInfo.printDocument1.Print();
+                }
+                finally
+                {
+                    this.selfInfo.printDocument1.PrintPage -= new System.Drawing.Printing.PrintPageEventHandler(this.printDocument1_PrintPage);
+                }
             }
             catch (InvalidPrinterException invalidPrinterException)
             {

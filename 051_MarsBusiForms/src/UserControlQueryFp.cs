@@ -148,9 +148,15 @@ namespace Mars.BusiForms
                     {
                         this.selfInfo.printDocument1.DefaultPageSettings.Landscape = true;
                         this.selfInfo.printDocument1.PrintPage += new PrintPageEventHandler(this.printDocument1_PrintPage);
-                        this.selfInfo.printDocument1.Print();
-                        this.selfInfo.printDocument1.PrintPage -= new PrintPageEventHandler(this.printDocument1_PrintPage);
-                        this.selfInfo.printDocument1.DefaultPageSettings.Landscape = false;
+                        try
+                        {
+                            this.selfInfo.printDocument1.Print();
+                        }
+                        finally
+                        {
+                            this.selfInfo.printDocument1.PrintPage -= new PrintPageEventHandler(this.printDocument1_PrintPage);
+                            this.selfInfo.printDocument1.DefaultPageSettings.Landscape = false;
+                        }
                     }
                     catch (Exception exception)
                     {
