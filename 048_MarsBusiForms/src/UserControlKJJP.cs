@@ -1068,7 +1068,7 @@ namespace Mars.BusiForms
                             lvShowPMXX.Visible = false;
                             SetHJJE(txtje);
                             // With TEXT_LEN 4: 1–4 characters take one row, 5–8 take two, and so
-                            // on up to 17–20, which take five. Example: names of 3 and 6
+                            // on; 17 or more take five. Example: names of 3 and 6
                             // characters fill row 1 and rows 2–3, leaving h = 4.
                             if (txtpm.Text.Trim().Length <= TEXT_LEN)
                             {
@@ -1086,7 +1086,7 @@ namespace Mars.BusiForms
                             {
                                 h += 4;
                             }
-                            else if (txtpm.Text.Trim().Length >= TEXT_LEN * 4 + 1 && txtpm.Text.Trim().Length <= TEXT_LEN * 5)
+                            else if (txtpm.Text.Trim().Length >= TEXT_LEN * 4 + 1)
                             {
                                 h += 5;
                             }
