@@ -406,7 +406,7 @@ namespace Mars.BusiForms
                     Pmxx pmxx = new Pmxx();
 
                     pmxx.Iserial = Convert.ToInt32(data[i][1].ToString());
-                    if (data[i][4].ToString().Trim() != " ")
+                    if (data[i][4].ToString().Trim() != "")
                     {
                         pmxx.Pmmc = data[i][4].ToString();
 
@@ -472,8 +472,14 @@ namespace Mars.BusiForms
                             // attached only for this print and removed afterwards. Leaving it
                             // attached would add one more handler on every reprint.
                             selfInfo.printDocument1.PrintPage += new PrintPageEventHandler(printDocument1_PrintPage);
-                            selfInfo.printDocument1.Print();
-                            selfInfo.printDocument1.PrintPage -= new PrintPageEventHandler(printDocument1_PrintPage);
+                            try
+                            {
+                                selfInfo.printDocument1.Print();
+                            }
+                            finally
+                            {
+                                selfInfo.printDocument1.PrintPage -= new PrintPageEventHandler(printDocument1_PrintPage);
+                            }
                         }
                         else
                         {

@@ -373,7 +373,7 @@ namespace Mars.BusiForms
 
                     Pmxx pmxx = new Pmxx();
                     pmxx.Iserial = Convert.ToInt32(data[i][1].ToString());
-                    if (data[i][4].ToString().Trim() != " ")
+                    if (data[i][4].ToString().Trim() != "")
                     {
                         pmxx.Pmmc = data[i][4].ToString();
                         pmxx.Je = Convert.ToDecimal(data[i][11].ToString());
@@ -428,8 +428,14 @@ namespace Mars.BusiForms
                             // attached only for this job and removed after it, so later prints do
                             // not run it again.
                             selfInfo.printDocument1.PrintPage += new PrintPageEventHandler(this.printDocument1_PrintPage);
-                            selfInfo.printDocument1.Print();
-                            selfInfo.printDocument1.PrintPage -= new PrintPageEventHandler(this.printDocument1_PrintPage);
+                            try
+                            {
+                                selfInfo.printDocument1.Print();
+                            }
+                            finally
+                            {
+                                selfInfo.printDocument1.PrintPage -= new PrintPageEventHandler(this.printDocument1_PrintPage);
+                            }
                         }
                         else
                         {

@@ -353,7 +353,7 @@ namespace Mars.BusiForms
                     Pmxx item = new Pmxx();
 
                     item.Iserial = Convert.ToInt32(data[i][1].ToString());
-                    if (data[i][4].ToString().Trim() != " ")
+                    if (data[i][4].ToString().Trim() != "")
                     {
                         item.Pmmc = data[i][4].ToString();
                         item.Je = Convert.ToDecimal(data[i][11].ToString());
@@ -410,8 +410,14 @@ namespace Mars.BusiForms
                             // attached only for this print and removed afterwards, so repeated
                             // clicks don't stack handlers.
                             this.selfInfo.printDocument1.PrintPage += new PrintPageEventHandler(printDocument1_PrintPage);
-                            this.selfInfo.printDocument1.Print();
-                            this.selfInfo.printDocument1.PrintPage -= new PrintPageEventHandler(printDocument1_PrintPage);
+                            try
+                            {
+                                this.selfInfo.printDocument1.Print();
+                            }
+                            finally
+                            {
+                                this.selfInfo.printDocument1.PrintPage -= new PrintPageEventHandler(printDocument1_PrintPage);
+                            }
                         }
                         else
                         {

@@ -401,7 +401,7 @@ namespace Mars.BusiForms
                     {
                         Pmxx item = new Pmxx();
                         item.Iserial = Convert.ToInt32(data[i][1].ToString());
-                        if (data[i][4].ToString().Trim() != " ")
+                        if (data[i][4].ToString().Trim() != "")
                         {
                             item.Pmmc = data[i][4].ToString();
                             item.Je = Convert.ToDecimal(data[i][11].ToString());
@@ -468,8 +468,14 @@ namespace Mars.BusiForms
                             // would make other screens print this invoice or stack duplicate
                             // handlers on later prints.
                             this.selfInfo.printDocument1.PrintPage += new PrintPageEventHandler(this.printDocument1_PrintPage);
-                            this.selfInfo.printDocument1.Print();
-                            this.selfInfo.printDocument1.PrintPage -= new PrintPageEventHandler(this.printDocument1_PrintPage);
+                            try
+                            {
+                                this.selfInfo.printDocument1.Print();
+                            }
+                            finally
+                            {
+                                this.selfInfo.printDocument1.PrintPage -= new PrintPageEventHandler(this.printDocument1_PrintPage);
+                            }
                         }
                         else
                         {

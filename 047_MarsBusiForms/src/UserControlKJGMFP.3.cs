@@ -433,7 +433,7 @@ namespace Mars.BusiForms
             // exception), and false only when the server replied "ok". Callers stop on true.
             try
             {
-                // GetALLPMXX swallows its own exceptions and can return a partial or empty list,
+                // GetALLPMXX swallows its own exceptions and then returns an empty list,
                 // so an empty list is rejected here before anything is sent.
                 if (lst == null || lst.Count < 1)
                 {
@@ -504,8 +504,14 @@ namespace Mars.BusiForms
                     // for this one print and removed afterwards. This keeps later prints from
                     // running it more than once.
                     selfInfo.printDocument1.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(printDocument1_PrintPage);
-                    selfInfo.printDocument1.Print();
-                    selfInfo.printDocument1.PrintPage -= new System.Drawing.Printing.PrintPageEventHandler(printDocument1_PrintPage);
+                    try
+                    {
+                        selfInfo.printDocument1.Print();
+                    }
+                    finally
+                    {
+                        selfInfo.printDocument1.PrintPage -= new System.Drawing.Printing.PrintPageEventHandler(printDocument1_PrintPage);
+                    }
                 }
                 else if (optype == 1)
                 {
@@ -654,8 +660,9 @@ namespace Mars.BusiForms
             }
             catch (Exception ex)
             {
-                // Errors are shown only when WlfpBIZ.AAA is set. Otherwise the rows built so far
-                // are returned silently.
+                // Errors are shown only when WlfpBIZ.AAA is set. The rows built so far are
+                // dropped, so an empty list is returned.
+                lst.Clear();
                 if (WlfpBIZ.AAA)
                 {
                     MessageBox.Show(ex.Message);

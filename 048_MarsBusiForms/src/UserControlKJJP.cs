@@ -1068,7 +1068,7 @@ namespace Mars.BusiForms
                             lvShowPMXX.Visible = false;
                             SetHJJE(txtje);
                             // With TEXT_LEN 4: 1–4 characters take one row, 5–8 take two, and so
-                            // on up to 17–20, which take five. Example: names of 3 and 6
+                            // on; 17 or more take five. Example: names of 3 and 6
                             // characters fill row 1 and rows 2–3, leaving h = 4.
                             if (txtpm.Text.Trim().Length <= TEXT_LEN)
                             {
@@ -1086,7 +1086,7 @@ namespace Mars.BusiForms
                             {
                                 h += 4;
                             }
-                            else if (txtpm.Text.Trim().Length >= TEXT_LEN * 4 + 1 && txtpm.Text.Trim().Length <= TEXT_LEN * 5)
+                            else if (txtpm.Text.Trim().Length >= TEXT_LEN * 4 + 1)
                             {
                                 h += 5;
                             }
@@ -1595,7 +1595,7 @@ namespace Mars.BusiForms
                 if (!text.Equals(TI_SHI))
                 {
                     lvShowWLDW.Items.Clear();
-                    wldwdt.Clear();
+                    if (wldwdt != null) wldwdt.Clear();
                     wldwdt = Brivonor.Bussiness.Business.WlfpBIZ.IGetWLDW(selfInfo.Nsrbm, text);
                     foreach (DataRow dr in wldwdt.Rows)
                     {
@@ -1629,7 +1629,7 @@ namespace Mars.BusiForms
                 if (!text.Equals(TI_SHI))
                 {
                     lvShowPMXX.Items.Clear();
-                    pmxxdt.Clear();
+                    if (pmxxdt != null) pmxxdt.Clear();
                     if (cboHYFL.SelectedIndex > -1)
                     {
                         // Items are listed per industry and for the current year and month.
@@ -1672,7 +1672,7 @@ namespace Mars.BusiForms
             try
             {
                 lvFPHD.Items.Clear();
-                fphddt.Clear();
+                if (fphddt != null) fphddt.Clear();
                 fphddt = Brivonor.Bussiness.Business.WlfpBIZ.SelectFPInfo(selfInfo.Kpy_ccode,this.Name);
                 if (fphddt != null && fphddt.Rows.Count > 0)
                 {
@@ -2279,8 +2279,14 @@ namespace Mars.BusiForms
                 tips.ShowDialog();
                 //调用打印机服务
                 this.selfInfo.printDocument1.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.printDocument1_PrintPage);
-                this.selfInfo.printDocument1.Print();
-                this.selfInfo.printDocument1.PrintPage -= new System.Drawing.Printing.PrintPageEventHandler(this.printDocument1_PrintPage);
+                try
+                {
+                    this.selfInfo.printDocument1.Print();
+                }
+                finally
+                {
+                    this.selfInfo.printDocument1.PrintPage -= new System.Drawing.Printing.PrintPageEventHandler(this.printDocument1_PrintPage);
+                }
             }
             catch (InvalidPrinterException invalidPrinterException)
             {
@@ -2410,6 +2416,7 @@ namespace Mars.BusiForms
             }
             catch (Exception ex)
             {
+                lst.Clear();
                 if (Brivonor.Bussiness.Business.WlfpBIZ.AAA)
                 {
                     MessageBox.Show(ex.Message);
