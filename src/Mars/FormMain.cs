@@ -2718,7 +2718,7 @@ namespace Mars
                 {
                     selfInfo.iw_waiting.CloseWindow();
                 }
-                ((System.ComponentModel.Component)(selfInfo.iw_waiting)).Dispose();
+                selfInfo.iw_waiting.Dispose();
                 selfInfo.iw_waiting = null;
             }
             catch (Exception ex)

@@ -45,7 +45,7 @@ namespace Mars
                 Function fun = biz.GetFunction(selfInfo, "26");
                 // Function_url holds the group numbers separated by '|'. An empty value still
                 // yields one, empty, label.
-                string[] strs = (fun.Function_url as string).Split('|');
+                string[] strs = fun.Function_url.Split('|');
                 Label[] labs = new Label[strs.Length];
 
                 for (int j = 0; j < strs.Length; j++)

@@ -155,23 +155,23 @@ namespace Mars.BusiForms
                         // record is fetched a second time to read its data.
                         if ((this.selfInfo.status == 2) || (this.selfInfo.status == 3))
                         {
-                            if (CaUtility.FindFPDATA_IN_CA((uint)1, CaUtility.FPNoJoin(this.cboKpdm.Text.Trim(), this.cboKphm.Text.Trim(), "2")).retmsg.Equals("ok"))
+                            if (CaUtility.FindFPDATA_IN_CA(1, CaUtility.FPNoJoin(this.cboKpdm.Text.Trim(), this.cboKphm.Text.Trim(), "2")).retmsg.Equals("ok"))
                             {
                                 MessageBox.Show("指定发票已作废,不能补打!");
                                 return;
                             }
-                            if (CaUtility.FindFPDATA_IN_CA((uint)1, CaUtility.FPNoJoin(this.cboKpdm.Text.Trim(), this.cboKphm.Text.Trim(), "3")).retmsg.Equals("ok"))
+                            if (CaUtility.FindFPDATA_IN_CA(1, CaUtility.FPNoJoin(this.cboKpdm.Text.Trim(), this.cboKphm.Text.Trim(), "3")).retmsg.Equals("ok"))
                             {
                                 MessageBox.Show("指定发票已作废,不能补打!");
                                 return;
                             }
-                            if (CaUtility.FindFPDATA_IN_CA((uint)1, CaUtility.FPNoJoin(this.cboKpdm.Text.Trim(), this.cboKphm.Text.Trim(), "0")).retmsg.Equals("ok"))
+                            if (CaUtility.FindFPDATA_IN_CA(1, CaUtility.FPNoJoin(this.cboKpdm.Text.Trim(), this.cboKphm.Text.Trim(), "0")).retmsg.Equals("ok"))
                             {
                                 string[][] data = CaUtility.FindFPDATA_IN_CA(1, CaUtility.FPNoJoin(this.cboKpdm.Text.Trim(), this.cboKphm.Text.Trim(), "0")).data;
                                 this.GetData(data, "");
                                 flag = true;
                             }
-                            if (CaUtility.FindFPDATA_IN_CA((uint)1, CaUtility.FPNoJoin(this.cboKpdm.Text.Trim(), this.cboKphm.Text.Trim(), "1")).retmsg.Equals("ok"))
+                            if (CaUtility.FindFPDATA_IN_CA(1, CaUtility.FPNoJoin(this.cboKpdm.Text.Trim(), this.cboKphm.Text.Trim(), "1")).retmsg.Equals("ok"))
                             {
                                 string[][] dataArray2 = CaUtility.FindFPDATA_IN_CA(1, CaUtility.FPNoJoin(this.cboKpdm.Text.Trim(), this.cboKphm.Text.Trim(), "1")).data;
                                 this.GetData(dataArray2, "");
@@ -443,7 +443,7 @@ namespace Mars.BusiForms
         /// </summary>
         private void printDocument1_PrintPage(object sender, PrintPageEventArgs e)
         {
-            PrintService.printManager((InvoiceAbstract)this.invoice,
+            PrintService.printManager(this.invoice,
                 PrinterFactory.getPrintName(this.selfInfo.printDocument1), e, this.selfInfo.printDocument1);
         }
 

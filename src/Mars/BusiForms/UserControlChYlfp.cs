@@ -105,7 +105,7 @@ namespace Mars.BusiForms
                             cboYFPHM.Items.Clear();
                             // time is set in the load handler as year, "-", month without a
                             // leading zero, then "%". For example, month 3 gives a "-3%" ending.
-                            DataTable dt = (DataTable)chbiz.select_CHZHTYFPHM(yfpdm,nsrbm,ccode,time);
+                            DataTable dt = chbiz.select_CHZHTYFPHM(yfpdm,nsrbm,ccode,time);
                             foreach (DataRow row in dt.Rows)
                             {
                                 cboYFPHM.Items.Add(row["fphm"].ToString());

@@ -2540,12 +2540,12 @@ namespace Mars.BusiForms
         {
             // Prints from the invoice set by SetPrintData, so that must run before Print is
             // called.
-            Brivonor.Bussiness.print.PrintService.printManager((Brivonor.Bussiness.print.InvoiceAbstract)invoice,Brivonor.Bussiness.print.PrinterFactory.getPrintName(selfInfo.printDocument1), e, selfInfo.printDocument1);
+            Brivonor.Bussiness.print.PrintService.printManager(invoice,Brivonor.Bussiness.print.PrinterFactory.getPrintName(selfInfo.printDocument1), e, selfInfo.printDocument1);
         }
 
         private void printDocument2_PrintPage(object sender, PrintPageEventArgs e)
         {
-            Brivonor.Bussiness.print.PrintService.printManager((Brivonor.Bussiness.print.InvoiceAbstract)invoice, Brivonor.Bussiness.print.PrinterFactory.getPrintName(printDocument2), e, printDocument2);
+            Brivonor.Bussiness.print.PrintService.printManager(invoice, Brivonor.Bussiness.print.PrinterFactory.getPrintName(printDocument2), e, printDocument2);
         }
 
         #region 组件设计器生成的代码
