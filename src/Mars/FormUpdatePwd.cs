@@ -293,8 +293,8 @@ namespace Mars
             this.Name = "FormUpdatePwd";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "修改网票密码";
-            this.Load += new System.EventHandler(this.frmUpdatepwd_Load);
-            this.Click += new System.EventHandler(this.frmUpdatepwd_Load);
+            this.Load += new System.EventHandler(this.FormUpdatePwd_Load);
+            this.Click += new System.EventHandler(this.FormUpdatePwd_Load);
             this.panelEx1.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -319,7 +319,7 @@ namespace Mars
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void frmUpdatepwd_Load(object sender, EventArgs e)
+        private void FormUpdatePwd_Load(object sender, EventArgs e)
         {
             //开票员账号。
             this.txtCCODE.Text = this.selfInfo.Kpy_ccode;

@@ -48,7 +48,7 @@ namespace Mars
             this.Name = "frmygzMsg";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "营改增升级";
-            this.Load += new System.EventHandler(this.frmInvProv_Load);
+            this.Load += new System.EventHandler(this.frmygzMsg_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

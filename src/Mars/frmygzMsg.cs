@@ -39,7 +39,7 @@ namespace Mars
         /// <summary>
         /// 加载时窗体初始化
         /// </summary>
-        private void frmInvProv_Load(object sender, EventArgs e)
+        private void frmygzMsg_Load(object sender, EventArgs e)
         {
         }
 

@@ -100,7 +100,7 @@ namespace Mars.BusiForms
             }
         }
 
-        private void FormJckdlfp_Load(object sender, EventArgs e)
+        private void ImportExportAgencyInvoiceForm_Load(object sender, EventArgs e)
         {
             try
             {
@@ -910,7 +910,7 @@ namespace Mars.BusiForms
             this.Name = "FormJckdlfp";
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "进出口代理业";
-            this.Load += new EventHandler(this.FormJckdlfp_Load);
+            this.Load += new EventHandler(this.ImportExportAgencyInvoiceForm_Load);
             this.panelJckdlfp.ResumeLayout(false);
             this.panelJckdlfp.PerformLayout();
             this.ResumeLayout(false);

@@ -475,7 +475,7 @@ namespace Mars.BusiForms
             this.Name = "FormXsbdcfp";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "销售不动产发票";
-            this.Load += new System.EventHandler(this.FormXsbdcfp_Load);
+            this.Load += new System.EventHandler(this.SalesRealEstateInvoiceForm_Load);
             this.lblMC.ResumeLayout(false);
             this.lblMC.PerformLayout();
             this.ResumeLayout(false);
@@ -500,7 +500,7 @@ namespace Mars.BusiForms
             InitializeComponent();
         }
 
-        private void FormXsbdcfp_Load(object sender, EventArgs e)
+        private void SalesRealEstateInvoiceForm_Load(object sender, EventArgs e)
         {
             try
             {

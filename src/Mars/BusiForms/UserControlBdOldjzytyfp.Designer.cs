@@ -581,7 +581,7 @@ namespace Mars.BusiForms
             this.Controls.Add(this.lblSWJGDM);
             this.Name = "UserControlBdjzytyfp";
             this.Size = new System.Drawing.Size(969, 671);
-            this.Load += new System.EventHandler(this.UserControlBdjzytyfp_Load);
+            this.Load += new System.EventHandler(this.UserControlBdOldjzytyfp_Load);
             this.lblSWJGDM.ResumeLayout(false);
             this.panelTMiddle.ResumeLayout(false);
             this.panelTMiddle.PerformLayout();

@@ -60,7 +60,7 @@ namespace Mars.BusiForms
         private void cboFPLX_SelectedIndexChanged(object sender, EventArgs e)
         {
         }
-        private void UserControlBdjzytyfp_Load(object sender, EventArgs e)
+        private void UserControlBdOldjzytyfp_Load(object sender, EventArgs e)
         {
             cboKpdm.Location = new Point(235, 5);
 

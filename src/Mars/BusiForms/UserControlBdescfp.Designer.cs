@@ -696,7 +696,7 @@ namespace Mars.BusiForms
             this.Controls.Add(this.lblTLeft);
             this.Name = "UserControlBdescfp";
             this.Size = new System.Drawing.Size(1005, 690);
-            this.Load += new System.EventHandler(this.UserControlBdtyjdfp_Load);
+            this.Load += new System.EventHandler(this.UserControlBdescfp_Load);
             this.panelMain.ResumeLayout(false);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();

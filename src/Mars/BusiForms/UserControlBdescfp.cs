@@ -65,7 +65,7 @@ namespace Mars.BusiForms
         /// <summary>
         /// 显示已经录入的底单票数据 
         /// </summary>
-        private void UserControlBdtyjdfp_Load(object sender, EventArgs e)
+        private void UserControlBdescfp_Load(object sender, EventArgs e)
         {
             cboKpdm.Location = new System.Drawing.Point(222, 6);
             // Wipes the "*" placeholders from the designer so the invoice image shows blank until

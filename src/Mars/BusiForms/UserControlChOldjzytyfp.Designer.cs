@@ -549,7 +549,7 @@ namespace Mars.BusiForms
             this.Controls.Add(this.panelMain);
             this.Name = "UserControlChjzytyfp";
             this.Size = new System.Drawing.Size(969, 671);
-            this.Load += new System.EventHandler(this.UserControlChjzytyfp_Load);
+            this.Load += new System.EventHandler(this.UserControlChOldjzytyfp_Load);
             this.panelMain.ResumeLayout(false);
             this.panelTMiddle.ResumeLayout(false);
             this.panelTMiddle.PerformLayout();

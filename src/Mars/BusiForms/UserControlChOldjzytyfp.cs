@@ -574,7 +574,7 @@ namespace Mars.BusiForms
             return BZ;
         }
 
-        private void UserControlChjzytyfp_Load(object sender, EventArgs e)
+        private void UserControlChOldjzytyfp_Load(object sender, EventArgs e)
         {
             try
             {

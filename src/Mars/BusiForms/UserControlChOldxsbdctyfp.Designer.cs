@@ -567,7 +567,7 @@ namespace Mars.BusiForms
             this.Controls.Add(this.panelMain);
             this.Name = "UserControlChOldxsbdctyfp";
             this.Size = new System.Drawing.Size(970, 623);
-            this.Load += new System.EventHandler(this.UserControlChxsbdctyfp_Load);
+            this.Load += new System.EventHandler(this.UserControlChOldxsbdctyfp_Load);
             this.panelTMiddle.ResumeLayout(false);
             this.panelTMiddle.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.picSave)).EndInit();

@@ -540,7 +540,7 @@ namespace Mars.BusiForms
 
 
 
-        private void UserControlChxsbdctyfp_Load(object sender, EventArgs e)
+        private void UserControlChOldxsbdctyfp_Load(object sender, EventArgs e)
         {
             try
             {

@@ -662,7 +662,7 @@ namespace Mars.BusiForms
             this.Controls.Add(this.panelMain);
             this.Name = "UserControlChescfp";
             this.Size = new System.Drawing.Size(1007, 686);
-            this.Load += new System.EventHandler(this.UserControlChTyjdfp_Load);
+            this.Load += new System.EventHandler(this.UserControlChescfp_Load);
             this.panelMain.ResumeLayout(false);
             this.panelTMiddle.ResumeLayout(false);
             this.panelTMiddle.PerformLayout();

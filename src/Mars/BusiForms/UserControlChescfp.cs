@@ -827,7 +827,7 @@ namespace Mars.BusiForms
         /// Each gate below disables the whole panel and returns before the code lists are loaded,
         /// so a refused user cannot pick an invoice.
         /// </summary>
-        private void UserControlChTyjdfp_Load(object sender, EventArgs e)
+        private void UserControlChescfp_Load(object sender, EventArgs e)
         {
 
             try

@@ -733,7 +733,7 @@ namespace Mars.BusiForms
             this.toolTip1.SetToolTip(this.pictureBoxSaveMB, "保存为模版");
             this.Name = "UserControlKJGMFP";
             this.Size = new System.Drawing.Size(880, 710);
-            this.Load += new System.EventHandler(this.UserControlKJTYJDFP_Load);
+            this.Load += new System.EventHandler(this.UserControlKJGMFP_Load);
             this.ResumeLayout(false);
             WireEntryBoxes();
         }

@@ -271,7 +271,7 @@ namespace Mars.BusiForms
         {
         }
 
-        private void UserControlKJTYJDFP_Load(object sender, EventArgs e)
+        private void UserControlKJGMFP_Load(object sender, EventArgs e)
         {
             // The payee list is moved and resized here for the same reason as the code combo box
             // above.

@@ -678,7 +678,7 @@ namespace Mars.BusiForms
             this.Location = new System.Drawing.Point(0, 3);
             this.Name = "UserControlZfescfp";
             this.Size = new System.Drawing.Size(1007, 686);
-            this.Load += new System.EventHandler(this.UserControlZfTyjdfp_Load);
+            this.Load += new System.EventHandler(this.UserControlZfescfp_Load);
             this.panelMain.ResumeLayout(false);
             this.panelTMiddle.ResumeLayout(false);
             this.panelTMiddle.PerformLayout();

@@ -1038,7 +1038,7 @@ namespace Mars.BusiForms
         }
 
 
-        private void UserControlZfTyjdfp_Load(object sender, EventArgs e)
+        private void UserControlZfescfp_Load(object sender, EventArgs e)
         {
             try
             {
