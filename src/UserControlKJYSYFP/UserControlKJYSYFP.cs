@@ -1,4 +1,4 @@
-// The namespace 044's UserControlChYsyfp imports (`using UserControlKJYSYFP;`); its outside-system reversal opens UserControlKJGMFP.
+// The namespace that UserControlChYsyfp imports (`using UserControlKJYSYFP;`); its outside-system reversal opens UserControlKJGMFP.
 namespace UserControlKJYSYFP
 {
 }

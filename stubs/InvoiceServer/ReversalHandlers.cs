@@ -8,8 +8,9 @@
 //   an issued invoice (fpzt 1) not yet reversed and not smaller. An original outside the system
 //   (UserControlKJGMFP's outside-system reversal) is checked against the allowance only.
 //   11639 with a positive total stores a used-car invoice as issued. 90239 hands a used-car
-//   invoice's line back with its car and parties at the positions they were sent in (037's own
-//   11639 row puts them where 056, 028 and 037 read them), blanks up to column 41 when none were.
+//   invoice's line back with its car and parties at the positions they were sent in (UserControlChescfp's
+//   own 11639 row puts them where UserControlZfescfp, UserControlBdescfp and UserControlChescfp read
+//   them), blanks up to column 41 when none were.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -101,8 +102,9 @@ namespace InvoiceServer
 
         /// <summary>
         /// 90239's reply with a used-car invoice's car and parties after its line's usual columns (20 on), where
-        /// 056, 028 and 037 all read them: 21 jqbm, 22 skm, 23 cpzh, 24 djzh, 25 cllx, 26-30 the auction house,
-        /// 31-35 the market, 36 bz, 37 fkdwdh, 38 skdwdh, 39 clsbdm, 40 cpxh, 41 glsmc (blank when not stored).
+        /// UserControlZfescfp, UserControlBdescfp and UserControlChescfp all read them: 21 jqbm, 22 skm, 23 cpzh,
+        /// 24 djzh, 25 cllx, 26-30 the auction house, 31-35 the market, 36 bz, 37 fkdwdh, 38 skdwdh, 39 clsbdm,
+        /// 40 cpxh, 41 glsmc (blank when not stored).
         /// </summary>
         private BussStruct WithCarLine(BussStruct r)
         {

@@ -1,6 +1,6 @@
-// The layout piece of UserControlKJGMFP (047) that the first commit lacks: InitializeComponent with
+// The layout piece of UserControlKJGMFP that the first commit lacks: InitializeComponent with
 // the controls the screen's code uses, Dispose, the placeholder constants, and the handlers the
-// layout wires (entry handlers as in 048 UserControlKJJP, the template grid, printing, the QR
+// layout wires (entry handlers as in UserControlKJJP, the template grid, printing, the QR
 // title scan and the Excel bulk upload).
 using System;
 using System.Collections.Generic;

@@ -7,8 +7,9 @@ using DevComponents.DotNetBar;
 namespace Mars.BusiForms
 {
     /// <summary>
-    /// The receipts screen's void dialog (013 btnZffp_Click): 058's void screen, which carries the
-    /// general-invoice background, set to the general machine-printed invoice (53) the receipts become.
+    /// The receipts screen's void dialog (UserControlUploadData.btnZffp_Click): the void screen
+    /// UserControlZfGMFP, which carries the general-invoice background, set to the general
+    /// machine-printed invoice (53) the receipts become.
     /// </summary>
     public class frmzftyjdfp : Office2007Form
     {

@@ -1,6 +1,6 @@
 namespace UserControlCxtj.Properties
 {
-    /// <summary>The invoice viewers' (005) pictures of the printed forms, from the resource set UserControlCxtj.Properties.Resources (blank: the pictures are not in the first commit).</summary>
+    /// <summary>The invoice viewers' pictures of the printed forms, from the resource set UserControlCxtj.Properties.Resources (blank: the pictures are not in the first commit).</summary>
     internal class Resources
     {
         private static System.Resources.ResourceManager resourceMan;

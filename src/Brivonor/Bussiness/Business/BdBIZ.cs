@@ -14,7 +14,7 @@ namespace Brivonor.Bussiness.Business
     /// wlfp_fpk_bdcja/wlfp_fpmx_bdcja for real-estate sale and construction) that the reprint screens
     /// list, load into their print models, store when fetched from the CA key or the server, and count
     /// reprints of. Only issued invoices (FPZT 1) can be reprinted; void and red ones are not listed.
-    /// The kind's own fields are read from the head's columns that the kind's 005 viewer and reversal
+    /// The kind's own fields are read from the head's columns that the kind's invoice viewer and reversal
     /// screen use: EXTPROP3 the industry, the others the form's further boxes.
     /// </summary>
     public class BdBIZ

@@ -6,7 +6,7 @@ using Brivonor.Entity.Model.Wlfp;
 namespace Brivonor.Bussiness.Business
 {
     /// <summary>
-    /// The invoice viewers' (005) reads of the local copy (wlfp_fpk_zhty/wlfp_fpmx_zhty): an invoice of the
+    /// The invoice viewers' reads of the local copy (wlfp_fpk_zhty/wlfp_fpmx_zhty): an invoice of the
     /// taxpayer of kind fpzlbm, whatever its state (issued, void or red), as the query screens list them.
     /// </summary>
     public class InvoiceBiz

@@ -14,8 +14,8 @@ using Brivonor.Entity.Model.Wlfp;
 namespace Brivonor.Bussiness.Business
 {
     /// <summary>
-    /// The members of WlfpBIZ that the issuing screens (047 UserControlKJGMFP, 048 UserControlKJJP,
-    /// 013 frmtyjdfp) use: invoice codes and numbers from the clerk's stock, the lookups, templates
+    /// The members of WlfpBIZ that the issuing screens (UserControlKJGMFP, UserControlKJJP,
+    /// frmtyjdfp) use: invoice codes and numbers from the clerk's stock, the lookups, templates
     /// and the input rules.
     /// </summary>
     public partial class WlfpBIZ

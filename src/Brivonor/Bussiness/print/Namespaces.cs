@@ -1,4 +1,4 @@
-// The first commit's transport-agency screen (032) names these namespaces of the print layer
+// The first commit's transport-agency screen (UserControlBdysydlfp) names these namespaces of the print layer
 // in using directives, though it uses nothing from them.
 namespace Brivonor.Bussiness.print.abstractPrint
 {

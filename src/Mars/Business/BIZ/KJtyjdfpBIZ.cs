@@ -7,7 +7,7 @@ using Brivonor.Entity.Model.Wlfp;
 
 namespace Mars.Business.BIZ
 {
-    /// <summary>The local copy of an issued general (综合通用) invoice: 047's titled invoice, 013's receipts.</summary>
+    /// <summary>The local copy of an issued general (综合通用) invoice: UserControlKJGMFP's titled invoice, UserControlUploadData's receipts.</summary>
     public class KJtyjdfpBIZ
     {
         /// <summary>
