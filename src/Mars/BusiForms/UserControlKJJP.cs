@@ -1641,7 +1641,7 @@ namespace Mars.BusiForms
                         // and the industry drop-down opens instead.
                         MessageBox.Show("请先选择行业分类！\n否则无法加载可开具品目明细！");
                         lvShowPMXX.Visible = false;
-                        ((ComboBox)cboHYFL).DroppedDown = true;
+                        cboHYFL.DroppedDown = true;
                     }
                     foreach (DataRow dr in pmxxdt.Rows)
                     {
@@ -1984,7 +1984,7 @@ namespace Mars.BusiForms
                 {
                     MessageBox.Show("请选择【行业分类】！");
                     cboHYFL.Focus();
-                    ((ComboBox)cboHYFL).DroppedDown = true;
+                    cboHYFL.DroppedDown = true;
                     return;
                 }   
                 if (txtFPHM.Text.Trim().Length != 8)
