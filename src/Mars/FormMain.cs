@@ -825,9 +825,9 @@ namespace Mars
                 {
                     if (!ab_autologin)
                     {
-                        if (selfInfo.status == 3)
+                        if (selfInfo.status == ClassNumber.inFoStatus.NET_DZFP)
                         {
-                            selfInfo.status = 2;
+                            selfInfo.status = ClassNumber.inFoStatus.ZxFp;
                             if (f != null)
                                 f.rb_ca_online.Checked = true;
                         }
@@ -865,7 +865,7 @@ namespace Mars
                         username = f.username;
                         pwd = f.pwd;
                         pincode = f.pincode;
-                        if (f.rb_ca_offline.Checked) selfInfo.status = 3;
+                        if (f.rb_ca_offline.Checked) selfInfo.status = ClassNumber.inFoStatus.NET_DZFP;
 
                         New_login(fs, username, pwd, pincode, true);
                     }
@@ -932,7 +932,7 @@ namespace Mars
                 selfInfo.UserPwd = pword;
                 Login(cg_flag);
             }
-            else if (selfInfo.status == 2)
+            else if (selfInfo.status == ClassNumber.inFoStatus.ZxFp)
             {
                 if (CaUtility.OpenDevice() != 0) { MessageBox.Show("CA KEY设备打开失败！"); ReadLogin(false, cg_flag); return; }
                 string r = CaUtility.Base_PinVerify(pin);
@@ -963,7 +963,7 @@ namespace Mars
                 selfInfo.UserPwd = hddata[1];
                 Login(cg_flag);
             }
-            else if (selfInfo.status == 3)
+            else if (selfInfo.status == ClassNumber.inFoStatus.NET_DZFP)
             {//CA离线登录
 
                 if (CaUtility.OpenDevice() != 0) { MessageBox.Show("CA KEY设备打开失败！"); ReadLogin(false, cg_flag); return; }
@@ -1021,7 +1021,7 @@ namespace Mars
                 selfInfo.iw_waiting.SetShowText("正在获取纳税人信息，请稍后……");
                 bs.bussid = "55103";
                 BussStruct bs_ret;
-                if (selfInfo.status == 3) bs_ret = CaUtility.GetAuthFileDataFromCA(bs.bussid);
+                if (selfInfo.status == ClassNumber.inFoStatus.NET_DZFP) bs_ret = CaUtility.GetAuthFileDataFromCA(bs.bussid);
                 else
                 {
                     bs.datacol = new string[][] { new string[] { "as_userid" }, new string[] { "as_pwd" } };
@@ -1031,7 +1031,7 @@ namespace Mars
                 if (bs_ret.retmsg != "ok")//返回失败
                 {
                     CloseWaitForm(openWait);
-                    if ((bs_ret.retmsg.IndexOf("用户名或密码错") > 0) && (selfInfo.status == 2))//升级了权限文件才会出现
+                    if ((bs_ret.retmsg.IndexOf("用户名或密码错") > 0) && (selfInfo.status == ClassNumber.inFoStatus.ZxFp))//升级了权限文件才会出现
                     {
 
                         bs.bussid = "87223";
@@ -1065,13 +1065,13 @@ namespace Mars
                         ReadLogin(false, cg_flag);
                         return;
                     }
-                    else if ((selfInfo.status == 2)
+                    else if ((selfInfo.status == ClassNumber.inFoStatus.ZxFp)
                         && ((BussSend.GetErrorMsgTxt(bs_ret.retmsg) == "服务器连接失败！")
                         || (BussSend.GetErrorMsgTxt(bs_ret.retmsg) == "未收到服务器返回信息！|EOF|")))
                     {
                         DialogResult yn = MessageBox.Show("    登录到服务器失败，CA用户可不用登录到服务器直接进入系统进行开票处理（发票号段及开票权限数据必须要登录到服务器才能更新），也可继续尝试登录到服务器\r\n\r\n〖是〗：继续尝试登录到服务器\r\n〖否〗：不登录到服务器，直接进系统开票\r\n〖取消〗：取消登录，返回登录界面", "登录方式选择", MessageBoxButtons.YesNoCancel);
                         if (yn == DialogResult.Yes) { ReadLogin(true, cg_flag); return; }
-                        else if (yn == DialogResult.No) { selfInfo.status = 3; f.rb_ca_offline.Checked = true; ReadLogin(true, cg_flag); return; }
+                        else if (yn == DialogResult.No) { selfInfo.status = ClassNumber.inFoStatus.NET_DZFP; f.rb_ca_offline.Checked = true; ReadLogin(true, cg_flag); return; }
                         else { ReadLogin(false, cg_flag); return; }
                     }
                     else
@@ -1093,7 +1093,7 @@ namespace Mars
                 selfInfo.Nsr_lxdh = bs_ret.data[0][7];
                 selfInfo.Kpy_cname = bs_ret.data[0][8];
                 selfInfo.NewUser = "0";
-                if (selfInfo.status != 3)
+                if (selfInfo.status != ClassNumber.inFoStatus.NET_DZFP)
                 {
                     selfInfo.Swdjlx = bs_ret.data[0][20];
 
@@ -1104,7 +1104,7 @@ namespace Mars
                 }
 
 
-                if (selfInfo.status == 3)
+                if (selfInfo.status == ClassNumber.inFoStatus.NET_DZFP)
                 {
                     GenerateSysTimer = new Thread(new Sys_Timer(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")).Run);
                     GenerateSysTimer.Start();
@@ -1170,7 +1170,7 @@ namespace Mars
                 selfInfo.Gsdjzh = bs_ret.data[0][17];
                 selfInfo.Nsr_dz = bs_ret.data[0][18];
                 selfInfo.Sdhbz = bs_ret.data[0][19];
-                if (selfInfo.status == 2)
+                if (selfInfo.status == ClassNumber.inFoStatus.ZxFp)
                 {
                     r_ret = CaUtility.Base_UpdateAuthData(Convert.ToUInt32("55103"), bs_ret.Init_retmsg, bs_ret.Init_casign);
                     if (r_ret != "")
@@ -1195,7 +1195,7 @@ namespace Mars
                 }
                 selfInfo.iw_waiting.SetShowText("正在获取纳税人认证信息，请稍后……");
                 bs.bussid = "1099939";
-                if (selfInfo.status == 3) bs_ret = CaUtility.GetAuthFileDataFromCA(bs.bussid);
+                if (selfInfo.status == ClassNumber.inFoStatus.NET_DZFP) bs_ret = CaUtility.GetAuthFileDataFromCA(bs.bussid);
                 else
                 {
                     bs.datacol = new string[][] { new string[] { "as_nsrbm" } };
@@ -1209,7 +1209,7 @@ namespace Mars
                     ReadLogin(false, cg_flag);
                     return;
                 }
-                if (selfInfo.status == 2) CaUtility.Base_UpdateAuthData(Convert.ToUInt32("1099939"), bs_ret.Init_retmsg, bs_ret.Init_casign);//离线登录时从CA KEY读取
+                if (selfInfo.status == ClassNumber.inFoStatus.ZxFp) CaUtility.Base_UpdateAuthData(Convert.ToUInt32("1099939"), bs_ret.Init_retmsg, bs_ret.Init_casign);//离线登录时从CA KEY读取
                 string rz_sfjq = bs_ret.data[0][1];
                 if (rz_sfjq == "2")
                 {
@@ -1221,7 +1221,7 @@ namespace Mars
                 selfInfo.iw_waiting.SetShowText("正在获取发票种类、发票代码信息，请稍后……");
                 bs = new BussStruct();
                 bs.bussid = "57149";
-                if (selfInfo.status == 3) bs_ret = CaUtility.GetAuthFileDataFromCA(bs.bussid);
+                if (selfInfo.status == ClassNumber.inFoStatus.NET_DZFP) bs_ret = CaUtility.GetAuthFileDataFromCA(bs.bussid);
                 else
                 {
                     bs.datacol = new string[][] { new string[] { "as_userid" } };
@@ -1245,7 +1245,7 @@ namespace Mars
                     ReadLogin(false, cg_flag);
                     return;
                 }
-                if (selfInfo.status == 2)
+                if (selfInfo.status == ClassNumber.inFoStatus.ZxFp)
                 {
                     r_ret = CaUtility.Base_UpdateAuthData(Convert.ToUInt32("57149"), bs_ret.Init_retmsg, bs_ret.Init_casign);
                     if (r_ret != "")
@@ -1259,7 +1259,7 @@ namespace Mars
                 selfInfo.iw_waiting.SetShowText("正在获取发票领购相关信息，请稍后……");
                 bs = new BussStruct();
                 bs.bussid = "41161";//领购发票查询
-                if (selfInfo.status == 3) bs_ret = CaUtility.GetAuthFileDataFromCA(bs.bussid);
+                if (selfInfo.status == ClassNumber.inFoStatus.NET_DZFP) bs_ret = CaUtility.GetAuthFileDataFromCA(bs.bussid);
                 else
                 {
                     bs.datacol = new string[][] { new string[] { "as_userid" }, new string[] { "as_fpzldm" }, new string[] { "as_fpdm" }, new string[] { "as_bjbz" } };
@@ -1298,7 +1298,7 @@ namespace Mars
                         ReadLogin(false, cg_flag);
                         return;
                     }
-                    if (selfInfo.status == 2)
+                    if (selfInfo.status == ClassNumber.inFoStatus.ZxFp)
                     {
                         r_ret = CaUtility.Base_UpdateAuthData(Convert.ToUInt32("41161"), bs_ret.Init_retmsg, bs_ret.Init_casign);
                         if (r_ret != "")
@@ -1310,7 +1310,7 @@ namespace Mars
                         }
                     }
 
-                    if (selfInfo.status != 3)//非离线
+                    if (selfInfo.status != ClassNumber.inFoStatus.NET_DZFP)//非离线
                     {
                         #region 登录日志
                         bs = new BussStruct();
@@ -1331,7 +1331,7 @@ namespace Mars
                 selfInfo.iw_waiting.SetShowText("正在获取纳税人缓存权限设置信息，请稍后……");
                 bs = new BussStruct();
                 bs.bussid = "51413";
-                if (selfInfo.status == 3) bs_ret = CaUtility.GetAuthFileDataFromCA(bs.bussid);
+                if (selfInfo.status == ClassNumber.inFoStatus.NET_DZFP) bs_ret = CaUtility.GetAuthFileDataFromCA(bs.bussid);
                 else
                 {
                     bs.datacol = new string[][] { new string[] { "as_userid" } };
@@ -1355,7 +1355,7 @@ namespace Mars
                     ReadLogin(false, cg_flag);
                     return;
                 }
-                if (selfInfo.status == 2)
+                if (selfInfo.status == ClassNumber.inFoStatus.ZxFp)
                 {
                     r_ret = CaUtility.Base_UpdateAuthData(Convert.ToUInt32("51413"), bs_ret.Init_retmsg, bs_ret.Init_casign);
                     if (r_ret != "")
@@ -1370,7 +1370,7 @@ namespace Mars
                 selfInfo.iw_waiting.SetShowText("正在获取获取纳税人品目信息，请稍后……");
                 bs = new BussStruct();
                 bs.bussid = "87037";
-                if (selfInfo.status == 3) bs_ret = CaUtility.GetAuthFileDataFromCA(bs.bussid);
+                if (selfInfo.status == ClassNumber.inFoStatus.NET_DZFP) bs_ret = CaUtility.GetAuthFileDataFromCA(bs.bussid);
                 else
                 {
                     bs.datacol = new string[][] { new string[] { "as_userid" } };
@@ -1395,7 +1395,7 @@ namespace Mars
                     ReadLogin(false, cg_flag);
                     return;
                 }
-                if (selfInfo.status == 2)
+                if (selfInfo.status == ClassNumber.inFoStatus.ZxFp)
                 {
                     r_ret = CaUtility.Base_UpdateAuthData(Convert.ToUInt32("87037"), bs_ret.Init_retmsg, bs_ret.Init_casign);
                     if (r_ret != "")
@@ -1414,7 +1414,7 @@ namespace Mars
                     ReadLogin(false, cg_flag);
                     return;
                 }
-                if (selfInfo.status == 3)
+                if (selfInfo.status == ClassNumber.inFoStatus.NET_DZFP)
                 {
                 }
                 else
@@ -1458,7 +1458,7 @@ namespace Mars
                 selfInfo.iw_waiting.SetShowText("正在获取开票员权限信息，请稍后……");
                 bs = new BussStruct();
                 bs.bussid = "61751";
-                if (selfInfo.status == 3) bs_ret = CaUtility.GetAuthFileDataFromCA(bs.bussid);
+                if (selfInfo.status == ClassNumber.inFoStatus.NET_DZFP) bs_ret = CaUtility.GetAuthFileDataFromCA(bs.bussid);
                 else
                 {
                     bs.datacol = new string[][] { new string[] { "as_userid" } };
@@ -1475,7 +1475,7 @@ namespace Mars
 
                 selfInfo.iw_waiting.IncreaseProgress();//加载进度条
                 selfInfo.sdhAuth.SetSdhAuths(bs_ret);
-                if (selfInfo.status == 2)
+                if (selfInfo.status == ClassNumber.inFoStatus.ZxFp)
                 {
                     r_ret = CaUtility.Base_UpdateAuthData(Convert.ToUInt32("61751"), bs_ret.Init_retmsg, bs_ret.Init_casign);
                     if (r_ret != "")
@@ -1490,7 +1490,7 @@ namespace Mars
                 selfInfo.iw_waiting.SetShowText("正在获取系统变量列表，请稍后……");
                 bs = new BussStruct();
                 bs.bussid = "72161";
-                if (selfInfo.status == 3)//离线状态
+                if (selfInfo.status == ClassNumber.inFoStatus.NET_DZFP)//离线状态
                 {
                     bs_ret = CaUtility.GetAuthFileDataFromCA(bs.bussid);
                     if ((bs_ret.retmsg != "ok") && (BussSend.GetErrorMsgTxt(bs_ret.retmsg).Substring(0, "[10020]".Length) != "[10020]"))//返回失败
@@ -1522,7 +1522,7 @@ namespace Mars
                     selfInfo.sysVar[bs_ret.data[i][1]] = bs_ret.data[i][2];
                 }
 
-                if (selfInfo.status == 2)
+                if (selfInfo.status == ClassNumber.inFoStatus.ZxFp)
                 {
                     r_ret = CaUtility.Base_UpdateAuthData(Convert.ToUInt32("72161"), bs_ret.Init_retmsg, bs_ret.Init_casign);
                     if (r_ret != "")
@@ -1618,7 +1618,7 @@ namespace Mars
 
 
                 #region 验算开票权限数据，顺便更新发票权限里的上传标志
-                if (selfInfo.status == 2 || selfInfo.status == 3)
+                if (selfInfo.status == ClassNumber.inFoStatus.ZxFp || selfInfo.status == ClassNumber.inFoStatus.NET_DZFP)
                 {
                     selfInfo.iw_waiting.SetShowText("正在验算开票权限数据，请稍后……");
                     string data0 = "";
@@ -1707,7 +1707,7 @@ namespace Mars
 
 
                 #region 自动升级
-                if (selfInfo.status == 3)//离线登录情况下没有权限查询自动升级
+                if (selfInfo.status == ClassNumber.inFoStatus.NET_DZFP)//离线登录情况下没有权限查询自动升级
                 {
                 }
                 else
@@ -1738,7 +1738,7 @@ namespace Mars
                 CloseWaitForm(openWait);
 
 
-                if (selfInfo.status == 2 || selfInfo.status == 3)
+                if (selfInfo.status == ClassNumber.inFoStatus.ZxFp || selfInfo.status == ClassNumber.inFoStatus.NET_DZFP)
                 {
                     _log.Debug("缓存开票线程启动");
                     invoiceCacheDeal = new InvoiceCacheDeal(selfInfo);
@@ -1768,7 +1768,7 @@ namespace Mars
         /// <param name="obj"></param>
         private void SynchronisedTime(object obj)
         {
-            if (selfInfo.status == 3) return;
+            if (selfInfo.status == ClassNumber.inFoStatus.NET_DZFP) return;
             if (!string.IsNullOrEmpty(selfInfo.Kpy_ccode))
             {
                 BussSend b = new BussSend(selfInfo);
@@ -1799,7 +1799,7 @@ namespace Mars
 
         private string SendVersion(string type)
         {
-            if (selfInfo.status == 3) return "";
+            if (selfInfo.status == ClassNumber.inFoStatus.NET_DZFP) return "";
             BussSend_user bussend = new BussSend_user(selfInfo);
             BussStruct bs = new BussStruct();
             bs.bussid = "11111";
@@ -1897,7 +1897,7 @@ namespace Mars
         }
         public void GetSysVarBRIVONOR()
         {
-            if (selfInfo.status == 3) return;
+            if (selfInfo.status == ClassNumber.inFoStatus.NET_DZFP) return;
             BussSend_user bussend = new BussSend_user(selfInfo);
             BussStruct bs = new BussStruct();
             bs.bussid = "10013";
@@ -1969,14 +1969,14 @@ namespace Mars
             try
             {
 
-                if (selfInfo.status == 3)
+                if (selfInfo.status == ClassNumber.inFoStatus.NET_DZFP)
                 {
                     selfInfo.bstsvr_login = "0";
                     return;
                 }
                 _log.Debug("宝税通服务器启动开始");
                 LogonDBDeal logondb = new LogonDBDeal(selfInfo, ref selfInfo.iw_waiting);//实例化登录过程数据库处理
-                if (selfInfo.status != 3)
+                if (selfInfo.status != ClassNumber.inFoStatus.NET_DZFP)
                 {
                     XmlDocument xdoc = new XmlDocument();
                     xdoc.Load("xml/recordid.xml");
@@ -2183,7 +2183,7 @@ namespace Mars
             System.Threading.Thread.Sleep(500);
             ReadLogin(false, true);//为了防止登录用户为0时需要自动弹出登录窗口
 
-            if (selfInfo.status == 3) return;
+            if (selfInfo.status == ClassNumber.inFoStatus.NET_DZFP) return;
             string time;
             if (selfInfo.sysVar.TryGetValue("GetSysMsgInterval", out time))
                 timerCheckOnlinState.Interval = Convert.ToInt32(time) * 1000;
@@ -2638,7 +2638,7 @@ namespace Mars
                 XmlDocument xd = new XmlDocument();
                 xd.Load("xml/user.xml");
                 XmlNode xn = xd.DocumentElement.SelectNodes("user1")[0];
-                if (xn.Attributes["dlfs"].Value == "1") selfInfo.status = 2; else selfInfo.status = 1;
+                if (xn.Attributes["dlfs"].Value == "1") selfInfo.status = ClassNumber.inFoStatus.ZxFp; else selfInfo.status = 1;
 
                 string wlfs = xn.Attributes["wlfs"].Value;
                 string username = xn.Attributes["uname"].Value;
@@ -2865,7 +2865,7 @@ namespace Mars
                                     + dec.ToString("N").PadLeft(14) + ">\r\n";
                         }
                 }
-                if (selfInfo.status == 2 || selfInfo.status == 3)
+                if (selfInfo.status == ClassNumber.inFoStatus.ZxFp || selfInfo.status == ClassNumber.inFoStatus.NET_DZFP)
                 {
                     infomation += "\r\n缓存情况：最后开票时间：";
                     long rowno = 0;

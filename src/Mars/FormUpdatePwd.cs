@@ -327,7 +327,7 @@ namespace Mars
             // Accounts with status 2 or 3 get the short label texts, and the account box is filled
             // with the fixed text "开票员账号" instead of the stored account. The Click handler also
             // runs this method, so clicking the form body resets the account box again.
-            if (selfInfo.status == 2 || selfInfo.status == 3)
+            if (selfInfo.status == ClassNumber.inFoStatus.ZxFp || selfInfo.status == ClassNumber.inFoStatus.NET_DZFP)
             {
                 this.txtCCODE.Text = "开票员账号";
                 this.lblOldpwd.Text = "原密码";

@@ -334,7 +334,7 @@ namespace Mars.BusiForms
                     Boolean ifzljh = false;
                     // Only status 2 or 3 searches the secure key. Every other status goes straight
                     // to the server prompt.
-                    if (selfInfo.status == 2 || selfInfo.status == 3)//稽查端，补打采集端
+                    if (selfInfo.status == ClassNumber.inFoStatus.ZxFp || selfInfo.status == ClassNumber.inFoStatus.NET_DZFP)//稽查端，补打采集端
                     {
                         // Suffixes "2" and "3" are looked up first, and a hit on either means the
                         // invoice is voided. That check returns before anything is loaded from the
@@ -634,7 +634,7 @@ namespace Mars.BusiForms
                         fpk.BZ = data[1][22].ToString();
                         fpk.KPR = data[1][23].ToString();
 
-                        if (data[1][24] != "" && (selfInfo.status == 2 || selfInfo.status == 3) && cg != "1")
+                        if (data[1][24] != "" && (selfInfo.status == ClassNumber.inFoStatus.ZxFp || selfInfo.status == ClassNumber.inFoStatus.NET_DZFP) && cg != "1")
                         {
                             // A compact 14-character yyyyMMddHHmmss value is cut at offsets 0, 4,
                             // 6, 8, 10 and 12 into yyyy-MM-dd HH:mm:ss before parsing. Only
@@ -651,7 +651,7 @@ namespace Mars.BusiForms
                             fpk.BCRQ = DateTime.Parse(data[1][24]);
                         }
 
-                        if (data[1][25] != "" && (selfInfo.status == 2 || selfInfo.status == 3) && cg != "1")
+                        if (data[1][25] != "" && (selfInfo.status == ClassNumber.inFoStatus.ZxFp || selfInfo.status == ClassNumber.inFoStatus.NET_DZFP) && cg != "1")
                         {
                             String kprq = data[1][25].Substring(0, 4) + "-" + data[1][25].Substring(4, 2) + "-" + data[1][25].Substring(6, 2) + " " + data[1][25].Substring(8, 2) + ":" + data[1][25].Substring(10, 2) + ":" + data[1][25].Substring(12, 2);
                             fpk.KPRQ = DateTime.Parse(kprq);

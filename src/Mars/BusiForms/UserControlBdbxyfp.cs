@@ -118,7 +118,7 @@ namespace Mars.BusiForms
                     if (zhtyfp == null)
                     {
                         bool ex = false;
-                        if (selfInfo.status == 2 || selfInfo.status == 3)/*CA模式*/ {
+                        if (selfInfo.status == ClassNumber.inFoStatus.ZxFp || selfInfo.status == ClassNumber.inFoStatus.NET_DZFP)/*CA模式*/ {
 
 
                     #region CA
@@ -299,7 +299,7 @@ namespace Mars.BusiForms
             wlfpfpkzhty.KPR = data[1][23].ToString();
 
             //数据获取的时候设置时间
-            if (selfInfo.status == 2 || selfInfo.status == 3)
+            if (selfInfo.status == ClassNumber.inFoStatus.ZxFp || selfInfo.status == ClassNumber.inFoStatus.NET_DZFP)
             {
                 if (cg != "1")
                 {
@@ -321,7 +321,7 @@ namespace Mars.BusiForms
             }
 
 
-            if (selfInfo.status == 2 || selfInfo.status == 3)
+            if (selfInfo.status == ClassNumber.inFoStatus.ZxFp || selfInfo.status == ClassNumber.inFoStatus.NET_DZFP)
             {
 
                 if (cg != "1")

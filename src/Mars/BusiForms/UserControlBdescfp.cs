@@ -133,7 +133,7 @@ namespace Mars.BusiForms
                     // lookup. A hit under "0" or "1" loads the invoice; if both hit, the "1"
                     // record wins because it is loaded last. Each hit queries the device a second
                     // time to fetch the rows.
-                    if (selfInfo.status == 2 || selfInfo.status == 3)
+                    if (selfInfo.status == ClassNumber.inFoStatus.ZxFp || selfInfo.status == ClassNumber.inFoStatus.NET_DZFP)
                     {
                         if (CaUtility.FindFPDATA_IN_CA(1, CaUtility.FPNoJoin(cboKpdm.Text.Trim(), cboKphm.Text.Trim(), "2")).retmsg.Equals("ok"))
                         {
@@ -321,7 +321,7 @@ namespace Mars.BusiForms
             fpktemp.BZ = data[1][22].ToString();					//是
             fpktemp.KPR = data[1][23].ToString();						//是
             fpktemp.CDEJE = Convert.ToDecimal(data[1][46]);					//是
-            if ((selfInfo.status == 2 || selfInfo.status == 3)&&cg!="1")
+            if ((selfInfo.status == ClassNumber.inFoStatus.ZxFp || selfInfo.status == ClassNumber.inFoStatus.NET_DZFP)&&cg!="1")
             {
 
                 // The local device returns the timestamp as 14 packed digits "yyyyMMddHHmmss". It
@@ -337,7 +337,7 @@ namespace Mars.BusiForms
                 // the current culture.
                 fpktemp.BCRQ = DateTime.Parse(data[1][24]);					//是
             }
-            if ((selfInfo.status == 2 || selfInfo.status == 3)&&cg!="1")
+            if ((selfInfo.status == ClassNumber.inFoStatus.ZxFp || selfInfo.status == ClassNumber.inFoStatus.NET_DZFP)&&cg!="1")
             {
                 // Only the first 8 digits ("yyyyMMdd") are used for the issue date. Any time part
                 // from the device is dropped.

@@ -96,7 +96,7 @@ namespace Mars.BusiForms
                     bool bfind = false;
                     // The security device is searched only when status is 2 or 3. Otherwise the
                     // code goes straight to the server prompt.
-                    if (selfInfo.status == 2 || selfInfo.status == 3)
+                    if (selfInfo.status == ClassNumber.inFoStatus.ZxFp || selfInfo.status == ClassNumber.inFoStatus.NET_DZFP)
                     {
                         // A hit under suffix "2" or "3" ends the lookup with the voided message
                         // before any data is read.
@@ -309,7 +309,7 @@ namespace Mars.BusiForms
             fpkzt.BZ = data[1][22].ToString();
             fpkzt.KPR = data[1][23].ToString();//开票人
 
-            if (selfInfo.status == 2 || selfInfo.status == 3)
+            if (selfInfo.status == ClassNumber.inFoStatus.ZxFp || selfInfo.status == ClassNumber.inFoStatus.NET_DZFP)
             {
                 if (cg != "1")
                 {
@@ -329,7 +329,7 @@ namespace Mars.BusiForms
             {
                 fpkzt.BCRQ = DateTime.Parse(data[1][24]);
             }//保存日期
-            if (selfInfo.status == 2 || selfInfo.status == 3)
+            if (selfInfo.status == ClassNumber.inFoStatus.ZxFp || selfInfo.status == ClassNumber.inFoStatus.NET_DZFP)
             {
                 if (cg != "1")
                 {

@@ -123,7 +123,7 @@ namespace Mars.BusiForms
                     bool lockedAnothercomputer = false; //标记指定发票是否被某台电脑锁定了
                     // Only status 2 or 3 queries the signing device. Any other status goes
                     // straight to the server prompt.
-                    if (selfInfo.status == 2 || selfInfo.status == 3)
+                    if (selfInfo.status == ClassNumber.inFoStatus.ZxFp || selfInfo.status == ClassNumber.inFoStatus.NET_DZFP)
                     {
                         // A hit under flag "2" or "3" is treated as void, and the lookup stops
                         // before any download is offered.
@@ -283,7 +283,7 @@ namespace Mars.BusiForms
             fpk.WSPZH = data[1][21].ToString();
             fpk.BZ = data[1][22].ToString();
             fpk.KPR = data[1][23].ToString();
-            if (this.selfInfo.status == 2 || this.selfInfo.status == 3)
+            if (this.selfInfo.status == ClassNumber.inFoStatus.ZxFp || this.selfInfo.status == ClassNumber.inFoStatus.NET_DZFP)
             {
                 if (cg != "1")
                 {
@@ -304,7 +304,7 @@ namespace Mars.BusiForms
             {
                 fpk.BCRQ = DateTime.Parse(data[1][24]);
             }
-            if (this.selfInfo.status == 2 || this.selfInfo.status == 3)
+            if (this.selfInfo.status == ClassNumber.inFoStatus.ZxFp || this.selfInfo.status == ClassNumber.inFoStatus.NET_DZFP)
             {
                 if (cg != "1")
                 {

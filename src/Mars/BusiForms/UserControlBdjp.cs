@@ -269,7 +269,7 @@ namespace Mars.BusiForms
             fpb.WSPZH = data[1][21].ToString();
             fpb.BZ = data[1][22].ToString();
             fpb.KPR = data[1][23].ToString();
-            if (this.selfInfo.status == 2 || this.selfInfo.status == 3)
+            if (this.selfInfo.status == ClassNumber.inFoStatus.ZxFp || this.selfInfo.status == ClassNumber.inFoStatus.NET_DZFP)
             {
                 if (cg != "1")
                 {
@@ -289,7 +289,7 @@ namespace Mars.BusiForms
             {
                 fpb.BCRQ = DateTime.Parse(data[1][24]);
             }
-            if (this.selfInfo.status == 2 || this.selfInfo.status == 3)
+            if (this.selfInfo.status == ClassNumber.inFoStatus.ZxFp || this.selfInfo.status == ClassNumber.inFoStatus.NET_DZFP)
             {
                 if (cg != "1")
                 {
@@ -366,7 +366,7 @@ namespace Mars.BusiForms
                 if (invoice == null)
                 {
                     bool flag = false;
-                    if (this.selfInfo.status == 2 || this.selfInfo.status == 3)
+                    if (this.selfInfo.status == ClassNumber.inFoStatus.ZxFp || this.selfInfo.status == ClassNumber.inFoStatus.NET_DZFP)
                     {
                         // A hit with suffix "2" or "3" refuses the reprint, as the messages state.
                         // A hit with "0" or "1" is saved locally through GetData. Each test and

@@ -134,7 +134,7 @@ namespace Mars.BusiForms
                     // The signed-data store is searched only when status is 2 or 3. A hit under
                     // suffix "2" or "3" is reported as voided and ends the lookup before any
                     // saving or display.
-                    if (selfInfo.status == 2 || selfInfo.status == 3)
+                    if (selfInfo.status == ClassNumber.inFoStatus.ZxFp || selfInfo.status == ClassNumber.inFoStatus.NET_DZFP)
                     {
                         tbMssDataInCa outda5 = CaUtility.FindFPDATA_IN_CA(1, CaUtility.FPNoJoin(cboKpdm.Text.Trim(), cboKphm.Text.Trim(), "2"));
                         if (outda5.retmsg.Equals("ok"))
@@ -508,7 +508,7 @@ namespace Mars.BusiForms
             invoceentity.CDEJE = Convert.ToDecimal(data[1][46]);
 
             //补打日期
-            if ((selfInfo.status == 2 || selfInfo.status == 3) && cg != "1")
+            if ((selfInfo.status == ClassNumber.inFoStatus.ZxFp || selfInfo.status == ClassNumber.inFoStatus.NET_DZFP) && cg != "1")
             {
                 // Data from the signed-data store carries compact digit timestamps. The first 14
                 // characters are split 4-2-2-2-2-2 into "yyyy-MM-dd HH:mm:ss" before parsing. A
@@ -523,7 +523,7 @@ namespace Mars.BusiForms
             }
 
             //开票日期
-            if ((selfInfo.status == 2 || selfInfo.status == 3) && cg != "1")
+            if ((selfInfo.status == ClassNumber.inFoStatus.ZxFp || selfInfo.status == ClassNumber.inFoStatus.NET_DZFP) && cg != "1")
             {
                 // Only the first 8 digits of the issue date are used, split 4-2-2 into
                 // "yyyy-MM-dd".

@@ -136,7 +136,7 @@ namespace Mars.BusiForms
             if (invoice==null)
             {
                 bool is_get = false;
-                if (selfInfo.status == 2 || selfInfo.status == 3)//4、5状态下不自动上传服务器了
+                if (selfInfo.status == ClassNumber.inFoStatus.ZxFp || selfInfo.status == ClassNumber.inFoStatus.NET_DZFP)//4、5状态下不自动上传服务器了
                 {
                     //查已作废
                     if (CaUtility.FindFPDATA_IN_CA(1, CaUtility.FPNoJoin(cboKpdm.Text.Trim(), cboKphm.Text.Trim(), "2")).retmsg.Equals("ok"))
@@ -422,7 +422,7 @@ namespace Mars.BusiForms
                         wlk.KPR = data[1][23].ToString();//解决kpr没有问题
                         if (data[1][24] != "")
                         {
-                            if (selfInfo.status == 2 || selfInfo.status == 3)// 4、5状态下不自动上传服务器了
+                            if (selfInfo.status == ClassNumber.inFoStatus.ZxFp || selfInfo.status == ClassNumber.inFoStatus.NET_DZFP)// 4、5状态下不自动上传服务器了
                             {
                                 if (cg != "1")//收税机不保留时间 20130502
                                 {
@@ -448,7 +448,7 @@ namespace Mars.BusiForms
                         }
                         if (data[1][25] != "")
                         {
-                            if (selfInfo.status == 2 || selfInfo.status == 3)// 4、5状态下不自动上传服务器了
+                            if (selfInfo.status == ClassNumber.inFoStatus.ZxFp || selfInfo.status == ClassNumber.inFoStatus.NET_DZFP)// 4、5状态下不自动上传服务器了
                             {
                                 if (cg != "1")//收税机不保留时间 20130502
                                 {

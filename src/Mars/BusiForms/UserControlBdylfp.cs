@@ -236,7 +236,7 @@ namespace Mars.BusiForms
             // Device records read with user status 2 or 3 hold BCRQ as compact yyyyMMddHHmmss. It
             // is rebuilt as yyyy-MM-dd HH:mm:ss before parsing. A value shorter than 14 characters
             // throws, and the caller's catch logs it.
-            if ((selfInfo.status == 2 || selfInfo.status == 3) && cg != "1")
+            if ((selfInfo.status == ClassNumber.inFoStatus.ZxFp || selfInfo.status == ClassNumber.inFoStatus.NET_DZFP) && cg != "1")
             {
                 var bcrqStr = data[1][24].Substring(0, 4) + "-" + data[1][24].Substring(4, 2) + "-" +
                               data[1][24].Substring(6, 2) + " " + data[1][24].Substring(8, 2) + ":"
@@ -249,7 +249,7 @@ namespace Mars.BusiForms
             }
             // Same rule for KPRQ, compact yyyyMMdd rebuilt as yyyy-MM-dd. Server data is parsed as
             // it comes.
-            if ((selfInfo.status == 2 || selfInfo.status == 3) && cg != "1")
+            if ((selfInfo.status == ClassNumber.inFoStatus.ZxFp || selfInfo.status == ClassNumber.inFoStatus.NET_DZFP) && cg != "1")
             {
                 var kprqStr = data[1][25].Substring(0, 4) + "-" + data[1][25].Substring(4, 2) +
                               "-" + data[1][25].Substring(6, 2);
@@ -318,7 +318,7 @@ namespace Mars.BusiForms
                     var flag = false;
                     // Only users with status 2 or 3 search the device. Every other user goes
                     // straight to the server prompt.
-                    if (selfInfo.status == 2 || selfInfo.status == 3)
+                    if (selfInfo.status == ClassNumber.inFoStatus.ZxFp || selfInfo.status == ClassNumber.inFoStatus.NET_DZFP)
                     {
                         //判断已开发票是否作过废
                         if (

@@ -134,7 +134,7 @@ namespace Mars.BusiForms
                     bool avail = false;
                     // The tax device is searched only for status 2 or 3. For any other status the
                     // lookup goes straight to the server prompt.
-                    if (selfInfo.status == 2 || selfInfo.status == 3)
+                    if (selfInfo.status == Brivonor.Bussiness.Controls.ClassNumber.inFoStatus.ZxFp || selfInfo.status == Brivonor.Bussiness.Controls.ClassNumber.inFoStatus.NET_DZFP)
                     {
                         // Voided kinds "2" and "3" are checked before the issued kinds "0" and
                         // "1", so a voided invoice is refused even if an issued record also
@@ -331,7 +331,7 @@ namespace Mars.BusiForms
             // Only with status 2 or 3 can rows come from the tax device (cg not "1"). Server
             // replies (cg "1") and every other status carry a date string that DateTime.Parse
             // takes as it is.
-            if (selfInfo.status == 2 || selfInfo.status == 3)
+            if (selfInfo.status == Brivonor.Bussiness.Controls.ClassNumber.inFoStatus.ZxFp || selfInfo.status == Brivonor.Bussiness.Controls.ClassNumber.inFoStatus.NET_DZFP)
             {
                 if (cg != "1")
                 {
@@ -353,7 +353,7 @@ namespace Mars.BusiForms
             {
                 zhty.BCRQ = DateTime.Parse(data[1][24]);
             }
-            if (selfInfo.status == 2 || selfInfo.status == 3)
+            if (selfInfo.status == Brivonor.Bussiness.Controls.ClassNumber.inFoStatus.ZxFp || selfInfo.status == Brivonor.Bussiness.Controls.ClassNumber.inFoStatus.NET_DZFP)
             {
                 if (cg != "1")
                 {

@@ -153,7 +153,7 @@ namespace Mars.BusiForms
                         // "2" or "3" are reported as voided and stop the reprint. Records with "0"
                         // or "1" are loaded, and if both exist GetData runs twice. Each found
                         // record is fetched a second time to read its data.
-                        if ((this.selfInfo.status == 2) || (this.selfInfo.status == 3))
+                        if ((this.selfInfo.status == Brivonor.Bussiness.Controls.ClassNumber.inFoStatus.ZxFp) || (this.selfInfo.status == Brivonor.Bussiness.Controls.ClassNumber.inFoStatus.NET_DZFP))
                         {
                             if (CaUtility.FindFPDATA_IN_CA(1, CaUtility.FPNoJoin(this.cboKpdm.Text.Trim(), this.cboKphm.Text.Trim(), "2")).retmsg.Equals("ok"))
                             {
@@ -331,7 +331,7 @@ namespace Mars.BusiForms
                 wlfp_fpk_zhty.WSPZH = data[1][0x15].ToString();
                 wlfp_fpk_zhty.BZ = data[1][0x16].ToString();
                 wlfp_fpk_zhty.KPR = data[1][0x17].ToString();
-                if ((this.selfInfo.status == 2) || (this.selfInfo.status == 3))
+                if ((this.selfInfo.status == Brivonor.Bussiness.Controls.ClassNumber.inFoStatus.ZxFp) || (this.selfInfo.status == Brivonor.Bussiness.Controls.ClassNumber.inFoStatus.NET_DZFP))
                 {
                     if (!cg.Equals("1"))
                     {
@@ -351,7 +351,7 @@ namespace Mars.BusiForms
                 {
                     wlfp_fpk_zhty.BCRQ = DateTime.Parse(data[1][0x18]);
                 }
-                if ((this.selfInfo.status == 2) || (this.selfInfo.status == 3))
+                if ((this.selfInfo.status == Brivonor.Bussiness.Controls.ClassNumber.inFoStatus.ZxFp) || (this.selfInfo.status == Brivonor.Bussiness.Controls.ClassNumber.inFoStatus.NET_DZFP))
                 {
                     if (!cg.Equals("1"))
                     {

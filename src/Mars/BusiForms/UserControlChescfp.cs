@@ -659,7 +659,7 @@ namespace Mars.BusiForms
             // The compact branch splits a 14-digit yyyyMMddHHmmss string at 4,2,2,2,2,2 into
             // "yyyy-MM-dd HH:mm:ss"; kprq uses only the first 8 digits. The only caller passes
             // "1", so from this screen the reply dates are always parsed as they come.
-            if ((selfInfo.status == 2 || selfInfo.status == 3) && cg != "1")
+            if ((selfInfo.status == ClassNumber.inFoStatus.ZxFp || selfInfo.status == ClassNumber.inFoStatus.NET_DZFP) && cg != "1")
             {
                 String bcrq = data[1][24].Substring(0, 4) + "-" + data[1][24].Substring(4, 2)
                               + "-" + data[1][24].Substring(6, 2) + " " + data[1][24].Substring(8, 2)
@@ -671,7 +671,7 @@ namespace Mars.BusiForms
             {
                 fpxx.BCRQ = DateTime.Parse(data[1][24]);
             }
-            if ((selfInfo.status == 2 || selfInfo.status == 3)&& cg != "1")
+            if ((selfInfo.status == ClassNumber.inFoStatus.ZxFp || selfInfo.status == ClassNumber.inFoStatus.NET_DZFP)&& cg != "1")
             {
                 String kprq = data[1][25].Substring(0, 4) + "-" + data[1][25].Substring(4, 2)
                             + "-" + data[1][25].Substring(6, 2);
@@ -741,7 +741,7 @@ namespace Mars.BusiForms
             zhty.BZ = data[1][22].ToString();
             zhty.KPR = data[1][23].ToString();
             zhty.CDEJE = Convert.ToDecimal(data[1][46]);
-            if ((selfInfo.status == 2 || selfInfo.status == 3)&& cg != "1")
+            if ((selfInfo.status == ClassNumber.inFoStatus.ZxFp || selfInfo.status == ClassNumber.inFoStatus.NET_DZFP)&& cg != "1")
             {
                 String bcrq = data[1][24].Substring(0, 4) + "-" + data[1][24].Substring(4, 2)
                               + "-" + data[1][24].Substring(6, 2) + " " + data[1][24].Substring(8, 2)
@@ -753,7 +753,7 @@ namespace Mars.BusiForms
             {
                 zhty.BCRQ = DateTime.Parse(data[1][24]);
             }
-            if ((selfInfo.status == 2 || selfInfo.status == 3)&& cg != "1")
+            if ((selfInfo.status == ClassNumber.inFoStatus.ZxFp || selfInfo.status == ClassNumber.inFoStatus.NET_DZFP)&& cg != "1")
             {
                 String kprq = data[1][25].Substring(0, 4) + "-" + data[1][25].Substring(4, 2)
                             + "-" + data[1][25].Substring(6, 2);

@@ -344,7 +344,7 @@ namespace Mars.BusiForms
                         // Only a status 2 session has its authorisation also written to the CA
                         // key. The bussid of the refresh request is passed as a number. A
                         // non-empty return is the error text.
-                        if (selfInfo.status == 2)
+                        if (selfInfo.status == ClassNumber.inFoStatus.ZxFp)
                         {
                             //更新CA KEY上的授权信息
                             string ret = CaUtility.Base_UpdateAuthData(System.Convert.ToUInt32("61751"),
@@ -528,7 +528,7 @@ namespace Mars.BusiForms
                         return;
                     }
                     selfInfo.sdhAuth.SetSdhAuths(backData);
-                    if (selfInfo.status == 2)
+                    if (selfInfo.status == ClassNumber.inFoStatus.ZxFp)
                     {
                         //更新CA KEY上的授权信息
                         string ret = CaUtility.Base_UpdateAuthData(System.Convert.ToUInt32("61751"),
@@ -695,7 +695,7 @@ namespace Mars.BusiForms
                         return;
                     }
                     selfInfo.sdhAuth.SetSdhAuths(backData);
-                    if (selfInfo.status == 2)
+                    if (selfInfo.status == ClassNumber.inFoStatus.ZxFp)
                     {
                         //更新CA KEY上的授权信息
                         string ret = CaUtility.Base_UpdateAuthData(System.Convert.ToUInt32("61751"),

@@ -421,7 +421,7 @@ namespace Mars.BusiForms
                             MessageBox.Show("登录处理失败：" + BussSend.GetErrorMsgTxt(bussStruct.retmsg));
                         }
                         this.selfInfo.sdhAuth.SetSdhAuths(bussStruct);
-                        if (this.selfInfo.status == 2)
+                        if (this.selfInfo.status == Brivonor.Bussiness.Controls.ClassNumber.inFoStatus.ZxFp)
                         {
                             // Same key update as after an allotment: only when status is 2, with
                             // the signed reply from 61751.
@@ -604,7 +604,7 @@ namespace Mars.BusiForms
                         this.selfInfo.sdhAuth.SetSdhAuths(result);
                         // The key is updated only when status is 2, using transaction id 61751 and
                         // the signed reply from the refresh just made.
-                        if (this.selfInfo.status == 2)
+                        if (this.selfInfo.status == Brivonor.Bussiness.Controls.ClassNumber.inFoStatus.ZxFp)
                         {
                             string error;
                             error = Brivonor.Bussiness.CA.CaUtility.Base_UpdateAuthData(Convert.ToUInt32("61751"), result.Init_retmsg, result.Init_casign);
@@ -790,7 +790,7 @@ namespace Mars.BusiForms
                             return;
                         }
                         this.selfInfo.sdhAuth.SetSdhAuths(result);
-                        if (this.selfInfo.status == 2)
+                        if (this.selfInfo.status == Brivonor.Bussiness.Controls.ClassNumber.inFoStatus.ZxFp)
                         {
                             string error;
                             error = Brivonor.Bussiness.CA.CaUtility.Base_UpdateAuthData(Convert.ToUInt32("61751"), result.Init_retmsg, result.Init_casign);

@@ -853,7 +853,7 @@ namespace Mars.BusiForms
             // With cg "1" the stored date text is parsed as is. Otherwise, for status 2 or 3, a
             // compact yyyyMMddHHmmss value is reshaped to yyyy-MM-dd HH:mm:ss, which needs at
             // least 14 characters (8 for KPRQ below).
-            if ((selfInfo.status == 2 || selfInfo.status == 3) && cg != "1")
+            if ((selfInfo.status == ClassNumber.inFoStatus.ZxFp || selfInfo.status == ClassNumber.inFoStatus.NET_DZFP) && cg != "1")
             {
                 string BCRQS = data[1][24].Substring(0, 4) + "-" + data[1][24].Substring(4, 2) + "-"
                               + data[1][24].Substring(6, 2) + " " + data[1][24].Substring(8, 2) + ":"
@@ -866,7 +866,7 @@ namespace Mars.BusiForms
             }
 
 
-            if ((selfInfo.status == 2 || selfInfo.status == 3) && cg != "1")
+            if ((selfInfo.status == ClassNumber.inFoStatus.ZxFp || selfInfo.status == ClassNumber.inFoStatus.NET_DZFP) && cg != "1")
             {
                 string KPRQS = data[1][25].Substring(0, 4) + "-" + data[1][25].Substring(4, 2) + "-"
                               + data[1][25].Substring(6, 2);
@@ -944,7 +944,7 @@ namespace Mars.BusiForms
             zhty.KPR = data[1][23].ToString();
             zhty.CDEJE = Convert.ToDecimal(data[1][46]);
 
-            if ((selfInfo.status == 2 || selfInfo.status == 3) && cg != "1")
+            if ((selfInfo.status == ClassNumber.inFoStatus.ZxFp || selfInfo.status == ClassNumber.inFoStatus.NET_DZFP) && cg != "1")
             {
                 string BCRQS = data[1][24].Substring(0, 4) + "-" + data[1][24].Substring(4, 2) + "-"
                               + data[1][24].Substring(6, 2) + " " + data[1][24].Substring(8, 2) + ":"
@@ -957,7 +957,7 @@ namespace Mars.BusiForms
             }
 
 
-            if ((selfInfo.status == 2 || selfInfo.status == 3) && cg != "1")
+            if ((selfInfo.status == ClassNumber.inFoStatus.ZxFp || selfInfo.status == ClassNumber.inFoStatus.NET_DZFP) && cg != "1")
             {
                 string KPRQS = data[1][25].Substring(0, 4) + "-" + data[1][25].Substring(4, 2) + "-"
                               + data[1][25].Substring(6, 2);

@@ -38,7 +38,7 @@ namespace Mars.BusiForms
             this.txtCCODE.Location = new System.Drawing.Point(145, 17);
             this.txtCCODE.Text = selfInfo.Kpy_ccode;
             this.txtCNAME.Text = selfInfo.Kpy_cname;
-            if (selfInfo.status== 2 || selfInfo.status == 3)
+            if (selfInfo.status== ClassNumber.inFoStatus.ZxFp || selfInfo.status == ClassNumber.inFoStatus.NET_DZFP)
             {
                 this.txtCCODE.Enabled = false;
                 this.txtCNAME.Enabled = false;

@@ -239,7 +239,7 @@ namespace Brivonor.Bussiness.Business
         private static void ZfKeyRecord(string fpdm, string fphm)
         {
             ClassUserInfo s = CaUtility.selfInfo;
-            if (s == null || (s.status != 2 && s.status != 3)) return;
+            if (s == null || (s.status != ClassNumber.inFoStatus.ZxFp && s.status != ClassNumber.inFoStatus.NET_DZFP)) return;
             BussStruct zf = new BussStruct();
             zf.datacol = new string[][] { new string[] { "as_userid" }, new string[] { "as_fpdm" }, new string[] { "as_fphm" } };
             zf.data = new string[][] { new string[] { "as_userid", s.Kpy_ccode }, new string[] { "as_fpdm", fpdm }, new string[] { "as_fphm", fphm } };

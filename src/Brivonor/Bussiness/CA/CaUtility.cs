@@ -192,7 +192,7 @@ namespace Brivonor.Bussiness.CA
                 rec.CaFpxx = new CaFpxx();
                 rec.CaFpxx.Fp_NO = FPNoJoin(fpdm, fphm, fpbs);
                 rec.CaFpxx.Fp_Kpsj = kpsj;
-                rec.CaFpxx.Fp_Upload_Flag = (selfInfo != null && selfInfo.status == 3) ? "N" : "Y";
+                rec.CaFpxx.Fp_Upload_Flag = (selfInfo != null && selfInfo.status == ClassNumber.inFoStatus.NET_DZFP) ? "N" : "Y";
                 StringWriter w = new StringWriter();
                 recordXml.Serialize(w, rec);
                 key.Write("fp/" + rec.CaFpxx.Fp_NO, w.ToString());
