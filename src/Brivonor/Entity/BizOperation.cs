@@ -1,6 +1,6 @@
 namespace Brivonor.Entity
 {
-    /// <summary>The operation a check runs for, as the screens pass it (the other reversal screens pass 100 as a number).</summary>
+    /// <summary>The operation a check runs for, as the screens pass it.</summary>
     public enum BizOperation
     {
         ChongHongFaPiao = 100,

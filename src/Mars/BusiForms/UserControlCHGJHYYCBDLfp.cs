@@ -544,7 +544,7 @@ namespace Mars.BusiForms
 				InitPage();
 				return false;
 			}
-			int y = chbiz.YZ_CH_TISHI("", "", yfpdm, yfphm, this.selfInfo, this.Name, fpzlbm, 0, 100);
+			int y = chbiz.YZ_CH_TISHI("", "", yfpdm, yfphm, this.selfInfo, this.Name, fpzlbm, 0, (int)BizOperation.ChongHongFaPiao);
 			if (y == 1)
 			{
 				fpk = chbiz.select_ZHTY(yfpdm, yfphm, fpk, selfInfo, this.Name, fpzlbm, 0);
@@ -574,7 +574,7 @@ namespace Mars.BusiForms
 			{
 				// The new number is usable only when this check returns 0; any other value clears
 				// CH_BZ.
-				int x = chbiz.YZ_CH_FPHMTISHI(fpdm, fphm, this.selfInfo, this.Name, fpzlbm, 100);
+				int x = chbiz.YZ_CH_FPHMTISHI(fpdm, fphm, this.selfInfo, this.Name, fpzlbm, (int)BizOperation.ChongHongFaPiao);
 				if (x == 0)
 				{
 					flag = true;

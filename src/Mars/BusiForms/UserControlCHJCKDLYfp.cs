@@ -603,7 +603,7 @@ namespace Mars.BusiForms
 
                 #region 原发票发票状态的检查
                 // Passes only on 1. Any other value clears the page through InitPage.
-                int rt = chbiz.YZ_CH_TISHI("", "", yfpdm, yfphm, selfInfo, this.Name, fpzlbm, 0,100);
+                int rt = chbiz.YZ_CH_TISHI("", "", yfpdm, yfphm, selfInfo, this.Name, fpzlbm, 0,(int)BizOperation.ChongHongFaPiao);
                 if (rt == 1)
                 {//检查通过
                     fpk = chbiz.select_ZHTY(yfpdm, yfphm, fpk, selfInfo, this.Name, fpzlbm, 0);
@@ -640,7 +640,7 @@ namespace Mars.BusiForms
             if (rt == 1)
             {
                 // The pass values differ: YZ_CHFPGS passes on 1, YZ_CH_FPHMTISHI on 0.
-                int rtn = chbiz.YZ_CH_FPHMTISHI(fpdm, fphm, selfInfo, this.Name, fpzlbm, 100);
+                int rtn = chbiz.YZ_CH_FPHMTISHI(fpdm, fphm, selfInfo, this.Name, fpzlbm, (int)BizOperation.ChongHongFaPiao);
                 if (rtn == 0)
                 {//检查通过
                     fpBz = true;

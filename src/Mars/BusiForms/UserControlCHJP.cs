@@ -499,7 +499,7 @@ namespace Mars.BusiForms
             }
 
             //发票是否冲红
-            if (this.chbiz.YZ_CH_TISHI(string.Empty, string.Empty, this.yfpdm, this.yfphm, this.selfInfo, this.Name, this.fpzlbm, 0, 100) == 1)
+            if (this.chbiz.YZ_CH_TISHI(string.Empty, string.Empty, this.yfpdm, this.yfphm, this.selfInfo, this.Name, this.fpzlbm, 0, (int)BizOperation.ChongHongFaPiao) == 1)
             {
                 this.fpk = chbiz.select_ZHTY(this.yfpdm, this.yfphm, this.fpk, this.selfInfo, this.Name, this.fpzlbm, 0);
                 this.list = chbiz.select_ZHTYMX(this.yfpdm, this.yfphm, this.list, this.selfInfo, this.Name, this.fpzlbm, 0);
@@ -527,7 +527,7 @@ namespace Mars.BusiForms
             if (k == 1)
             {
                 //发票管理中是否已存在该代码号码的发票
-                int i = this.chbiz.YZ_CH_FPHMTISHI(this.fpdm, this.fphm, this.selfInfo, this.Name, this.fpzlbm, 100);
+                int i = this.chbiz.YZ_CH_FPHMTISHI(this.fpdm, this.fphm, this.selfInfo, this.Name, this.fpzlbm, (int)BizOperation.ChongHongFaPiao);
                 // Per the call's comment, 0 means the new code and number are not yet present in
                 // invoice management.
                 if (i == 0)

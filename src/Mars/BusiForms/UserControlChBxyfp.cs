@@ -568,7 +568,7 @@ namespace Mars.BusiForms
                 InitPage();
                 return false;
             }
-            int syz = chbiz.YZ_CH_TISHI("", "", yfpdm, yfphm, selfInfo, this.Name, fpzlbm, 0, 100);
+            int syz = chbiz.YZ_CH_TISHI("", "", yfpdm, yfphm, selfInfo, this.Name, fpzlbm, 0, (int)BizOperation.ChongHongFaPiao);
             // Only a result of 1 loads and binds the original invoice. Any other value clears the
             // screen.
             if (syz == 1)
@@ -595,7 +595,7 @@ namespace Mars.BusiForms
             if (iResult == 1)
             {
                 //判断是否够冲红（够-继续操作，不够-返回false）
-                int iResult1 = chbiz.YZ_CH_FPHMTISHI(fpdm, fphm, selfInfo, this.Name, fpzlbm, 100);
+                int iResult1 = chbiz.YZ_CH_FPHMTISHI(fpdm, fphm, selfInfo, this.Name, fpzlbm, (int)BizOperation.ChongHongFaPiao);
                 // A result of 0 means the reversal number can be used.
                 if (iResult1 == 0)
                 {

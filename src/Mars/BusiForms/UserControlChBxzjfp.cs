@@ -463,7 +463,7 @@ namespace Mars.BusiForms
                 return false;
             }
             // Only 1 lets the original invoice be loaded and shown.
-            int TIshi = chbiz.YZ_CH_TISHI("", "", yfpdm, yfphm, selfInfo, Name, fpzlbm, 0, 100);
+            int TIshi = chbiz.YZ_CH_TISHI("", "", yfpdm, yfphm, selfInfo, Name, fpzlbm, 0, (int)BizOperation.ChongHongFaPiao);
             if (TIshi == 1)
             {
                 fpk = chbiz.select_ZHTY(yfpdm, yfphm, fpk, selfInfo, Name, fpzlbm, 0);     //综合填开获取PMP的发票的主信息 
@@ -492,7 +492,7 @@ namespace Mars.BusiForms
             // The number passes only when this returns 1 and the follow-up check returns 0.
             if (state == 1)
             {
-                int result = chbiz.YZ_CH_FPHMTISHI(fpdm, fphm, selfInfo, Name, fpzlbm, 100);
+                int result = chbiz.YZ_CH_FPHMTISHI(fpdm, fphm, selfInfo, Name, fpzlbm, (int)BizOperation.ChongHongFaPiao);
                 if (result == 0)
                 {
                     zt = true;

@@ -521,7 +521,7 @@ namespace Mars.BusiForms
                 InitPage();
                 return false;
             }
-            int YTISHI = chbiz.YZ_CH_TISHI("", "", yfpdm, yfphm, selfInfo, this.Name,fpzlbm,0,100);
+            int YTISHI = chbiz.YZ_CH_TISHI("", "", yfpdm, yfphm, selfInfo, this.Name,fpzlbm,0,(int)BizOperation.ChongHongFaPiao);
             if (YTISHI == 1)
             {
                 bdcja = chbiz.select_BDCJA(yfpdm, yfphm, bdcja, selfInfo, this.Name,fpzlbm,0);
@@ -555,7 +555,7 @@ namespace Mars.BusiForms
             int F = chbiz.YZ_CHFPGS(fpdm, fphm,this.Name,fpzlbm,0);
             if (F == 1)
             {
-                int FP = chbiz.YZ_CH_FPHMTISHI(fpdm, fphm, selfInfo, this.Name,fpzlbm,100);
+                int FP = chbiz.YZ_CH_FPHMTISHI(fpdm, fphm, selfInfo, this.Name,fpzlbm,(int)BizOperation.ChongHongFaPiao);
                 if (FP == 0)
                     BZ = true;
                 else

@@ -485,7 +485,7 @@ namespace Mars.BusiForms
             }
             //基本判断已通过，开始冲红
             //===========发票状态判断==================
-            int flag = chbiz.YZ_CH_TISHI("", "", yfpdm, yfphm, selfInfo, this.Name, fpzlbm, 0, 100);
+            int flag = chbiz.YZ_CH_TISHI("", "", yfpdm, yfphm, selfInfo, this.Name, fpzlbm, 0, (int)BizOperation.ChongHongFaPiao);
             // Only a result of 1 loads and shows the original; any other value resets the screen.
             if (flag == 1)
             {
@@ -513,7 +513,7 @@ namespace Mars.BusiForms
             if (flag == 1)
             {
                 //=======根据自定义密码 和前台发票分割信息 直接读取发票是否是冲红，是否跳号等=======
-                int flag8 = chbiz.YZ_CH_FPHMTISHI(fpdm, fphm, selfInfo, this.Name, fpzlbm, 100);
+                int flag8 = chbiz.YZ_CH_FPHMTISHI(fpdm, fphm, selfInfo, this.Name, fpzlbm, (int)BizOperation.ChongHongFaPiao);
                 if (flag8 == 0)
                 {
                     blFlag = true;

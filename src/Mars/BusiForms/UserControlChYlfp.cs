@@ -513,7 +513,7 @@ namespace Mars.BusiForms
             }
 
             // This check must return 1 to go on. Any other value resets the page.
-            int yzchyfp = chbiz.YZ_CH_TISHI("", "", yfpdm, yfphm, selfInfo, this.Name, fpzlbm, 0, 100);
+            int yzchyfp = chbiz.YZ_CH_TISHI("", "", yfpdm, yfphm, selfInfo, this.Name, fpzlbm, 0, (int)BizOperation.ChongHongFaPiao);
             if (yzchyfp == 1)
             {
                 fpk = chbiz.select_ZHTY(yfpdm, yfphm, fpk, selfInfo, this.Name, fpzlbm, 0);
@@ -539,7 +539,7 @@ namespace Mars.BusiForms
             // on 0.
             if (yzchfpgs == 1)
             {
-                int yzchfphm = chbiz.YZ_CH_FPHMTISHI(fpdm, fphm, selfInfo, this.Name, fpzlbm, 100);
+                int yzchfphm = chbiz.YZ_CH_FPHMTISHI(fpdm, fphm, selfInfo, this.Name, fpzlbm, (int)BizOperation.ChongHongFaPiao);
                 if (yzchfphm == 0)
                 {
                     bl_result = true;

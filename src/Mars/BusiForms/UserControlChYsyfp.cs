@@ -462,7 +462,7 @@ namespace Mars.BusiForms
             };
 
             // Only 1 lets the original be loaded. Any other result resets the page.
-            int t = chbiz.YZ_CH_TISHI("", "", yfpdm, yfphm, selfInfo, this.Name, fpzlbm,0, 100);
+            int t = chbiz.YZ_CH_TISHI("", "", yfpdm, yfphm, selfInfo, this.Name, fpzlbm,0, (int)BizOperation.ChongHongFaPiao);
             if (t == 1)
             {
                 // The current fpk and list are passed in and replaced by what comes back.
@@ -492,7 +492,7 @@ namespace Mars.BusiForms
             int t1 = chbiz.YZ_CHFPGS(fpdm, fphm, this.Name, fpzlbm, 0);
             if (t1 == 1)
             {
-                int t = chbiz.YZ_CH_FPHMTISHI(fpdm, fphm, selfInfo, this.Name, fpzlbm, 100);
+                int t = chbiz.YZ_CH_FPHMTISHI(fpdm, fphm, selfInfo, this.Name, fpzlbm, (int)BizOperation.ChongHongFaPiao);
                 if (t == 0)
                 {
                     tembool = true;

@@ -468,7 +468,7 @@ namespace Mars.BusiForms
                 InitPage();
                 return false;
             }
-            int p = chbiz.YZ_CH_TISHI("", "", yfpdm, yfphm, selfInfo, this.Name, fpzlbm, 0, 100);
+            int p = chbiz.YZ_CH_TISHI("", "", yfpdm, yfphm, selfInfo, this.Name, fpzlbm, 0, (int)BizOperation.ChongHongFaPiao);
             if (p == 1)
             {
                 // GetFpxxOnServer also sets zhty as a side effect, so wfe and zhty describe the
@@ -497,7 +497,7 @@ namespace Mars.BusiForms
             int x = chbiz.YZ_CHFPGS(fpdm, fphm, this.Name, fpzlbm, 0);
             if (x == 1)
             {
-                int y = chbiz.YZ_CH_FPHMTISHI(fpdm, fphm, selfInfo, this.Name, fpzlbm, 100);
+                int y = chbiz.YZ_CH_FPHMTISHI(fpdm, fphm, selfInfo, this.Name, fpzlbm, (int)BizOperation.ChongHongFaPiao);
                 if (y == 0)
                 {
                     zt = true;
