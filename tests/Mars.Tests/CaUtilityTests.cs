@@ -108,7 +108,7 @@ namespace Mars.Tests
         {
             CaUtility.OpenDevice();
             CaUtility.Base_PinVerify("123456");
-            CaUtility.selfInfo.status = 3;
+            CaUtility.selfInfo.status = ClassNumber.inFoStatus.NET_DZFP;
             string fpdm = "144031600111", fphm = "00000007";
             BussStruct fpxx = new BussStruct();
             fpxx.datacol = new string[][] { new string[] { "as_userid" }, new string[] { "as_fpxx", "fpdm", "fphm", "fpzlbm" } };
@@ -148,7 +148,7 @@ namespace Mars.Tests
         {
             CaUtility.OpenDevice();
             CaUtility.Base_PinVerify("123456");
-            CaUtility.selfInfo.status = 3;
+            CaUtility.selfInfo.status = ClassNumber.inFoStatus.NET_DZFP;
             SdhAuth auth = new SdhAuth(CaUtility.selfInfo);
             auth.SetSdhAuths(Send("61751", "as_userid", "440300000000001"));
             decimal before = auth.Id_kkje[0];

@@ -220,10 +220,10 @@ namespace Mars.Tests
             using (ScreenHost host = new ScreenHost(new UserControl()))
             {
                 Assert.Equal(0, ch.YZ_CHFPGS("144031600111", "123", "", "53", 0));
-                Assert.Equal(1, ch.YZ_CH_FPHMTISHI("144031600111", "00000001", Session(), "", "53", 100));
-                Assert.Equal(2, ch.YZ_CH_FPHMTISHI("144031600111", "00009999", Session(), "", "53", 100));
+                Assert.Equal(1, ch.YZ_CH_FPHMTISHI("144031600111", "00000001", Session(), "", "53", (int)BizOperation.ChongHongFaPiao));
+                Assert.Equal(2, ch.YZ_CH_FPHMTISHI("144031600111", "00009999", Session(), "", "53", (int)BizOperation.ChongHongFaPiao));
                 Assert.Equal("00000002", ch.select_CHFPHM(Clerk, "144031600111"));
-                Assert.Equal(0, ch.YZ_CH_FPHMTISHI("144031600111", "00000002", Session(), "", "53", 100));
+                Assert.Equal(0, ch.YZ_CH_FPHMTISHI("144031600111", "00000002", Session(), "", "53", (int)BizOperation.ChongHongFaPiao));
                 Assert.Contains(host.Shown, t => t.Contains("已使用"));
                 Assert.Contains(host.Shown, t => t.Contains("不在您可用的发票号段内"));
             }

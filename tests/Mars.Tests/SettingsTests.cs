@@ -240,7 +240,7 @@ namespace Mars.Tests
             ScreenSaver("");
             Assert.Equal(new[] { "refused 8888", "unlocked by 111111" }, IdleLockThenTry(fm, "8888", "111111"));
 
-            fm.selfInfo.status = 2;
+            fm.selfInfo.status = ClassNumber.inFoStatus.ZxFp;
             Assert.Equal(new[] { "refused 111111", "unlocked by 8888" }, IdleLockThenTry(fm, "111111", "8888"));
         }
 
