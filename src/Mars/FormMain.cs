@@ -1044,7 +1044,7 @@ namespace Mars
                             {
                                 string r = CaUtility.BindKpy(selfInfo);
                                 if (r != "") { MessageBox.Show(r); ReadLogin(false, cg_flag); return; }
-                                selfInfo.iw_waiting.ShowMessageBox("纳税人信息更新成功,请重新登录!");
+                                MessageBox.Show("纳税人信息更新成功,请重新登录!");
                                 ReadLogin(false, cg_flag);
                             }
                             else
@@ -1052,12 +1052,13 @@ namespace Mars
                                 MessageBox.Show(bs_ret.retmsg);
                                 ReadLogin(false, cg_flag);
                             }
+                            return;
                         }
                         string w_ret = CaUtility.Base_UpdateAuthData(Convert.ToUInt32("87223"), bs_ret.Init_retmsg, bs_ret.Init_casign);
                         if (w_ret != "")
                         {
                             CloseWaitForm(openWait);
-                            selfInfo.iw_waiting.ShowMessageBox("更新CA KEY上的权限信息失败：" + w_ret);
+                            MessageBox.Show("更新CA KEY上的权限信息失败：" + w_ret);
                             ReadLogin(false, cg_flag);
                             return;
                         }

@@ -20,7 +20,8 @@ namespace Mars.Tests
     /// <summary>
     /// FormMain's login chain against the InvoiceServer stand-in (in this process, on a free port)
     /// and a local database file of its own. A watcher thread answers the dialogs the chain opens and
-    /// keeps what they said: a message box is closed, the login dialog gets retryPassword.
+    /// keeps what they said: a message box is closed, the login dialog gets retryPassword, the CA key's
+    /// binding dialog bindAccount.
     /// </summary>
     public class LoginTests : IDisposable
     {
@@ -30,6 +31,7 @@ namespace Mars.Tests
         private readonly List<string> dialogs = new List<string>();
         private volatile bool watching = true;
         private volatile string retryPassword;
+        private volatile string bindAccount;
         private readonly Thread watcher;
         private readonly string servers;
 
@@ -74,11 +76,12 @@ namespace Mars.Tests
                 try { open = Application.OpenForms.Cast<Form>().ToArray(); } catch (InvalidOperationException) { continue; }
                 foreach (Form f in open)
                 {
-                    if (!f.Visible || !(f.GetType() == msgBox || f is FormLogin)) continue;
+                    if (!f.Visible || !(f.GetType() == msgBox || f is FormLogin || f.Text == "绑定开票员")) continue;
                     lock (dialogs)
-                        dialogs.Add(f is FormLogin ? "FormLogin" : (string)msgBox.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                        dialogs.Add(f.GetType() == msgBox ? (string)msgBox.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f) : f is FormLogin ? "FormLogin" : f.Text);
                     FormLogin login = f as FormLogin;
-                    if (login == null) f.Invoke(new Action(f.Close));
+                    if (f.Text == "绑定开票员") f.Invoke(new Action(() => { f.Controls.OfType<TextBox>().Single().Text = bindAccount; f.AcceptButton.PerformClick(); }));
+                    else if (login == null) f.Invoke(new Action(f.Close));
                     else f.Invoke(new Action(() => { login.txt2.Text = retryPassword; login.AcceptButton.PerformClick(); }));
                 }
             }
@@ -151,26 +154,39 @@ namespace Mars.Tests
             Assert.Equal("10", ClientSysMsgDeal.GetUserMaxId(fm.selfInfo.Nsrbm, fm.selfInfo.Kpy_ccode));
         }
 
-        [Fact]
-        public void YesInTheLoginWayChoiceLogsInOnlineAgain()
+        /// <summary>A copy of the key stand-in's files (PIN 123456) that MARS_USBKEY points at.</summary>
+        private static string KeyCopy()
         {
             string keyDir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             Directory.CreateDirectory(keyDir);
             foreach (string k in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UsbKey")))
                 File.Copy(k, Path.Combine(keyDir, Path.GetFileName(k)));
             Environment.SetEnvironmentVariable("MARS_USBKEY", keyDir);
+            return keyDir;
+        }
+
+        /// <summary>Binds the open key to the clerk ccode: its permission file (87223) written on the key.</summary>
+        private void BindKey(FormMain fm, string ccode)
+        {
+            ClassUserInfo.ServerIP = IPAddress.Loopback;
+            ClassUserInfo.ServerPort = port;
+            CaUtility.OpenDevice();
+            CaUtility.Base_PinVerify("123456");
+            BussStruct bs = new BussStruct { bussid = "87223", datacol = new[] { new[] { "as_userid" } }, data = new[] { new[] { "as_userid", ccode } } };
+            BussStruct bound = new BussSend(fm.selfInfo).MsgSend(ref bs, true);
+            Assert.Equal("", CaUtility.Base_UpdateAuthData(87223, bound.Init_retmsg, bound.Init_casign));
+        }
+
+        [Fact]
+        public void YesInTheLoginWayChoiceLogsInOnlineAgain()
+        {
+            string keyDir = KeyCopy();
             try
             {
                 FormMain fm = Loaded();
                 // The key bound to the taxpayer's own clerk; a CA login online stores the login replies on it,
                 // so an offline login would succeed too.
-                ClassUserInfo.ServerIP = IPAddress.Loopback;
-                ClassUserInfo.ServerPort = port;
-                CaUtility.OpenDevice();
-                CaUtility.Base_PinVerify("123456");
-                BussStruct bs = new BussStruct { bussid = "87223", datacol = new[] { new[] { "as_userid" } }, data = new[] { new[] { "as_userid", "440300000000001" } } };
-                BussStruct bound = new BussSend(fm.selfInfo).MsgSend(ref bs, true);
-                Assert.Equal("", CaUtility.Base_UpdateAuthData(87223, bound.Init_retmsg, bound.Init_casign));
+                BindKey(fm, "440300000000001");
                 FormLogin login = new FormLogin(fm.selfInfo);
                 login.rb_ca_online.Checked = true;
                 login.fs = "本机-127.0.0.1-" + port;
@@ -182,6 +198,37 @@ namespace Mars.Tests
                 fm.ReadLogin(true, true);
                 Assert.Equal(2, fm.selfInfo.status);
                 Assert.Equal("深圳市示例商贸有限公司", fm.selfInfo.Nsr_nsrmc);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("MARS_USBKEY", null);
+                Directory.Delete(keyDir, true);
+            }
+        }
+
+        [Fact]
+        public void AKeyWhoseClerkIsNoLongerACaUserIsBoundAnewAndTheLoginAskedOnce()
+        {
+            string keyDir = KeyCopy();
+            try
+            {
+                FormMain fm = Loaded();
+                BindKey(fm, "44030000000000101");
+                // The server changed the clerk's password and took his CA right: 55103 refuses the key's
+                // password, 87223 answers 非法CA用户, and the user binds the taxpayer's own clerk instead.
+                server.Execute("update kpy set pwd='999999', ca='0' where ccode='44030000000000101'");
+                bindAccount = "440300000000001";
+                FormLogin login = new FormLogin(fm.selfInfo);
+                login.txt1.Text = "440300000000001";
+                retryPassword = "123456";
+                SetLoginDialog(fm, login);
+                NewLogin(fm, "", "", 2, "123456");
+
+                Assert.Equal(new[] { "绑定开票员", "纳税人信息更新成功,请重新登录!", "FormLogin" }, dialogs.Where(d => !d.StartsWith("系统缺少配置文件")).ToArray());
+                Assert.Equal("管理员", fm.selfInfo.Kpy_cname);
+                string auth = "";
+                Assert.Equal("", CaUtility.Base_GetAuthData(87223, ref auth));
+                Assert.Contains("440300000000001" + BussStruct.sep_col + "123456", auth);
             }
             finally
             {
