@@ -122,6 +122,19 @@ namespace Mars.Tests
                 Assert.Null(ScreenHost.Field<InvoiceModelImp_zhtyfp>(screen, "invoce"));
             }
             Assert.Equal(0, Local("select * from wlfp_fpk_zhty").Rows.Count);
+
+            // A reply that hands the invoice over with its void status is refused too.
+            Issue("52", "144031600911", "00000007");
+            BussStruct bs = new BussStruct { bussid = "90239", data = new[] { new[] { "as_userid", "44030000000000101" }, new[] { "as_fpdm", "144031600911" }, new[] { "as_fphm", "00000007" }, new[] { "as_getinfo", "1" } } };
+            string[][] reply = new BussSend(new ClassUserInfo()).MsgSend(ref bs, false).data;
+            reply[1][7] = "2";
+            Mars.BusiForms.UserControlBdylfp ylfp = new Mars.BusiForms.UserControlBdylfp(Clerk());
+            using (ScreenHost host = new ScreenHost(ylfp))
+            {
+                ylfp.GetType().GetMethod("GetData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ylfp, new object[] { reply, "1" });
+                Assert.Contains(host.Shown, t => t.Contains("该发票已作废,不能补打!"));
+            }
+            Assert.Equal(0, Local("select * from wlfp_fpk_zhty").Rows.Count);
         }
 
         [Fact]

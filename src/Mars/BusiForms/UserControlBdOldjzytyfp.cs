@@ -567,7 +567,7 @@ namespace Mars.BusiForms
                         return;
                     }
 
-                    if (data[0][0] == "as_return" && data[0][1] != "1")
+                    if (data[1][7] == "2" || data[1][7] == "3")
                     {
                         MessageBox.Show("该发票已作废,不能补打!");
                         FlushData();

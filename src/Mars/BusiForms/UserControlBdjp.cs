@@ -235,7 +235,7 @@ namespace Mars.BusiForms
                     PlushData();
                     return;
                 }
-                else if (data[0][0] == "as_return" && data[0][1] != "1")
+                else if (data[1][7] == "2" || data[1][7] == "3")
                 {
                     MessageBox.Show("该发票已作废,不能补打!");
                     PlushData();
