@@ -277,10 +277,10 @@ namespace Mars
             Byte[] ReceivedData = new Byte[_SerialPort.ReadBufferSize];
 
             ///将缓冲区中的所有数据读取到ReceivedData数组中
-            _SerialPort.Read(ReceivedData, 0, ReceivedData.Length);
+            int count = _SerialPort.Read(ReceivedData, 0, ReceivedData.Length);
 
             ///将ReceivedData数组中的所有有效字符转换为string类型数据
-            string recstr = System.Text.Encoding.UTF8.GetString(ReceivedData);
+            string recstr = System.Text.Encoding.UTF8.GetString(ReceivedData, 0, count);
 
             if (!string.IsNullOrEmpty(recstr) && recstr.Length > 4)
             {
