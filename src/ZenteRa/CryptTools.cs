@@ -32,17 +32,17 @@ namespace ZenteRa
         public string Encrypt(string toEncrypt, string username ,string password)
         {
 			string resultstr = "";
-            byte[] qkeyArray = Encoding.UTF8.GetBytes(username);
-            byte[] hkeyArray = Encoding.UTF8.GetBytes(password);
-            byte[] keyArray = new byte[32];
-            for (int i = 0; i < 32; i++)
-            {
-                keyArray[i] = (byte)(qkeyArray[i % qkeyArray.Length] & hkeyArray[i % hkeyArray.Length] ^ i);//使用用户名和密码构建秘钥
-            }
-            byte[] toEncryptArray = Encoding.UTF8.GetBytes(toEncrypt);
-
             try
             {
+                byte[] qkeyArray = Encoding.UTF8.GetBytes(username);
+                byte[] hkeyArray = Encoding.UTF8.GetBytes(password);
+                byte[] keyArray = new byte[32];
+                for (int i = 0; i < 32; i++)
+                {
+                    keyArray[i] = (byte)(qkeyArray[i % qkeyArray.Length] & hkeyArray[i % hkeyArray.Length] ^ i);//使用用户名和密码构建秘钥
+                }
+                byte[] toEncryptArray = Encoding.UTF8.GetBytes(toEncrypt);
+
                 RijndaelManaged rDel = new RijndaelManaged();
                 rDel.Mode = CipherMode.ECB;
                 rDel.Padding = PaddingMode.PKCS7;
@@ -83,15 +83,15 @@ namespace ZenteRa
         public string Decrypt(string encryptedSource, string username ,string password)
         {
 			string resultstr = "";
-            byte[] qkeyArray = Encoding.UTF8.GetBytes(username);
-            byte[] hkeyArray = Encoding.UTF8.GetBytes(password);
-            byte[] keyArray = new byte[32];
-            for (int i = 0; i < 32; i++)
-            {
-                keyArray[i] = (byte)(qkeyArray[i % qkeyArray.Length] & hkeyArray[i % hkeyArray.Length] ^ i);//使用用户名和密码构建秘钥
-            }
             try
             {
+                byte[] qkeyArray = Encoding.UTF8.GetBytes(username);
+                byte[] hkeyArray = Encoding.UTF8.GetBytes(password);
+                byte[] keyArray = new byte[32];
+                for (int i = 0; i < 32; i++)
+                {
+                    keyArray[i] = (byte)(qkeyArray[i % qkeyArray.Length] & hkeyArray[i % hkeyArray.Length] ^ i);//使用用户名和密码构建秘钥
+                }
                 RijndaelManaged rDel = new RijndaelManaged();
                 rDel.Mode = CipherMode.ECB;
                 rDel.Padding = PaddingMode.PKCS7;

@@ -22,6 +22,9 @@ namespace Mars.Tests
             string key = Convert.ToBase64String(new byte[16] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16 });
             string enc = tools.Encrypt("发票号码 00012345", key);
             Assert.Equal("发票号码 00012345", tools.Decrypt(enc, key));
+            // A key built from an account with an empty password is reported as an error, as the other failures are.
+            Assert.StartsWith("error:", tools.Encrypt("发票号码 00012345", "44030000000000101", ""));
+            Assert.StartsWith("error:", tools.Decrypt(enc, "44030000000000101", ""));
         }
 
         [Fact]
